@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
 using System.IO.Ports;
-using ProtocolLibrary;
 using iB_Flow_SupportSoft;
 using Microsoft.VisualBasic;
 

@@ -114,8 +114,8 @@ namespace iB_Flow_SupportSoft
                     {
                         button_AutoSetStart.Enabled = true;
                         AutoSetStartToolStripMenuItem.Enabled = true;
-                        label_AutoSettingStep[(int)RowName.Left, (int)SensorName.SensorA].Font = new Font(TextLabelLangFontName[language_setting], (float)9, FontStyle.Bold);
-                        label_AutoSettingStep[(int)RowName.Left, (int)SensorName.SensorB].Font = new Font(TextLabelLangFontName[language_setting], (float)9, FontStyle.Bold);
+                        label_AutoSettingStep[(int)LabelSelect.Caption, (int)SensorSelect.SensorA].Font = new Font(TextLabelLangFontName[language_setting], (float)9, FontStyle.Bold);
+                        label_AutoSettingStep[(int)LabelSelect.Caption, (int)SensorSelect.SensorB].Font = new Font(TextLabelLangFontName[language_setting], (float)9, FontStyle.Bold);
                     }
                     isRunningGetParameter = false;
                 }
@@ -160,8 +160,8 @@ namespace iB_Flow_SupportSoft
                     {
                         button_AutoSetStart.Enabled = true;
                         AutoSetStartToolStripMenuItem.Enabled = true;
-                        label_AutoSettingStep[(int)RowName.Left, (int)SensorName.SensorA].Font = new Font(TextLabelLangFontName[language_setting], (float)9, FontStyle.Bold);
-                        label_AutoSettingStep[(int)RowName.Left, (int)SensorName.SensorB].Font = new Font(TextLabelLangFontName[language_setting], (float)9, FontStyle.Bold);
+                        label_AutoSettingStep[(int)LabelSelect.Caption, (int)SensorSelect.SensorA].Font = new Font(TextLabelLangFontName[language_setting], (float)9, FontStyle.Bold);
+                        label_AutoSettingStep[(int)LabelSelect.Caption, (int)SensorSelect.SensorB].Font = new Font(TextLabelLangFontName[language_setting], (float)9, FontStyle.Bold);
                     }
                     isRunningSetParameter = false;
                 }
@@ -178,54 +178,54 @@ namespace iB_Flow_SupportSoft
                     // Auto setup is a state machine advanced on empty-queue ticks. Start queues
                     // the moves to the initial point. MoveInitialPoint runs after those moves are
                     // answered, so the initial point is reached before the result is checked.
-                    if (tagAutoSettingStep == AutoSettingStep.Start)
+                    if (tagAutoSettingStep == AutoSettingStep.AutoSettingStart)
                     {
                         // A sensor whose hold box is checked keeps its setting and gets no initial
                         // move. With both held, nothing is queued and the machine simply advances.
-                        if (!checkBox_HoldSetting[(int)SensorName.SensorA].Checked && !checkBox_HoldSetting[(int)SensorName.SensorB].Checked)
+                        if (!checkBox_HoldSetting[(int)SensorSelect.SensorA].Checked && !checkBox_HoldSetting[(int)SensorSelect.SensorB].Checked)
                         {
                             // Command 3110 carries SensorB's initial level and 3210 carries
                             // SensorA's, both as pulses from MovePulse.
-                            command.Enqueue(comboBox_SelectStationNumber.Text, 3110, MovePulse(autoSettingCalc[(int)SensorName.SensorB].InitLevel()));
-                            command.Enqueue(comboBox_SelectStationNumber.Text, 3210, MovePulse(autoSettingCalc[(int)SensorName.SensorA].InitLevel()));
+                            command.Enqueue(comboBox_SelectStationNumber.Text, 3110, MovePulse(autoSettingCalc[(int)SensorSelect.SensorB].InitLevel()));
+                            command.Enqueue(comboBox_SelectStationNumber.Text, 3210, MovePulse(autoSettingCalc[(int)SensorSelect.SensorA].InitLevel()));
                         }
-                        else if (!checkBox_HoldSetting[(int)SensorName.SensorA].Checked && checkBox_HoldSetting[(int)SensorName.SensorB].Checked)
+                        else if (!checkBox_HoldSetting[(int)SensorSelect.SensorA].Checked && checkBox_HoldSetting[(int)SensorSelect.SensorB].Checked)
                         {
-                            command.Enqueue(comboBox_SelectStationNumber.Text, 3210, MovePulse(autoSettingCalc[(int)SensorName.SensorA].InitLevel()));
+                            command.Enqueue(comboBox_SelectStationNumber.Text, 3210, MovePulse(autoSettingCalc[(int)SensorSelect.SensorA].InitLevel()));
                         }
-                        else if (checkBox_HoldSetting[(int)SensorName.SensorA].Checked && !checkBox_HoldSetting[(int)SensorName.SensorB].Checked)
+                        else if (checkBox_HoldSetting[(int)SensorSelect.SensorA].Checked && !checkBox_HoldSetting[(int)SensorSelect.SensorB].Checked)
                         {
-                            command.Enqueue(comboBox_SelectStationNumber.Text, 3110, MovePulse(autoSettingCalc[(int)SensorName.SensorB].InitLevel()));
+                            command.Enqueue(comboBox_SelectStationNumber.Text, 3110, MovePulse(autoSettingCalc[(int)SensorSelect.SensorB].InitLevel()));
                         }
                         tagAutoSettingStep = AutoSettingStep.MoveInitialPoint;
                     }
                     else if (tagAutoSettingStep == AutoSettingStep.MoveInitialPoint)
                     {
-                        label_AdjustingState[(int)RowName.Right].Text = TextLabelLang[66, language_setting];
-                        if (!checkBox_HoldSetting[(int)SensorName.SensorA].Checked) label_OpenLevel[(int)RowName.Right, (int)SensorName.SensorA].Text = parameter.ConvertToDisplayText(Convert.ToString(autoSettingCalc[(int)SensorName.SensorA].getOpenLevel()), 4);
-                        if (!checkBox_HoldSetting[(int)SensorName.SensorB].Checked) label_OpenLevel[(int)RowName.Right, (int)SensorName.SensorB].Text = parameter.ConvertToDisplayText(Convert.ToString(autoSettingCalc[(int)SensorName.SensorB].getOpenLevel()), 4);
+                        label_AdjustingState[(int)LabelSelect.Data].Text = TextLabelLang[66, language_setting];
+                        if (!checkBox_HoldSetting[(int)SensorSelect.SensorA].Checked) label_OpenLevel[(int)LabelSelect.Data, (int)SensorSelect.SensorA].Text = parameter.ConvertToDisplayText(Convert.ToString(autoSettingCalc[(int)SensorSelect.SensorA].getOpenLevel()), 4);
+                        if (!checkBox_HoldSetting[(int)SensorSelect.SensorB].Checked) label_OpenLevel[(int)LabelSelect.Data, (int)SensorSelect.SensorB].Text = parameter.ConvertToDisplayText(Convert.ToString(autoSettingCalc[(int)SensorSelect.SensorB].getOpenLevel()), 4);
                         // Per-sensor labels mark step 4 for a sensor that has finished and step 2
                         // for one that still needs adjusting.
-                        if (isAutoSettingEnd[(int)SensorName.SensorA])
+                        if (isAutoSettingEnd[(int)SensorSelect.SensorA])
                         {
-                            label_AutoSettingStep[4, (int)SensorName.SensorA].Font = new Font(TextLabelLangFontName[language_setting], (float)9, FontStyle.Bold);
+                            label_AutoSettingStep[4, (int)SensorSelect.SensorA].Font = new Font(TextLabelLangFontName[language_setting], (float)9, FontStyle.Bold);
                         }
                         else
                         {
-                            label_AutoSettingStep[2, (int)SensorName.SensorA].Font = new Font(TextLabelLangFontName[language_setting], (float)9, FontStyle.Bold);
+                            label_AutoSettingStep[2, (int)SensorSelect.SensorA].Font = new Font(TextLabelLangFontName[language_setting], (float)9, FontStyle.Bold);
                         }
-                        if (isAutoSettingEnd[(int)SensorName.SensorB])
+                        if (isAutoSettingEnd[(int)SensorSelect.SensorB])
                         {
-                            label_AutoSettingStep[4, (int)SensorName.SensorB].Font = new Font(TextLabelLangFontName[language_setting], (float)9, FontStyle.Bold);
+                            label_AutoSettingStep[4, (int)SensorSelect.SensorB].Font = new Font(TextLabelLangFontName[language_setting], (float)9, FontStyle.Bold);
                         }
                         else
                         {
-                            label_AutoSettingStep[2, (int)SensorName.SensorB].Font = new Font(TextLabelLangFontName[language_setting], (float)9, FontStyle.Bold);
+                            label_AutoSettingStep[2, (int)SensorSelect.SensorB].Font = new Font(TextLabelLangFontName[language_setting], (float)9, FontStyle.Bold);
                         }
                         // Setup ends only when both sensors have finished. Otherwise the machine
                         // waits in MoveTimeAdjust and Start is enabled again for the next user
                         // action.
-                        if (isAutoSettingEnd[(int)SensorName.SensorA] && isAutoSettingEnd[(int)SensorName.SensorB])
+                        if (isAutoSettingEnd[(int)SensorSelect.SensorA] && isAutoSettingEnd[(int)SensorSelect.SensorB])
                         {
                             tagAutoSettingStep = AutoSettingStep.SettingEnd;
                             DialogResult result = MessageBox.Show(TextLabelLang[101, language_setting], TextLabelLang[116, language_setting], MessageBoxButtons.OK, MessageBoxIcon.Information);
@@ -249,7 +249,7 @@ namespace iB_Flow_SupportSoft
                     }
                     else if (tagAutoSettingStep == AutoSettingStep.MoveSettingPoint)
                     {
-                        label_AdjustingState[(int)RowName.Right].Text = TextLabelLang[66, language_setting];
+                        label_AdjustingState[(int)LabelSelect.Data].Text = TextLabelLang[66, language_setting];
                         // Command 4100 is queued for the setting point, then the machine returns
                         // to MoveTimeAdjust, so further moves need the user to press Start again.
                         command.Enqueue(comboBox_SelectStationNumber.Text, 4100, 0);
@@ -287,14 +287,14 @@ namespace iB_Flow_SupportSoft
                             MoveTimeCheckStartToolStripMenuItem.Enabled = true;
                             // Opening-level adjustment is offered in Mode0 and Mode2. In Mode1 it
                             // is offered only when at least one adjust amount is non-zero.
-                            if (radioButton_ModeSelect[(int)ModeSelect.Mode0].Checked || radioButton_ModeSelect[(int)ModeSelect.Mode2].Checked)
+                            if (radioButton_ModeSelect[(int)MoveModeSelect.Absolute].Checked || radioButton_ModeSelect[(int)MoveModeSelect.Origin].Checked)
                             {
                                 button_OpenLevelAdjustStart.Enabled = true;
                                 OpenLevelAdjustStartToolStripMenuItem.Enabled = true;
                             }
-                            else if (radioButton_ModeSelect[(int)ModeSelect.Mode1].Checked)
+                            else if (radioButton_ModeSelect[(int)MoveModeSelect.Incremental].Checked)
                             {
-                                if (numericUpDown_OpenLevelAdjust[(int)MoveSelect.Move0].Value != 0 || numericUpDown_OpenLevelAdjust[(int)MoveSelect.Move1].Value != 0)
+                                if (numericUpDown_OpenLevelAdjust[(int)MoveSelect.Move1].Value != 0 || numericUpDown_OpenLevelAdjust[(int)MoveSelect.Move2].Value != 0)
                                 {
                                     button_OpenLevelAdjustStart.Enabled = true;
                                     OpenLevelAdjustStartToolStripMenuItem.Enabled = true;
@@ -471,36 +471,36 @@ namespace iB_Flow_SupportSoft
                         // and white each tick, using the current colour as the toggle.
                         if (slaveState[Convert.ToInt32(comboBox_SelectStationNumber.Text, 16), 6] == true)
                         {
-                            if (label_TimeMonitor_Error1[Convert.ToInt32(comboBox_SelectStationNumber.Text, 16), (int)RowName.Right].BackColor == Color.White)
+                            if (label_TimeMonitor_Error1[Convert.ToInt32(comboBox_SelectStationNumber.Text, 16), (int)LabelSelect.Data].BackColor == Color.White)
                             {
-                                label_AC_ErrorState[(int)RowName.Right, (int)SensorName.SensorA].BackColor = Color.Red;
-                                label_AC_ErrorState[(int)RowName.Right, (int)SensorName.SensorB].BackColor = Color.Red;
+                                label_AC_ErrorState[(int)LabelSelect.Data, (int)SensorSelect.SensorA].BackColor = Color.Red;
+                                label_AC_ErrorState[(int)LabelSelect.Data, (int)SensorSelect.SensorB].BackColor = Color.Red;
                             }
                             else
                             {
-                                label_AC_ErrorState[(int)RowName.Right, (int)SensorName.SensorA].BackColor = Color.White;
-                                label_AC_ErrorState[(int)RowName.Right, (int)SensorName.SensorB].BackColor = Color.White;
+                                label_AC_ErrorState[(int)LabelSelect.Data, (int)SensorSelect.SensorA].BackColor = Color.White;
+                                label_AC_ErrorState[(int)LabelSelect.Data, (int)SensorSelect.SensorB].BackColor = Color.White;
                             }
                         }
                         else
                         {
                             // Columns 4 and 5 show error 1 and error 2 in solid red, but only when
                             // the matching time label has text.
-                            if ((slaveState[Convert.ToInt32(comboBox_SelectStationNumber.Text, 16), 4] == true) && (label_TimeMonitor_Error1[Convert.ToInt32(comboBox_SelectStationNumber.Text, 16), (int)RowName.Right].Text != ""))
+                            if ((slaveState[Convert.ToInt32(comboBox_SelectStationNumber.Text, 16), 4] == true) && (label_TimeMonitor_Error1[Convert.ToInt32(comboBox_SelectStationNumber.Text, 16), (int)LabelSelect.Data].Text != ""))
                             {
-                                label_AC_ErrorState[(int)RowName.Right, (int)SensorName.SensorA].BackColor = Color.Red;
+                                label_AC_ErrorState[(int)LabelSelect.Data, (int)SensorSelect.SensorA].BackColor = Color.Red;
                             }
                             else
                             {
-                                label_AC_ErrorState[(int)RowName.Right, (int)SensorName.SensorA].BackColor = Color.White;
+                                label_AC_ErrorState[(int)LabelSelect.Data, (int)SensorSelect.SensorA].BackColor = Color.White;
                             }
-                            if ((slaveState[Convert.ToInt32(comboBox_SelectStationNumber.Text, 16), 5] == true) && (label_TimeMonitor_Error2[Convert.ToInt32(comboBox_SelectStationNumber.Text, 16), (int)RowName.Right].Text != ""))
+                            if ((slaveState[Convert.ToInt32(comboBox_SelectStationNumber.Text, 16), 5] == true) && (label_TimeMonitor_Error2[Convert.ToInt32(comboBox_SelectStationNumber.Text, 16), (int)LabelSelect.Data].Text != ""))
                             {
-                                label_AC_ErrorState[(int)RowName.Right, (int)SensorName.SensorB].BackColor = Color.Red;
+                                label_AC_ErrorState[(int)LabelSelect.Data, (int)SensorSelect.SensorB].BackColor = Color.Red;
                             }
                             else
                             {
-                                label_AC_ErrorState[(int)RowName.Right, (int)SensorName.SensorB].BackColor = Color.White;
+                                label_AC_ErrorState[(int)LabelSelect.Data, (int)SensorSelect.SensorB].BackColor = Color.White;
                             }
 
                         }
@@ -519,34 +519,34 @@ namespace iB_Flow_SupportSoft
                     {
                         if (slaveState[Convert.ToInt32(comboBox_SelectStationNumber.Items[i].ToString(), 16), 6] == true)
                         {
-                            if (label_TimeMonitor_Error1[Convert.ToInt32(comboBox_SelectStationNumber.Items[i].ToString(), 16), (int)RowName.Right].BackColor == Color.White)
+                            if (label_TimeMonitor_Error1[Convert.ToInt32(comboBox_SelectStationNumber.Items[i].ToString(), 16), (int)LabelSelect.Data].BackColor == Color.White)
                             {
-                                label_TimeMonitor_Error1[Convert.ToInt32(comboBox_SelectStationNumber.Items[i].ToString(), 16), (int)RowName.Right].BackColor = Color.Red;
-                                label_TimeMonitor_Error2[Convert.ToInt32(comboBox_SelectStationNumber.Items[i].ToString(), 16), (int)RowName.Right].BackColor = Color.Red;
+                                label_TimeMonitor_Error1[Convert.ToInt32(comboBox_SelectStationNumber.Items[i].ToString(), 16), (int)LabelSelect.Data].BackColor = Color.Red;
+                                label_TimeMonitor_Error2[Convert.ToInt32(comboBox_SelectStationNumber.Items[i].ToString(), 16), (int)LabelSelect.Data].BackColor = Color.Red;
                             }
                             else
                             {
-                                label_TimeMonitor_Error1[Convert.ToInt32(comboBox_SelectStationNumber.Items[i].ToString(), 16), (int)RowName.Right].BackColor = Color.White;
-                                label_TimeMonitor_Error2[Convert.ToInt32(comboBox_SelectStationNumber.Items[i].ToString(), 16), (int)RowName.Right].BackColor = Color.White;
+                                label_TimeMonitor_Error1[Convert.ToInt32(comboBox_SelectStationNumber.Items[i].ToString(), 16), (int)LabelSelect.Data].BackColor = Color.White;
+                                label_TimeMonitor_Error2[Convert.ToInt32(comboBox_SelectStationNumber.Items[i].ToString(), 16), (int)LabelSelect.Data].BackColor = Color.White;
                             }
                         }
                         else
                         {
-                            if ((slaveState[Convert.ToInt32(comboBox_SelectStationNumber.Items[i].ToString(), 16), 4] == true) && (label_TimeMonitor_Error1[Convert.ToInt32(comboBox_SelectStationNumber.Items[i].ToString(), 16), (int)RowName.Right].Text != ""))
+                            if ((slaveState[Convert.ToInt32(comboBox_SelectStationNumber.Items[i].ToString(), 16), 4] == true) && (label_TimeMonitor_Error1[Convert.ToInt32(comboBox_SelectStationNumber.Items[i].ToString(), 16), (int)LabelSelect.Data].Text != ""))
                             {
-                                label_TimeMonitor_Error1[Convert.ToInt32(comboBox_SelectStationNumber.Items[i].ToString(), 16), (int)RowName.Right].BackColor = Color.Red;
+                                label_TimeMonitor_Error1[Convert.ToInt32(comboBox_SelectStationNumber.Items[i].ToString(), 16), (int)LabelSelect.Data].BackColor = Color.Red;
                             }
                             else
                             {
-                                label_TimeMonitor_Error1[Convert.ToInt32(comboBox_SelectStationNumber.Items[i].ToString(), 16), (int)RowName.Right].BackColor = Color.White;
+                                label_TimeMonitor_Error1[Convert.ToInt32(comboBox_SelectStationNumber.Items[i].ToString(), 16), (int)LabelSelect.Data].BackColor = Color.White;
                             }
-                            if ((slaveState[Convert.ToInt32(comboBox_SelectStationNumber.Items[i].ToString(), 16), 5] == true) && (label_TimeMonitor_Error2[Convert.ToInt32(comboBox_SelectStationNumber.Items[i].ToString(), 16), (int)RowName.Right].Text != ""))
+                            if ((slaveState[Convert.ToInt32(comboBox_SelectStationNumber.Items[i].ToString(), 16), 5] == true) && (label_TimeMonitor_Error2[Convert.ToInt32(comboBox_SelectStationNumber.Items[i].ToString(), 16), (int)LabelSelect.Data].Text != ""))
                             {
-                                label_TimeMonitor_Error2[Convert.ToInt32(comboBox_SelectStationNumber.Items[i].ToString(), 16), (int)RowName.Right].BackColor = Color.Red;
+                                label_TimeMonitor_Error2[Convert.ToInt32(comboBox_SelectStationNumber.Items[i].ToString(), 16), (int)LabelSelect.Data].BackColor = Color.Red;
                             }
                             else
                             {
-                                label_TimeMonitor_Error2[Convert.ToInt32(comboBox_SelectStationNumber.Items[i].ToString(), 16), (int)RowName.Right].BackColor = Color.White;
+                                label_TimeMonitor_Error2[Convert.ToInt32(comboBox_SelectStationNumber.Items[i].ToString(), 16), (int)LabelSelect.Data].BackColor = Color.White;
                             }
                         }
 
@@ -554,22 +554,22 @@ namespace iB_Flow_SupportSoft
                         // when set.
                         if (slaveState[Convert.ToInt32(comboBox_SelectStationNumber.Items[i].ToString(), 16), 0] == true)
                         {
-                            label_TimeMonitor_SensorA[Convert.ToInt32(comboBox_SelectStationNumber.Items[i].ToString(), 16), (int)RowName.Right].BackColor = Color.Red;
+                            label_TimeMonitor_SensorA[Convert.ToInt32(comboBox_SelectStationNumber.Items[i].ToString(), 16), (int)LabelSelect.Data].BackColor = Color.Red;
                         }
                         else
                         {
-                            label_TimeMonitor_SensorA[Convert.ToInt32(comboBox_SelectStationNumber.Items[i].ToString(), 16), (int)RowName.Right].BackColor = Color.White;
+                            label_TimeMonitor_SensorA[Convert.ToInt32(comboBox_SelectStationNumber.Items[i].ToString(), 16), (int)LabelSelect.Data].BackColor = Color.White;
                         }
                         if (slaveState[Convert.ToInt32(comboBox_SelectStationNumber.Items[i].ToString(), 16), 1] == true)
                         {
-                            label_TimeMonitor_SensorB[Convert.ToInt32(comboBox_SelectStationNumber.Items[i].ToString(), 16), (int)RowName.Right].BackColor = Color.Red;
+                            label_TimeMonitor_SensorB[Convert.ToInt32(comboBox_SelectStationNumber.Items[i].ToString(), 16), (int)LabelSelect.Data].BackColor = Color.Red;
                         }
                         else
                         {
-                            label_TimeMonitor_SensorB[Convert.ToInt32(comboBox_SelectStationNumber.Items[i].ToString(), 16), (int)RowName.Right].BackColor = Color.White;
+                            label_TimeMonitor_SensorB[Convert.ToInt32(comboBox_SelectStationNumber.Items[i].ToString(), 16), (int)LabelSelect.Data].BackColor = Color.White;
                         }
-                        label_TimeMonitor_MoveTime1[Convert.ToInt32(comboBox_SelectStationNumber.Items[i].ToString(), 16), (int)RowName.Right].Text = parameter.ConvertToDisplayText(moveTime[Convert.ToInt32(comboBox_SelectStationNumber.Items[i].ToString(), 16), 0], 0);
-                        label_TimeMonitor_MoveTime2[Convert.ToInt32(comboBox_SelectStationNumber.Items[i].ToString(), 16), (int)RowName.Right].Text = parameter.ConvertToDisplayText(moveTime[Convert.ToInt32(comboBox_SelectStationNumber.Items[i].ToString(), 16), 1], 0);
+                        label_TimeMonitor_MoveTime1[Convert.ToInt32(comboBox_SelectStationNumber.Items[i].ToString(), 16), (int)LabelSelect.Data].Text = parameter.ConvertToDisplayText(moveTime[Convert.ToInt32(comboBox_SelectStationNumber.Items[i].ToString(), 16), 0], 0);
+                        label_TimeMonitor_MoveTime2[Convert.ToInt32(comboBox_SelectStationNumber.Items[i].ToString(), 16), (int)LabelSelect.Data].Text = parameter.ConvertToDisplayText(moveTime[Convert.ToInt32(comboBox_SelectStationNumber.Items[i].ToString(), 16), 1], 0);
                     }
                 }
             }
@@ -776,23 +776,23 @@ namespace iB_Flow_SupportSoft
                 // and allows hold. Entry 4 is left alone because the hold box governs it.
                 if (pCheckBox.Name.Equals("checkBox_PassSetting0"))
                 {
-                    checkBox_HoldSetting[(int)SensorName.SensorA].Enabled = true;
+                    checkBox_HoldSetting[(int)SensorSelect.SensorA].Enabled = true;
                     numericUpDown_Parameter[0].Enabled = false;
                     numericUpDown_Parameter[2].Enabled = false;
                     numericUpDown_Parameter[6].Enabled = false;
                     numericUpDown_Parameter[8].Enabled = false;
                     numericUpDown_Parameter[MotorFrquency1000].Enabled = false;
-                    label_AutoSettingStep[2, (int)SensorName.SensorA].Enabled = false;
+                    label_AutoSettingStep[2, (int)SensorSelect.SensorA].Enabled = false;
                 }
                 else if (pCheckBox.Name.Equals("checkBox_PassSetting1"))
                 {
-                    checkBox_HoldSetting[(int)SensorName.SensorB].Enabled = true;
+                    checkBox_HoldSetting[(int)SensorSelect.SensorB].Enabled = true;
                     numericUpDown_Parameter[1].Enabled = false;
                     numericUpDown_Parameter[3].Enabled = false;
                     numericUpDown_Parameter[7].Enabled = false;
                     numericUpDown_Parameter[9].Enabled = false;
                     numericUpDown_Parameter[11].Enabled = false;
-                    label_AutoSettingStep[2, (int)SensorName.SensorB].Enabled = false;
+                    label_AutoSettingStep[2, (int)SensorSelect.SensorB].Enabled = false;
                 }
             }
             else
@@ -801,27 +801,27 @@ namespace iB_Flow_SupportSoft
                 // and entry 4 or 5 is enabled again.
                 if (pCheckBox.Name.Equals("checkBox_PassSetting0"))
                 {
-                    checkBox_HoldSetting[(int)SensorName.SensorA].Enabled = false;
-                    checkBox_HoldSetting[(int)SensorName.SensorA].Checked = false;
+                    checkBox_HoldSetting[(int)SensorSelect.SensorA].Enabled = false;
+                    checkBox_HoldSetting[(int)SensorSelect.SensorA].Checked = false;
                     numericUpDown_Parameter[0].Enabled = true;
                     numericUpDown_Parameter[2].Enabled = true;
                     numericUpDown_Parameter[4].Enabled = true;
                     numericUpDown_Parameter[6].Enabled = true;
                     numericUpDown_Parameter[8].Enabled = true;
                     numericUpDown_Parameter[MotorFrquency1000].Enabled = true;
-                    label_AutoSettingStep[2, (int)SensorName.SensorA].Enabled = true;
+                    label_AutoSettingStep[2, (int)SensorSelect.SensorA].Enabled = true;
                 }
                 else if (pCheckBox.Name.Equals("checkBox_PassSetting1"))
                 {
-                    checkBox_HoldSetting[(int)SensorName.SensorB].Enabled = false;
-                    checkBox_HoldSetting[(int)SensorName.SensorB].Checked = false;
+                    checkBox_HoldSetting[(int)SensorSelect.SensorB].Enabled = false;
+                    checkBox_HoldSetting[(int)SensorSelect.SensorB].Checked = false;
                     numericUpDown_Parameter[1].Enabled = true;
                     numericUpDown_Parameter[3].Enabled = true;
                     numericUpDown_Parameter[5].Enabled = true;
                     numericUpDown_Parameter[7].Enabled = true;
                     numericUpDown_Parameter[9].Enabled = true;
                     numericUpDown_Parameter[11].Enabled = true;
-                    label_AutoSettingStep[2, (int)SensorName.SensorB].Enabled = true;
+                    label_AutoSettingStep[2, (int)SensorSelect.SensorB].Enabled = true;
                 }
             }
         }
@@ -858,11 +858,11 @@ namespace iB_Flow_SupportSoft
                 if (pCheckBox.Name.Equals("checkBox_HoldSetting0"))
                 {
                     numericUpDown_Parameter[4].Enabled = false;
-                    label_AutoSettingStep[(int)RowName.Right, (int)SensorName.SensorA].Enabled = false;
+                    label_AutoSettingStep[(int)LabelSelect.Data, (int)SensorSelect.SensorA].Enabled = false;
                 }
                 else if (pCheckBox.Name.Equals("checkBox_HoldSetting1"))
                 {
-                    label_AutoSettingStep[(int)RowName.Right, (int)SensorName.SensorB].Enabled = false;
+                    label_AutoSettingStep[(int)LabelSelect.Data, (int)SensorSelect.SensorB].Enabled = false;
                     numericUpDown_Parameter[5].Enabled = false;
                 }
             }
@@ -870,12 +870,12 @@ namespace iB_Flow_SupportSoft
             {
                 if (pCheckBox.Name.Equals("checkBox_HoldSetting0"))
                 {
-                    label_AutoSettingStep[(int)RowName.Right, (int)SensorName.SensorA].Enabled = true;
+                    label_AutoSettingStep[(int)LabelSelect.Data, (int)SensorSelect.SensorA].Enabled = true;
                     numericUpDown_Parameter[4].Enabled = true;
                 }
                 else if (pCheckBox.Name.Equals("checkBox_HoldSetting1"))
                 {
-                    label_AutoSettingStep[(int)RowName.Right, (int)SensorName.SensorB].Enabled = true;
+                    label_AutoSettingStep[(int)LabelSelect.Data, (int)SensorSelect.SensorB].Enabled = true;
                     numericUpDown_Parameter[5].Enabled = true;
                 }
             }

@@ -468,10 +468,10 @@ namespace iB_Flow_SupportSoft {
                         // The 5000 argument depends on the tab. Parameter setting sends 1 and
                         // open-level adjust sends 0. Any other tab sends no 5000 at all, only 4100
                         // and 6000.
-                        if (this.tabControl.SelectedIndex == (int)TabSelect.TabParameterSetting) {
+                        if (this.tabControl.SelectedIndex == (int)TabPageIndex.AutoCorrectSet) {
                             //メーカ設定EEPROM
                             this.command.Enqueue(this.comboBox_SelectStationNumber.Text, 5000, 1);
-                        } else if (this.tabControl.SelectedIndex == (int)TabSelect.TabOpenLevelAdjust) {
+                        } else if (this.tabControl.SelectedIndex == (int)TabPageIndex.OpenLevelSet) {
                             //EEPROM
                             this.command.Enqueue(this.comboBox_SelectStationNumber.Text, 5000, 0);
                         }
@@ -618,18 +618,18 @@ namespace iB_Flow_SupportSoft {
             // tabs. On the data and auto-setting tabs it keeps its current state.
             if (enable) {
                 switch (this.tabControl.SelectedIndex) {
-                    case (int)TabSelect.TabParameterSetting:
+                    case (int)TabPageIndex.AutoCorrectSet:
                         this.comboBox_SelectStationNumber.Enabled = true;
                         break;
-                    case (int)TabSelect.TabMonitoringSettings:
+                    case (int)TabPageIndex.AutoSet:
                         this.comboBox_SelectStationNumber.Enabled = true;
                         break;
-                    case (int)TabSelect.TabOpenLevelAdjust:
+                    case (int)TabPageIndex.OpenLevelSet:
                         this.comboBox_SelectStationNumber.Enabled = true;
                         break;
-                    case (int)TabSelect.TabData:
+                    case (int)TabPageIndex.TimeMonitor:
                         break;
-                    case (int)TabSelect.TabAutoSetting:
+                    case (int)TabPageIndex.AutoCorrect_ALL:
                         break;
                 }
             } else {
@@ -646,11 +646,11 @@ namespace iB_Flow_SupportSoft {
             this.CorrectExeDisplayToolStripMenuItem.Enabled = true;
             // The choice is stored both in the field and in the saved settings, and the result
             // column is cleared for all 16 rows.
-            this.correct_display_setting = (int)CorrectResultSetting.Complete;
+            this.correct_display_setting = (int)CorrectDisplay.CorrectCmp;
             //画面
             this.toolStripStatusLabel2.Text = TextLabelLang[42, language_setting];
             //設定保存
-            Settings.Default.CorrectDisplaySetting = (int)CorrectResultSetting.Complete;
+            Settings.Default.CorrectDisplaySetting = (int)CorrectDisplay.CorrectCmp;
             Settings.Default.Save();
             //文字クリア
             for (int j = 0; j < 16; j++) {
@@ -664,11 +664,11 @@ namespace iB_Flow_SupportSoft {
             this.CorrectExeDisplayToolStripMenuItem.Enabled = false;
             this.CorrectCmpDisplayToolStripMenuItem.Checked = false;
             this.CorrectCmpDisplayToolStripMenuItem.Enabled = true;
-            this.correct_display_setting = (int)CorrectResultSetting.Execution;
+            this.correct_display_setting = (int)CorrectDisplay.CorrectExe;
             //画面
             this.toolStripStatusLabel2.Text = TextLabelLang[43, language_setting];
             //設定保存
-            Settings.Default.CorrectDisplaySetting = (int)CorrectResultSetting.Execution;
+            Settings.Default.CorrectDisplaySetting = (int)CorrectDisplay.CorrectExe;
             Settings.Default.Save();
             // 文字クリア
             for (int j = 0; j < 16; j++) {
@@ -681,14 +681,14 @@ namespace iB_Flow_SupportSoft {
         /// The language is applied first and then saved, so it carries over to the next start.
         /// </summary>
         private void JapaneseToolStripMenuItem_Click(object sender, EventArgs e) {
-            this.LanguageChange((int)LanguageSetting.JAPANESE);
-            Settings.Default.LanguageSetting = (int)LanguageSetting.JAPANESE;
+            this.LanguageChange((int)Language.Japanese);
+            Settings.Default.LanguageSetting = (int)Language.Japanese;
             Settings.Default.Save();
         }
 
         private void EnglishToolStripMenuItem_Click(object sender, EventArgs e) {
-            this.LanguageChange((int)LanguageSetting.ENGLISH);
-            Settings.Default.LanguageSetting = (int)LanguageSetting.ENGLISH;
+            this.LanguageChange((int)Language.English);
+            Settings.Default.LanguageSetting = (int)Language.English;
             Settings.Default.Save();
         }
 

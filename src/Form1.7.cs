@@ -464,7 +464,7 @@ namespace iB_Flow_SupportSoft
 
             // Only the auto-setting sensor labels at index 1 are painted. station indexes the
             // first dimension of slaveState.
-            if (slaveState[station, (int)Header.SlaveStateBit.Compare_Result_Threshold_A] == true)
+            if (slaveState[station, (int)SlaveStateSelect.SensorA] == true)
             {
                 // { センサAが鳴動すれば赤くする }
                 this.label_SensorA[1].BackColor = System.Drawing.Color.Red;
@@ -474,7 +474,7 @@ namespace iB_Flow_SupportSoft
                 // { でなければ白くする }
                 this.label_SensorA[1].BackColor = System.Drawing.Color.White;
             }
-            if (slaveState[station, (int)Header.SlaveStateBit.Compare_Result_Threshold_B] == true)
+            if (slaveState[station, (int)SlaveStateSelect.SensorB] == true)
             {
                 // { センサBが鳴動すれば赤くする }
                 this.label_SensorB[1].BackColor = System.Drawing.Color.Red;

@@ -188,10 +188,10 @@ namespace iB_Flow_SupportSoft
 
                 button_AutoCorrectStart.Text = TextLabelLang[(int)TextLabel.Start, language_setting];
 
-                checkBox_PassSetting[(int)Module.A].Text = TextLabelLang[(int)TextLabel.PassSetting, language_setting];
-                checkBox_PassSetting[(int)Module.B].Text = TextLabelLang[(int)TextLabel.PassSetting, language_setting];
-                checkBox_HoldSetting[(int)Module.A].Text = TextLabelLang[(int)TextLabel.HoldSetting, language_setting];
-                checkBox_HoldSetting[(int)Module.B].Text = TextLabelLang[(int)TextLabel.HoldSetting, language_setting];
+                checkBox_PassSetting[(int)MoveMotorSelect.A].Text = TextLabelLang[(int)TextLabel.PassSetting, language_setting];
+                checkBox_PassSetting[(int)MoveMotorSelect.B].Text = TextLabelLang[(int)TextLabel.PassSetting, language_setting];
+                checkBox_HoldSetting[(int)MoveMotorSelect.A].Text = TextLabelLang[(int)TextLabel.HoldSetting, language_setting];
+                checkBox_HoldSetting[(int)MoveMotorSelect.B].Text = TextLabelLang[(int)TextLabel.HoldSetting, language_setting];
 
                 //自動設定画面
                 groupBox_AutoSettingSensor.TabStop = false;
@@ -299,21 +299,21 @@ namespace iB_Flow_SupportSoft
                 label_SensorB[(int)LabelSelect.Data].Font = new Font(TextLabelLangFontName[language_setting], 10, FontStyle.Regular);
                 button_AutoSetStart.Font = new Font(TextLabelLangFontName[language_setting], 10, FontStyle.Regular);
 
-                // Module.Num is the loop bound here, while other loops hard-code 2. Both must stay
+                // MoveMotorSelect.Num is the loop bound here, while other loops hard-code 2. Both must stay
                 // equal to the number of moves.
-                for (int i = 0; i < (int)Module.Num; i++)
+                for (int i = 0; i < (int)MoveMotorSelect.Num; i++)
                 {
                     label_OpenLevelAdjust[i].Font = new Font(TextLabelLangFontName[language_setting], 9, FontStyle.Regular);
                 }
                 button_OpenLevelAdjustStart.Font = new Font(TextLabelLangFontName[language_setting], 10, FontStyle.Regular);
                 button_OpenLevelAdjustEnd.Font = new Font(TextLabelLangFontName[language_setting], 10, FontStyle.Regular);
-                for (int i = 0; i < (int)Module.Num; i++)
+                for (int i = 0; i < (int)MoveMotorSelect.Num; i++)
                 {
                     button_OpenLevelAdjustOpen[i].Font = new Font(TextLabelLangFontName[language_setting], 9, FontStyle.Regular);
                     button_OpenLevelAdjustClose[i].Font = new Font(TextLabelLangFontName[language_setting], 9, FontStyle.Regular);
                 }
 
-                for (int i = 0; i < (int)Module.Num; i++)
+                for (int i = 0; i < (int)MoveMotorSelect.Num; i++)
                 {
                     //Update20131003【ここから】
                     groupBox_AutoCorrectState[i].Text = TextLabelLang[(int)TextLabel.Move, language_setting] + System.Convert.ToString(i + 1);
@@ -436,6 +436,40 @@ namespace iB_Flow_SupportSoft
             Move1,
             Move2,
             Num
+        }
+
+        enum ParamInit
+        {
+            TimeCylinderMove1 = 0,
+            TimeCylinderMove2 = 1,
+            CylinderAccuracy1 = 2,
+            CylinderAccuracy2 = 3,
+            MotorInitialCylinderMove1 = 4,
+            MotorInitialCylinderMove2 = 5,
+            MotorMaxCylinderMove1 = 6,
+            MotorMaxCylinderMove2 = 7,
+            MotorMinCylinderMove1 = 8,
+            MotorMinCylinderMove2 = 9,
+            MotorCorrect1 = 10,
+            MotorCorrect2 = 11,
+            MotorPulseMax = 12,
+            MotorPulseMax2 = 13,
+            TimeCorrect1 = 16,
+            TimeCorrect2 = 17,
+            MotorTolerance1 = 18,
+            MotorTolerance2 = 19,
+            MotorTolerance3 = 20,
+            MotorTolerance4 = 21,
+            MotorCorrectCmp1 = 22,
+            MotorCorrectCmp2 = 23,
+            MotorCorrectExe1 = 24,
+            MotorCorrectExe2 = 25
+        }
+
+        enum RadioBtnSelMode
+        {
+            AbsoluteMode = 1,
+            TimeMeasurement = 2
         }
 
         enum SensorSelect

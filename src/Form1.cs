@@ -26,7 +26,7 @@ namespace iB_Flow_SupportSoft
 		/// The minus sign is part of the search amount, so the return-to-origin search runs in the
 		/// opposite direction to a positive pulse count.
 		/// </summary>
-		private const int OrgMovePulse		= -12000;		// 原点復帰時の探査量[パルス]
+		private readonly int OrgMovePulse	= -12000;		// 原点復帰時の探査量[パルス]
 		private const int LEVEL0_1_PULSE	= 9;			// LEVEL0から1に移行する時のパルス
 		private const int MotorFrquency2000	= 20;			
 		private const int MotorFrquency1000	= 10;			
@@ -147,12 +147,165 @@ namespace iB_Flow_SupportSoft
 		private int correct_display_setting;						//  AutoCorrectの挙動表示を変更する
 
 		private bool is_window_mode;								//  フレームモード設定（true：window、false：button）
-		private string[] TextLabelLangFontName;						//  各国語のフォント名を格納した文字列配列
+		private string[] TextLabelLangFontName = { "Arial", "Meiryo UI" };	//  各国語のフォント名を格納した文字列配列
 		/// <summary>
 		/// Being readonly, this field can only be assigned in its declaration or a constructor, but
 		/// its elements can still be overwritten later.
 		/// </summary>
-		private readonly string[,] TextLabelLang;					//  各国語のテキストを格納した配列（国指定、フォーム選択、表示項目選択）
+		private readonly string[,] TextLabelLang =					//  各国語のテキストを格納した配列（国指定、フォーム選択、表示項目選択）
+		{
+			// 行は enum TextLabel の順、列は enum Language の順（English, Japanese）
+			{"Error"								,"エラー"									},	// Error
+			{"File"									,"ファイル"									},	// File
+			{"Operate"								,"操作"										},	// Operate
+			{"Auto connect at start"				,"起動時に自動接続"							},	// AutoConnect
+			{"Auto station check at connect"		,"接続時に自動ステーションチェック"			},	// AutoStationCheck
+			{"Exit"									,"終了"										},	// Exit
+			{"View"									,"表示"										},	// View
+			{"Full screen"							,"全画面表示"								},	// FullScreen
+			{"Window"								,"ウィンドウ表示"							},	// Window
+			{"Language"								,"言語"										},	// Lang
+			{"English"								,"English"									},	// English
+			{"Japanese"								,"日本語"									},	// Japanese
+			{"Help"									,"ヘルプ"									},	// Help
+			{"Help display"							,"ヘルプ表示"								},	// HelpDisplay
+			{"Version information"					,"バージョン情報"							},	// VersionInfomation
+			{"Unconnected"							,"未接続"									},	// Unconnected
+			{"Connected"							,"接続中"									},	// Connecting
+			{"Station"								,"ステーション"								},	// StationNumber
+			{"COM port"								,"COMポート"								},	// ComPort
+			{"Connect"								,"接続"										},	// Connect
+			{"Disconnect"							,"切断"										},	// Disconnet
+			{"Station check"						,"ステーションチェック"						},	// StationCheck
+			{"Parameter setting"					,"パラメータ設定"							},	// ParameterSetting
+			{"Auto setting"							,"自動調整設定"								},	// AutoSetting
+			{"Open level setting"					,"開弁度調整"								},	// OpenLevelSetting
+			{"Time monitor"							,"タイムモニタ"								},	// MoveTimeMonitor
+			{"Auto correct monitor"					,"自動補正モニタ"							},	// AutoCorrect
+			{"Send parameters"						,"パラメータ送信"							},	// SendParameter
+			{"Get parameters"						,"パラメータ取得"							},	// GetParameter
+			{"Auto setting"							,"自動調整"									},	// AutoSettingMode
+			{"Auto correct"							,"自動補正"									},	// AutoCorrectMode
+			{"Move"									,"動作"										},	// Move
+			{"Move time"							,"動作時間"									},	// MoveTime
+			{"Open level"							,"開弁度"									},	// OpenLevel
+			{"Set time"								,"設定時間"									},	// SetTime
+			{"Accuracy"								,"精度"										},	// Accuracy
+			{"Initial level"						,"初期開度"									},	// InitialLevel
+			{"Max level"							,"最大開度"									},	// MaxLevel
+			{"Min level"							,"最小開度"									},	// MinLevel
+			{"Limit level"							,"変化制限"									},	// LimitLevel
+			{"Admit zone"							,"許容範囲"									},	// AdmitZone
+			{"Error zone"							,"エラー範囲"								},	// ErrorZone
+			{"Judged"								,"判定回数"									},	// CorrectCmp
+			{"Executed"							,"実行回数"									},	// CorrectExe
+			{"Correction pulse"						,"補正パルス"								},	// CorrectPulse
+			{"Move1"								,"動作1"									},	// Move1
+			{"Move2"								,"動作2"									},	// Move2
+			{"Move time 1"							,"動作時間1"								},	// MoveTime1
+			{"Move time 2"							,"動作時間2"								},	// MoveTime2
+			{"Sensor"								,"センサ"									},	// Sensor
+			{"Sensor A"								,"センサA"									},	// SensorA
+			{"Sensor B"								,"センサB"									},	// SensorB
+			{"Sensor state"							,"センサ状態"								},	// SensorState
+			{"State"								,"状態"										},	// State
+			{"Admit range"							,"許容範囲"									},	// AdmitZoneText
+			{"Start"								,"開始"										},	// Start
+			{"Stop"									,"停止"										},	// Stop
+			{"Auto setting start"					,"自動調整開始"								},	// AutoSetStart
+			{"Move to initial level"				,"初期開度へ移動"							},	// MoveInitialPoint
+			{"Measure and adjust"					,"動作時間測定・調整"						},	// MoveTimeAdjust
+			{"Move to setting level"				,"設定開度へ移動"							},	// MotorMove
+			{"Setting completed"					,"調整完了"									},	// EndSetting
+			{"Auto setting start"					,"自動調整開始"								},	// AutoSettingStart
+			{"Auto setting stop"					,"自動調整停止"								},	// AutoSettingStop
+			{"Pass"									,"パス"										},	// PassSetting
+			{"Hold"									,"ホールド"									},	// HoldSetting
+			{"Waiting at the end"					,"端で待機中"								},	// CylinderMoveWait
+			{"Cylinder moving"						,"シリンダ動作中"							},	// CylinderMoving
+			{"Adjusting open level"					,"開弁度調整中"								},	// OpenLevelAdjusting
+			{"Mode select"							,"モード選択"								},	// MoveModeSelect
+			{"Absolute"								,"絶対位置調整"								},	// AbsoluteMode
+			{"Relative"								,"相対位置調整"								},	// IncrementalMode
+			{"Full close"							,"強制全閉"									},	// OriginMode
+			{"Motor select"							,"モータ選択"								},	// MoveMotorSelect
+			{"Open level A"							,"開弁度A"									},	// OpenLevelA
+			{"Open level B"							,"開弁度B"									},	// OpenLevelB
+			{"Adjust start"							,"調整開始"									},	// AdjustStart
+			{"Adjust execute"						,"調整実行"									},	// AdjustExecution
+			{"Adjust end"							,"調整終了"									},	// AdjustEnd
+			{"Move time check start"				,"動作時間チェック開始"						},	// MoveTimeCheckStart
+			{"Move time check stop"					,"動作時間チェック停止"						},	// MoveTimeCheckStop
+			{"Correct start"						,"補正開始"									},	// CorrectStart
+			{"Correct stop"							,"補正停止"									},	// CorrectStop
+			{"relative level"						,"相対開度"									},	// IncrimentAdjustLevel
+			{"absolute level"						,"絶対開度"									},	// AbsoluteAdjustLevel
+			{"Open"									,"開"										},	// Open
+			{"Close"								,"閉"										},	// Close
+			{"Error state"							,"エラー状態"								},	// ErrorState
+			{"Error"								,"エラー"									},	// ErrorMessage
+			{"Maximum level over"					,"最大開度超え"								},	// MaximumLevelOverError
+			{"Minimum level over"					,"最小開度超え"								},	// MinimumLevelOverError
+			{"Not found"							,"調整不能"									},	// NotFoundError
+			{"Stopped"								,"中止"										},	// SettingCancel
+			{"Allow sending correction counts"		,"補正回数の送信を許可"						},	// CorrectNumSendParmition
+			{"The level is already fully open."		,"これ以上開けられません。"					},	// MessageFullOpen
+			{"The level is already fully closed."	,"これ以上閉じられません。"					},	// MessageFullClose
+			{" does not reach the set time even at the maximum level."	,"は最大開度でも設定時間に届きません。"	},	// MessageMaximumLevelOver
+			{" does not reach the set time even at the minimum level."	,"は最小開度でも設定時間に届きません。"	},	// MessageMinimumLevelOver
+			{" did not find the set time within the number of tries."	,"は規定回数内に設定時間が見つかりませんでした。"	},	// MessageNotFound
+			{"\r\nYes: end the auto setting.\r\nNo: continue the auto setting of "	,"\r\nはい：自動調整を終了します。\r\nいいえ："	},	// MessageSettingEnd_Yes
+			{" only."								,"のみ自動調整を続けます。"					},	// MessageSettingContinue_No
+			{"Auto setting completed."				,"自動調整が完了しました。"					},	// MessageSettingCompleted
+			{"No reply from the station (time out)."	,"ステーションから応答がありません（タイムアウト）。"	},	// MessageTimeOutError
+			{"The COM port connection was lost."	,"COMポートの接続が切れました。"			},	// MessageComPortConnectError
+			{"The auto setting will be stopped."	,"自動調整を中止します。"					},	// MessageSettingCancel
+			{"Select a COM port."					,"COMポートを選択してください。"			},	// MessageComPortEmpty
+			{"A parameter is out of range or has not been sent.\r\nSend the parameters first."	,"範囲外または未送信のパラメータがあります。\r\n先にパラメータを送信してください。"	},	// MessageParameterEmpty
+			{"No station was found."				,"ステーションが見つかりませんでした。"		},	// MessageNotFoundStation
+			{"Select a station."					,"ステーションを選択してください。"			},	// MessageSelectSationError
+			{"The COM port is not connected."		,"COMポートが接続されていません。"			},	// MessageNonConnectComPortError
+			{"No station is connected.\r\nRun the station check first."	,"接続されているステーションがありません。\r\n先にステーションチェックを行ってください。"	},	// MessageNonConnectStationError
+			{"A value is out of range. Nothing was sent."	,"範囲外の値があります。送信しませんでした。"	},	// MessageSendItemError
+			{"Auto setting parameters are invalid.\r\nMin level < Initial level < Max level is required."	,"自動調整のパラメータが不正です。\r\n最小開度 < 初期開度 < 最大開度 にしてください。"	},	// MessageAutoSetError
+			{"Auto correct parameters are invalid.\r\nThe error zone must be wider than the admit zone."	,"自動補正のパラメータが不正です。\r\nエラー範囲は許容範囲より大きくしてください。"	},	// MessageCorrectSetError
+			{"The received data is invalid."		,"受信データが不正です。"					},	// MessageDataError
+			{"Communicating..."						,"通信中..."								},	// Communicating
+			{"Message"								,"メッセージ"								},	// Message
+			{"Information"							,"情報"										},	// Infomation
+			{"Support software version"				,"サポートソフトバージョン"					},	// MessageSupportSoftVersion
+			{"Station firmware version\r\n"			,"ステーションファームウェアバージョン\r\n"	},	// MessageTactControllerVersion
+			{"Target travel time of the cylinder."	,"シリンダの目標動作時間です。"				},	// ToolTipAutoSetTime
+			{"The setting ends when the time is within set time ± accuracy."	,"動作時間が設定時間±精度に入ると調整を終了します。"	},	// ToolTipAccuracy
+			{"Open level at the start of the auto setting."	,"自動調整開始時の開弁度です。"		},	// ToolTipInitialLevel
+			{"Upper limit of the open level."		,"開弁度の上限です。"						},	// ToolTipMaxLevel
+			{"Lower limit of the open level."		,"開弁度の下限です。"						},	// ToolTipMinLevel
+			{"Largest change of the open level in one step."	,"1回に変更する開弁度の上限です。"	},	// ToolTipLimitLevel
+			{"Target travel time of the auto correction."	,"自動補正の目標動作時間です。"		},	// ToolTipCorrectSetTime
+			{"No correction while the time is within set time ± admit zone."	,"動作時間が設定時間±許容範囲内なら補正しません。"	},	// ToolTipAdmitZone
+			{"An error is shown when the time is outside set time ± error zone."	,"動作時間が設定時間±エラー範囲を外れるとエラーを表示します。"	},	// ToolTipErrorZone
+			{"Largest motor pulse of one correction."	,"1回の補正のモータパルス上限です。"	},	// ToolTipCorrectPulse
+			{"Number of times a correction was judged necessary."	,"補正が必要と判定された回数です。"	},	// ToolTipCorrectCmp
+			{"Number of corrections executed."		,"補正を実行した回数です。"					},	// ToolTipCorrectExe
+			{"Forward travel (set by open level B)."	,"進行方向の動作（開弁度Bで調整）です。"	},	// ToolTipMove1
+			{"Return travel (set by open level A)."	,"復帰方向の動作（開弁度Aで調整）です。"	},	// ToolTipMove2
+			{"Red: the time is outside the error zone."	,"赤：動作時間がエラー範囲外です。"	},	// ToolTipErrorCorrect
+			{"Skip the auto setting of this move."	,"この動作の自動調整を行いません。"			},	// ToolTipPassSetting
+			{"Keep the current open level of this move."	,"この動作の現在の開弁度を保持します。"	},	// ToolTipHoldSetting
+			{"Read the parameters of all connected stations?"	,"接続されている全ステーションのパラメータを読み込みますか？"	},	// ParameterFileInportDialog1_Message
+			{"Batch parameter setting"				,"一括パラメータ設定"						},	// ParameterFileInportDialog1_Title
+			{"No station is connected.\r\nRun the station check first."	,"接続されているステーションがありません。\r\n先にステーションチェックを行ってください。"	},	// ParameterFileInportDialog2_Message
+			{"Batch parameter setting"				,"一括パラメータ設定"						},	// ParameterFileInportDialog2_Title
+			{"Load the parameters from a file?\r\nYes: open a file\r\nNo: start with an empty table"	,"パラメータをファイルから読み込みますか？\r\nはい：ファイルを開く\r\nいいえ：空の表で始める"	},	// ParameterFileOpenDialog1_Message
+			{"Batch parameter send"					,"一括パラメータ送信"						},	// ParameterFileOpenDialog1_Title
+			{"csv Files(*.csv)|*.csv|All Files(*.*)|*.*"	,"csvファイル(*.csv)|*.csv|すべてのファイル(*.*)|*.*"	},	// OpenFileDialog_Filter
+			{"Select setting file."					,"設定ファイルを選択してください"			},	// OpenFileDialog_Tilte
+			{"Setting file error"					,"設定ファイルエラー"						},	// FileError_Message
+			{"Batch parameter send"					,"一括パラメータ送信"						},	// BatchParameterSend
+			{"Batch parameter setting"				,"一括パラメータ設定"						},	// BatchParameterSetting
+			{"Send as correction time"				,"補正時間として送信"						},	// SendCorrectTime
+			{"Clear correction count"				,"補正回数クリア"							},	// ClearCorrectNum
+		};
 
 		// -------------------------------------------------------------
         /// <summary>
@@ -379,6 +532,16 @@ namespace iB_Flow_SupportSoft
 			// The serial port is created without components, so Dispose(bool) does not release it
 			// through that container.
 			this.serialPort = new System.IO.Ports.SerialPort();
+			// 作業状態（送信キュー、パラメータ表、ステーションごとの状態）
+			this.command = new Command();
+			this.parameter = new Parameter();
+			this.parameterData = new string[Station_Num, 32];
+			this.isConnectStation = new bool[Station_Num];
+			this.slaveState = new bool[Station_Num, (int)SlaveStateSelect.Num];
+			this.moveTime = new string[Station_Num, (int)MoveSelect.Num];
+			this.isAutoSettingEnd = new bool[(int)MoveSelect.Num];
+			this.receiveBuffer = new char[256];
+			this.absoluteCurrentOpenLevel = new int[(int)MoveMotorSelect.Num];
 			this.menuStrip = new System.Windows.Forms.MenuStrip();
 			this.FileToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
 			this.ParameterFileInportToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
