@@ -1,0 +1,165 @@
+using System;
+using System.Collections;
+using System.Drawing;
+using System.Reflection;
+using System.Windows.Forms;
+using iB_Flow_SupportSoft;
+using Xunit;
+
+public class JobsTests
+{
+    private static int[] Motors(int address)
+    {
+        Type line = typeof(Form1).Assembly.GetType("System.IO.Ports.StationLine");
+        IDictionary stations = (IDictionary)line.GetField("stations", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
+        return (int[])Ui.Get(stations[address], "motor");
+    }
+
+    [Fact]
+    public void LanguageSwitchesEveryCaptionAndIsKept()
+    {
+        using (Ui ui = new Ui())
+        {
+            TabPage[] tabs = ui.Get<TabPage[]>("tabPage");
+            Assert.Equal(5, ui.Get<TabControl>("tabControl").TabPages.Count);
+            ui.Click("EnglishToolStripMenuItem");
+            Assert.Equal(new[] { "Parameter setting", "Auto setting", "Open level setting", "Time monitor", "Auto correct monitor" },
+                         Array.ConvertAll(tabs, t => t.Text));
+            Assert.Equal("File(&F)", ui.Get<ToolStripMenuItem>("FileToolStripMenuItem").Text);
+            ui.Click("JapaneseToolStripMenuItem");
+            Assert.Equal("パラメータ設定", tabs[0].Text);
+            Assert.Equal("ファイル(&F)", ui.Get<ToolStripMenuItem>("FileToolStripMenuItem").Text);
+            Assert.Equal("接続", ui.Get<Button>("button_ConnectComPort").Text);
+        }
+        using (Ui ui = new Ui())
+        {
+            Assert.Equal("自動調整設定", ui.Get<TabPage[]>("tabPage")[1].Text);
+            ui.Click("EnglishToolStripMenuItem");
+        }
+    }
+
+    [Fact]
+    public void GetAndSendParametersRoundTrip()
+    {
+        using (Ui ui = new Ui())
+        {
+            ui.ConnectAndCheck();
+            NumericUpDown[] fields = ui.Get<NumericUpDown[]>("numericUpDown_Parameter");
+            fields[16].Value = 2.5m;
+            ui.Click("button_SetParameter");
+            Ui.Assert(Ui.WaitFor(() => ui.Get<Button>("button_SetParameter").Enabled), "send");
+            fields[16].Value = 1m;
+            ui.Click("button_GetParameter");
+            Ui.Assert(Ui.WaitFor(() => ui.Get<Button>("button_GetParameter").Enabled), "get");
+            Assert.Equal(2.5m, fields[16].Value);
+            Assert.Empty(ui.Messages);
+
+            foreach (Control part in fields[16].Controls) if (part is TextBox) part.Text = "99";
+            ui.Click("button_SetParameter");
+            Ui.Assert(Ui.WaitFor(() => ui.Messages.Count > 0), "message");
+            Assert.Contains("out of range", ui.Messages[0]);
+        }
+    }
+
+    [Fact]
+    public void ClearCorrectionCountZeroesTheCounts()
+    {
+        using (Ui ui = new Ui("3"))
+        {
+            ui.ConnectAndCheck();
+            NumericUpDown[] fields = ui.Get<NumericUpDown[]>("numericUpDown_Parameter");
+            ui.Get<CheckBox>("checkBox_CorrectNumSendParmition").Checked = true;
+            for (int i = 22; i <= 25; i++) fields[i].Value = 7;
+            ui.Click("button_SetParameter");
+            Ui.Assert(Ui.WaitFor(() => ui.Get<Button>("button_SetParameter").Enabled), "send");
+            ui.Click("button_ClearCorrectNum");
+            Ui.Assert(Ui.WaitFor(() => ui.Get<Button>("button_SetParameter").Enabled), "clear");
+            for (int i = 22; i <= 25; i++) fields[i].Value = 7;
+            ui.Click("button_GetParameter");
+            Ui.Assert(Ui.WaitFor(() => ui.Get<Button>("button_GetParameter").Enabled), "get");
+            for (int i = 22; i <= 25; i++) Assert.Equal(0m, fields[i].Value);
+        }
+    }
+
+    [Fact]
+    public void AutoSettingRunsToSettingCompleted()
+    {
+        using (Ui ui = new Ui())
+        {
+            ui.ConnectAndCheck();
+            ui.Get<TabControl>("tabControl").SelectedIndex = 1;
+            ui.Click("button_GetParameter");
+            Ui.Assert(Ui.WaitFor(() => ui.Get<Button>("button_AutoSetStart").Enabled), "parameters read");
+            ui.Click("button_AutoSetStart");
+            Ui.Assert(Ui.WaitFor(() => ui.Messages.Count > 0, 60000), "auto setting ended");
+            Assert.Equal("Auto setting completed.", ui.Messages[0]);
+            Label[,] levels = ui.Get<Label[,]>("label_OpenLevel");
+            Assert.Equal("30.0", levels[1, 0].Text);
+        }
+    }
+
+    [Fact]
+    public void MoveTimeCheckShowsTimesAndSensors()
+    {
+        using (Ui ui = new Ui("4"))
+        {
+            ui.ConnectAndCheck();
+            ui.Click("button_MoveTimeCheckStart");
+            Label[,] times = ui.Get<Label[,]>("label_AC_MoveTime");
+            Label sensorB = ui.Get<Label[]>("label_SensorB")[1];
+            Ui.Assert(Ui.WaitFor(() => times[1, 0].Text != "" && times[1, 1].Text != "" && sensorB.BackColor == Color.Red), "times");
+            Assert.Equal("30.00", times[1, 0].Text);
+            ui.Click("button_MoveTimeCheckStart");
+        }
+    }
+
+    [Fact]
+    public void TimeMonitorAndAutoCorrectMonitorShowEveryStation()
+    {
+        using (Ui ui = new Ui())
+        {
+            ui.ConnectAndCheck();
+            TabControl tabs = ui.Get<TabControl>("tabControl");
+            tabs.SelectedIndex = 3;
+            ui.Click("button_TimeMonitorStart");
+            Label[,] time2 = ui.Get<Label[,]>("label_TimeMonitor_MoveTime2");
+            Ui.Assert(Ui.WaitFor(() => time2[1, 1].Text != "" && time2[2, 1].Text != "" && time2[10, 1].Text != ""), "times");
+            ui.Click("button_TimeMonitorStart");
+            Ui.Assert(Ui.WaitFor(() => ui.Get<Button>("button_StationConnectCheck").Enabled), "stopped");
+
+            tabs.SelectedIndex = 4;
+            ui.Click("button_AutoCorrectStart");
+            Label[,] judged = ui.Get<Label[,]>("label_TimeMonitor_Error1");
+            Ui.Assert(Ui.WaitFor(() => judged[10, 1].Text != "" && judged[10, 1].Text != "0"), "counts");
+            ui.Click("button_AutoCorrectStart");
+        }
+    }
+
+    [Fact]
+    public void OpenLevelAdjustMovesTheMotors()
+    {
+        using (Ui ui = new Ui())
+        {
+            ui.ConnectAndCheck();
+            ui.Get<TabControl>("tabControl").SelectedIndex = 2;
+            ui.Get<CheckBox[]>("checkBox_MotorSelect")[0].Checked = true;
+            ui.Get<RadioButton[]>("radioButton_ModeSelect")[0].Checked = true;
+            ui.Get<NumericUpDown[]>("numericUpDown_OpenLevelAdjust")[0].Value = 30;
+            ui.Click("button_OpenLevelAdjustStart");
+            Ui.Assert(Ui.WaitFor(() => ui.Get<Button>("button_OpenLevelAdjustEnd").Enabled), "absolute");
+            Assert.Equal(2700, Motors(1)[0]);
+        }
+    }
+
+    [Fact]
+    public void VersionShowsEveryStation()
+    {
+        using (Ui ui = new Ui())
+        {
+            ui.ConnectAndCheck();
+            ui.Click("VersionInfomationToolStripMenuItem");
+            Ui.Assert(Ui.WaitFor(() => ui.Messages.Count > 0), "version");
+            Assert.Contains("stn.A:TC-STANDIN Ver.1.00 stn.A", ui.Messages[0]);
+        }
+    }
+}
