@@ -254,6 +254,8 @@ namespace System.IO.Ports
                         motor[valve] = target;
                     }
                 }
+                // A travel under way while a valve moves does not measure one opening.
+                counted = counted && moved == 0;
                 seconds = (double)moved / speed;
                 return motor[command / 100 == 32 ? 1 : 0].ToString();
             }

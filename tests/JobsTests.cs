@@ -84,7 +84,7 @@ public class JobsTests
     [Fact]
     public void AutoSettingRunsToSettingCompleted()
     {
-        using (Ui ui = new Ui())
+        using (Ui ui = new Ui("8"))
         {
             ui.ConnectAndCheck();
             ui.Get<TabControl>("tabControl").SelectedIndex = 1;

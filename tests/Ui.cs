@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Diagnostics;
+using System.Linq;
 using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
@@ -13,6 +14,10 @@ public sealed class Ui : IDisposable
     public readonly Form1 Form;
     public readonly List<string> Messages = new List<string>();
     public DialogResult Answer = DialogResult.OK;
+    public string FilePath;                 // typed into the next file dialog, then OK
+    public Action<Form> OnForm2;            // run once inside Form2's modal loop
+    public Exception Failure;
+    private bool form2Seen;
     private readonly System.Windows.Forms.Timer closer = new System.Windows.Forms.Timer();
 
     public Ui(string addresses = "1,2,a")
@@ -34,7 +39,26 @@ public sealed class Ui : IDisposable
 
     public static object Get(object owner, string field)
     {
-        return owner.GetType().GetField(field, BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.Public).GetValue(owner);
+        Type type = owner.GetType();
+        while (type.GetField(field, BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.Public) == null)
+        {
+            type = type.BaseType;
+        }
+        return type.GetField(field, BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.Public).GetValue(owner);
+    }
+
+    // Opens Form2 with a File menu item and runs the check inside it; rethrows its failure.
+    public void WithForm2(string menuItem, Action<Form> check)
+    {
+        form2Seen = false;
+        OnForm2 = check;
+        Assert(WaitFor(() => Get<ToolStripMenuItem>(menuItem).Enabled), menuItem);
+        Click(menuItem);
+        Assert(WaitFor(() => form2Seen && !Application.OpenForms.OfType<Form2>().Any()), "Form2 closed");
+        if (Failure != null)
+        {
+            throw new Exception("Form2 check failed", Failure);
+        }
     }
 
     public void Click(string field)
@@ -101,6 +125,36 @@ public sealed class Ui : IDisposable
                 FieldInfo text = open.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
                 Messages.Add(text != null ? (string)text.GetValue(open) : open.Text);
                 open.DialogResult = Answer;
+            }
+            else if (open.GetType().Name == "DialogForm" && open.Visible && FilePath != null)
+            {
+                FileDialog dialog = (FileDialog)Get(open, "owner");
+                ((Control)Get(dialog, "fileNameComboBox")).Text = FilePath;
+                FilePath = null;
+                ((Button)Get(dialog, "openSaveButton")).PerformClick();
+            }
+            else if (open is Form2 && open.Visible && OnForm2 != null && !form2Seen)
+            {
+                // Mono does not fire a timer again while its Tick runs, so the check runs on a
+                // timer of its own and this one stays free to answer the dialogs it opens.
+                form2Seen = true;
+                Form form2 = open;
+                System.Windows.Forms.Timer once = new System.Windows.Forms.Timer();
+                once.Interval = 10;
+                once.Tick += delegate
+                {
+                    once.Stop();
+                    try
+                    {
+                        OnForm2(form2);
+                    }
+                    catch (Exception e)
+                    {
+                        Failure = e;
+                        form2.Close();
+                    }
+                };
+                once.Start();
             }
         }
     }
