@@ -162,4 +162,25 @@ public class JobsTests
             Assert.Contains("stn.A:TC-STANDIN Ver.1.00 stn.A", ui.Messages[0]);
         }
     }
+
+    [Fact]
+    public void HelpOpensTheFileOfTheLanguage()
+    {
+        string log = System.IO.Path.GetTempFileName();
+        string viewer = log + ".sh";
+        System.IO.File.WriteAllText(viewer, "#!/bin/sh\nls \"$@\" >> " + log + "\n");
+        System.Diagnostics.Process.Start("chmod", "+x " + viewer).WaitForExit();
+        Environment.SetEnvironmentVariable("MONO_HELP_VIEWER", viewer);
+        using (Ui ui = new Ui())
+        {
+            ui.Click("EnglishToolStripMenuItem");
+            ui.Click("HelpDisplayToolStripMenuItem");
+            Ui.Assert(Ui.WaitFor(() => System.IO.File.ReadAllText(log) != ""), "viewer");
+            ui.Click("JapaneseToolStripMenuItem");
+            ui.Click("HelpDisplayToolStripMenuItem");
+            Ui.Assert(Ui.WaitFor(() => System.IO.File.ReadAllLines(log).Length == 2), "viewer");
+            ui.Click("EnglishToolStripMenuItem");
+        }
+        Assert.Equal(new[] { "IBFL_TC_HELP_en.chm", "IBFL_TC_HELP.chm" }, System.IO.File.ReadAllLines(log));
+    }
 }
