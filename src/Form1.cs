@@ -176,7 +176,7 @@ namespace iB_Flow_SupportSoft
 			{"COM port"								,"COMポート"								},	// ComPort
 			{"Connect"								,"接続"										},	// Connect
 			{"Disconnect"							,"切断"										},	// Disconnet
-			{"Station check"						,"ステーションチェック"						},	// StationCheck
+			{"Station check"						,"接続確認"									},	// StationCheck
 			{"Parameter setting"					,"パラメータ設定"							},	// ParameterSetting
 			{"Auto setting"							,"自動調整設定"								},	// AutoSetting
 			{"Open level setting"					,"開弁度調整"								},	// OpenLevelSetting
