@@ -40,7 +40,12 @@ namespace DataGridViewNumericUpDownElements
 
         public override void InitializeEditingControl(int rowIndex, object initialFormattedValue, DataGridViewCellStyle dataGridViewCellStyle)
         {
-            base.InitializeEditingControl(rowIndex, initialFormattedValue, dataGridViewCellStyle);
+            // Mono's text box cell puts its own text box in place of the editing control, and its
+            // grid has already placed ours; .NET's needs the base call to show the control.
+            if (Type.GetType("Mono.Runtime") == null)
+            {
+                base.InitializeEditingControl(rowIndex, initialFormattedValue, dataGridViewCellStyle);
+            }
             NumericUpDown editor = (NumericUpDown)DataGridView.EditingControl;
             DataGridViewNumericUpDownColumn column = (DataGridViewNumericUpDownColumn)OwningColumn;
             editor.Minimum = column.Minimum;

@@ -50,6 +50,17 @@ public class BatchTests
                 grid[0, 6].Value = "99";
                 Assert.Equal(30m, Convert.ToDecimal(grid[0, 6].Value));
 
+                grid.CurrentCell = grid[16, 5];
+                grid.BeginEdit(true);
+                NumericUpDown editor = (NumericUpDown)grid.EditingControl;
+                Assert.Equal(30m, editor.Maximum);
+                Assert.Equal(2, editor.DecimalPlaces);
+                editor.Value = 2.5m;
+                grid.EndEdit();
+                Assert.Equal("2.50", grid[16, 5].Value);
+                Menu(form2, "UndoToolStripMenuItem");
+                Assert.Equal("2.00", grid[16, 5].Value);
+
                 Select(grid, 1, 5);
                 AltKey(grid, Keys.Up);
                 Assert.Equal("2.01", grid[1, 5].Value);

@@ -132,6 +132,45 @@ public class JobsTests
             Label[,] judged = ui.Get<Label[,]>("label_TimeMonitor_Error1");
             Ui.Assert(Ui.WaitFor(() => judged[10, 1].Text != "" && judged[10, 1].Text != "0"), "counts");
             ui.Click("button_AutoCorrectStart");
+
+            ui.Click("CorrectExeDisplayToolStripMenuItem");
+            Assert.Equal("Executed", ui.Get<ToolStripStatusLabel>("toolStripStatusLabel2").Text);
+            Assert.False(ui.Get<ToolStripMenuItem>("CorrectExeDisplayToolStripMenuItem").Enabled);
+            ui.Click("CorrectCmpDisplayToolStripMenuItem");
+            Assert.Equal("Judged", ui.Get<ToolStripStatusLabel>("toolStripStatusLabel2").Text);
+        }
+    }
+
+    [Fact]
+    public void StartSettingsConnectAndCheckAtTheNextStart()
+    {
+        using (Ui ui = new Ui())
+        {
+            ui.Get<ComboBox>("comboBox_ComPortName").Text = "COM1";
+            ui.Click("button_ConnectComPort");
+            ui.Click("AutoConnectToolStripMenuItem");
+            ui.Click("AutoStationCheckToolStripMenuItem");
+            ui.Click("WindowToolStripMenuItem");
+            Assert.Equal(FormBorderStyle.None, ui.Form.FormBorderStyle);
+            ui.Click("WindowToolStripMenuItem");
+            Assert.Equal(FormBorderStyle.FixedSingle, ui.Form.FormBorderStyle);
+        }
+        try
+        {
+            using (Ui ui = new Ui())
+            {
+                Ui.Assert(Ui.WaitFor(() => ui.Get<ComboBox>("comboBox_SelectStationNumber").Items.Count == 3), "stations at start");
+                Assert.Equal("COM1 Connected", ui.Get<ToolStripStatusLabel>("toolStripStatusLabel3").Text);
+            }
+        }
+        finally
+        {
+            using (Ui ui = new Ui())
+            {
+                ui.Click("AutoConnectToolStripMenuItem");
+                ui.Click("AutoStationCheckToolStripMenuItem");
+                Assert.False(ui.Get<ToolStripMenuItem>("AutoConnectToolStripMenuItem").Checked);
+            }
         }
     }
 

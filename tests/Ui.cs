@@ -57,7 +57,7 @@ public sealed class Ui : IDisposable
         Assert(WaitFor(() => form2Seen && !Application.OpenForms.OfType<Form2>().Any()), "Form2 closed");
         if (Failure != null)
         {
-            throw new Exception("Form2 check failed", Failure);
+            throw new Exception("Form2 check failed: " + Failure, Failure);
         }
     }
 
