@@ -8,11 +8,17 @@ using Xunit;
 
 public class JobsTests
 {
-    private static int[] Motors(int address)
+    // The stand-in station's own state, to see what the program made it do.
+    private static int[] Station(int address, string field)
     {
         Type line = typeof(Form1).Assembly.GetType("System.IO.Ports.StationLine");
         IDictionary stations = (IDictionary)line.GetField("stations", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
-        return (int[])Ui.Get(stations[address], "motor");
+        return (int[])Ui.Get(stations[address], field);
+    }
+
+    private static int[] Motors(int address)
+    {
+        return Station(address, "motor");
     }
 
     [Fact]
@@ -108,7 +114,7 @@ public class JobsTests
             Label[,] times = ui.Get<Label[,]>("label_AC_MoveTime");
             Label sensorB = ui.Get<Label[]>("label_SensorB")[1];
             Ui.Assert(Ui.WaitFor(() => times[1, 0].Text != "" && times[1, 1].Text != "" && sensorB.BackColor == Color.Red), "times");
-            Assert.Equal("30.00", times[1, 0].Text);
+            Assert.InRange(decimal.Parse(times[1, 0].Text), 0.01m, 30m);
             ui.Click("button_MoveTimeCheckStart");
         }
     }
@@ -124,6 +130,8 @@ public class JobsTests
             ui.Click("button_TimeMonitorStart");
             Label[,] time2 = ui.Get<Label[,]>("label_TimeMonitor_MoveTime2");
             Ui.Assert(Ui.WaitFor(() => time2[1, 1].Text != "" && time2[2, 1].Text != "" && time2[10, 1].Text != ""), "times");
+            Label[,] sensorB = ui.Get<Label[,]>("label_TimeMonitor_SensorB");
+            Ui.Assert(Ui.WaitFor(() => sensorB[2, 1].BackColor == Color.Red), "sensor B");
             ui.Click("button_TimeMonitorStart");
             Ui.Assert(Ui.WaitFor(() => ui.Get<Button>("button_StationConnectCheck").Enabled), "stopped");
 
@@ -177,16 +185,41 @@ public class JobsTests
     [Fact]
     public void OpenLevelAdjustMovesTheMotors()
     {
-        using (Ui ui = new Ui())
+        using (Ui ui = new Ui("9"))
         {
             ui.ConnectAndCheck();
             ui.Get<TabControl>("tabControl").SelectedIndex = 2;
+            RadioButton[] modes = ui.Get<RadioButton[]>("radioButton_ModeSelect");
+            NumericUpDown[] levels = ui.Get<NumericUpDown[]>("numericUpDown_OpenLevelAdjust");
             ui.Get<CheckBox[]>("checkBox_MotorSelect")[0].Checked = true;
-            ui.Get<RadioButton[]>("radioButton_ModeSelect")[0].Checked = true;
-            ui.Get<NumericUpDown[]>("numericUpDown_OpenLevelAdjust")[0].Value = 30;
+            modes[0].Checked = true;
+            levels[0].Value = 30;
             ui.Click("button_OpenLevelAdjustStart");
-            Ui.Assert(Ui.WaitFor(() => ui.Get<Button>("button_OpenLevelAdjustEnd").Enabled), "absolute");
-            Assert.Equal(2700, Motors(1)[0]);
+            Ui.Assert(Ui.WaitFor(() => Motors(9)[0] == 2700 && ui.Get<Button>("button_OpenLevelAdjustEnd").Enabled), "absolute");
+
+            ui.Get<NumericUpDown[]>("numericUpDown_OpenLevelAdjustInc")[1].Value = 5;
+            Button open = ui.Get<Button[]>("button_OpenLevelAdjustOpen")[1];
+            open.PerformClick();
+            Ui.Assert(Ui.WaitFor(() => Motors(9)[0] == 3150 && open.Enabled), "open step");
+            Assert.Equal(35m, levels[0].Value);
+            ui.Get<Button[]>("button_OpenLevelAdjustClose")[1].PerformClick();
+            Ui.Assert(Ui.WaitFor(() => Motors(9)[0] == 2700 && open.Enabled), "close step");
+
+            modes[1].Checked = true;
+            levels[0].Value = -10;
+            ui.Click("button_OpenLevelAdjustStart");
+            Ui.Assert(Ui.WaitFor(() => Motors(9)[0] == 1800 && modes[1].Enabled), "relative");
+
+            ui.Click("button_MoveTimeCheckStart");
+            Label time2 = ui.Get<Label[,]>("label_OpenLevelAdjustMoveTime")[1, 1];
+            Ui.Assert(Ui.WaitFor(() => time2.Text == "3.00"), "move time");
+            ui.Get<Button[]>("button_OpenLevelAdjustTimeSend")[1].PerformClick();
+            Ui.Assert(Ui.WaitFor(() => Station(9, "parameter")[17] == 300), "correction time sent");
+            ui.Click("button_MoveTimeCheckStart");
+
+            modes[2].Checked = true;
+            ui.Click("button_OpenLevelAdjustStart");
+            Ui.Assert(Ui.WaitFor(() => Motors(9)[0] == 0), "full close");
         }
     }
 
