@@ -130,6 +130,7 @@ public class JobsTests
             ui.Click("button_TimeMonitorStart");
             Label[,] time2 = ui.Get<Label[,]>("label_TimeMonitor_MoveTime2");
             Ui.Assert(Ui.WaitFor(() => time2[1, 1].Text != "" && time2[2, 1].Text != "" && time2[10, 1].Text != ""), "times");
+            Assert.True(time2[1, 1].Font.Height < time2[1, 1].ClientSize.Height, "the time label's font leaves no room to draw it");
             Label[,] sensorB = ui.Get<Label[,]>("label_TimeMonitor_SensorB");
             Ui.Assert(Ui.WaitFor(() => sensorB[2, 1].BackColor == Color.Red), "sensor B");
             ui.Click("button_TimeMonitorStart");
