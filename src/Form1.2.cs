@@ -21,8 +21,11 @@ namespace iB_Flow_SupportSoft
                 Form1Initialize();                            // フォーム初期化
                 MyInitialize();                               // 固有の初期化データを生成
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                // The failure is shown and passed on, so no half-built form opens.
+                MessageBox.Show(ex.Message, TextLabelLang[0, language_setting], MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                throw;
             }
             // This is set after initialization so the layout keeps fixed pixel sizes regardless of
             // system DPI.

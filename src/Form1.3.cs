@@ -780,8 +780,13 @@ namespace iB_Flow_SupportSoft
             else if (dlgResult == DialogResult.No) 	// No選択=>引き続き調整
             {
                 // Choosing No marks only this direction as done, so the other direction keeps
-                // tuning.
+                // tuning; when the other one is already done too, the session ends here.
                 isAutoSettingEnd[(int)move_select] = true;
+                if (isAutoSettingEnd[(int)MoveSelect.Move1] && isAutoSettingEnd[(int)MoveSelect.Move2])
+                {
+                    tagAutoSettingStep = AutoSettingStep.SettingEnd;
+                    ExitAutoSettingEnd();
+                }
             }
             timer_SendCommand.Start();
         }

@@ -308,11 +308,10 @@ namespace iB_Flow_SupportSoft
 						ec[ite].col_index = cell.ColumnIndex;
 						ec[ite].row_index = cell.RowIndex;
 
-						// Empty cells are not stepped, because Convert.ToDecimal cannot read them.
-						if (cell.Value != null && cell.Value.ToString( ) != "")
+						// Empty cells and cells that hold no number are not stepped.
+						Decimal temp;
+						if (cell.Value != null && Decimal.TryParse(cell.Value.ToString(), out temp))
 						{
-							Decimal temp;
-							temp = Convert.ToDecimal(cell.Value);
 							temp += nud_col[cell.ColumnIndex].Increment;
 							cell.Value = temp.ToString();
 						}
@@ -334,10 +333,9 @@ namespace iB_Flow_SupportSoft
 						ec[ite].col_index = cell.ColumnIndex;
 						ec[ite].row_index = cell.RowIndex;
 
-						if (cell.Value != null && cell.Value.ToString() != "")
+						Decimal temp;
+						if (cell.Value != null && Decimal.TryParse(cell.Value.ToString(), out temp))
 						{
-							Decimal temp;
-							temp = Convert.ToDecimal(cell.Value);
 							temp -= nud_col[cell.ColumnIndex].Increment;
 							cell.Value = temp.ToString();
 						}
@@ -522,16 +520,6 @@ namespace iB_Flow_SupportSoft
 		}
 		private void parameter_load_dialog()
 		{
-			// Every stored value is cleared before the dialog opens, whether or not a file is then
-			// chosen.
-			for (int sta = 0; sta < 16; sta++)
-			{
-				for (int par = 0; par < 32; par++)
-				{
-					form1.parameterData[sta, par] = null;
-				}
-			}
-			
 			OpenFileDialog ofd = new OpenFileDialog();
 			//はじめのファイル名を指定する
 			ofd.FileName = "";
@@ -561,6 +549,15 @@ namespace iB_Flow_SupportSoft
 					// which is exactly what parameter_save_dialog writes.
 					if (temporaryData != null && temporaryData.Length == 33)			// ヘッダフォーマットの確認
 					{
+						// The stored values are cleared only once a file with a valid header is
+						// read; a cancelled dialog or a refused file keeps them.
+						for (int clear_sta = 0; clear_sta < 16; clear_sta++)
+						{
+							for (int par = 0; par < 32; par++)
+							{
+								form1.parameterData[clear_sta, par] = null;
+							}
+						}
 						// Only the first 16 data rows are read; any further lines are ignored.
 						while (parser.EndOfData == false && sta < Station_Num)
 						{

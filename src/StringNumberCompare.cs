@@ -18,11 +18,13 @@ public class StringNumberCompare : System.Collections.IComparer
         y_val = System.Text.RegularExpressions.Regex.Replace(y_val, @"[^\d]", "");
 
         // 숫자로 변환
-        int x_val_int = System.Convert.ToInt32(x_val);
-        int y_val_int = System.Convert.ToInt32(y_val);
+        // A name with no digits counts as 0.
+        decimal x_val_num, y_val_num;
+        decimal.TryParse(x_val, out x_val_num);
+        decimal.TryParse(y_val, out y_val_num);
 
         // A negative result means x sorts first.
-        return x_val_int - y_val_int;
+        return decimal.Compare(x_val_num, y_val_num);
     }
 
 }

@@ -71,6 +71,10 @@ public class BatchTests
                 Select(grid, 1, 5);
                 AltKey(grid, Keys.Left);
                 Assert.Equal(2m, Convert.ToDecimal(grid[1, 5].Value));
+                grid[1, 5].Value = "abc";
+                Select(grid, 1, 5);
+                AltKey(grid, Keys.Up);
+                Assert.Equal("abc", grid[1, 5].Value);
                 form2.Close();
             });
         }
@@ -143,6 +147,7 @@ public class BatchTests
                 ui.FilePath = path;
                 Menu(form2, "OpenToolStripMenuItem");
                 Assert.Contains("Setting file error", ui.Messages);
+                Assert.Equal("3.25", ui.Get<string[,]>("parameterData")[6, 0]);
                 form2.Close();
             });
         }

@@ -101,6 +101,19 @@ public class JobsTests
             Assert.Equal("Auto setting completed.", ui.Messages[0]);
             Label[,] levels = ui.Get<Label[,]>("label_OpenLevel");
             Assert.Equal("30.0", levels[1, 0].Text);
+
+            // Move1 held (done), Move2 cannot reach 0.50 s: continuing (No) ends the session.
+            ui.Messages.Clear();
+            ui.Answer = DialogResult.No;
+            ui.Get<CheckBox[]>("checkBox_PassSetting")[0].Checked = true;
+            ui.Get<CheckBox[]>("checkBox_HoldSetting")[0].Checked = true;
+            ui.Get<NumericUpDown[]>("numericUpDown_Parameter")[1].Value = 0.5m;
+            ui.Click("button_SetParameter");
+            Ui.Assert(Ui.WaitFor(() => ui.Get<Button>("button_AutoSetStart").Enabled), "parameters sent");
+            ui.Click("button_AutoSetStart");
+            Ui.Assert(Ui.WaitFor(() => ui.Messages.Count > 0, 60000), "over max question");
+            Assert.Contains("does not reach the set time even at the maximum level", ui.Messages[0]);
+            Ui.Assert(Ui.WaitFor(() => !ui.Get<bool>("isRunningAutoSeting")), "auto setting ended");
         }
     }
 

@@ -82,6 +82,14 @@ public class RulesTests
         Assert.Equal(AutoSettingCalc.AutoSettingResult.NotFound, Search(calc, l => l < 301 ? 250 : 150, out level));
     }
 
+    [Fact]
+    public void PortNamesSortByTheirDigits()
+    {
+        object[] names = { "COM10", "COM", "COM2", "COM123456789012" };
+        Array.Sort(names, new StringNumberCompare());
+        Assert.Equal(new object[] { "COM", "COM2", "COM10", "COM123456789012" }, names);
+    }
+
     private class Step : UndoRedo.ICommand
     {
         private readonly List<int> values;
