@@ -176,7 +176,7 @@ namespace iB_Flow_SupportSoft
             }
 
             //回数を超えたか？
-            if (calc_count > CALC_COUNT_MAX)
+            if (calc_count >= CALC_COUNT_MAX)
             {
                 return AutoSettingResult.NotFound;
             }

@@ -50,7 +50,8 @@ namespace iB_Flow_SupportSoft
             Pen p = new Pen(Color.Black, 1);
             // The end cap turns each line into an arrow; false leaves the head open rather than
             // filled.
-            p.CustomEndCap = new AdjustableArrowCap(6, 6, false);
+            AdjustableArrowCap cap = new AdjustableArrowCap(6, 6, false);
+            p.CustomEndCap = cap;
 
             for (int i = 0; i < 3; i++)
             {
@@ -58,6 +59,8 @@ namespace iB_Flow_SupportSoft
                 // at y=210, 260 and 310 and point down to the next status row.
                 g.DrawLine(p, new Point(x1, y + (i * 50)), new Point(x1, y + y1 + (i * 50)));
             }
+            cap.Dispose();
+            p.Dispose();
 
         }
         #endregion

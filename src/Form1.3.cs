@@ -698,8 +698,8 @@ namespace iB_Flow_SupportSoft
         }
         /// <summary>
         /// Builds frames one char at a time on the UI thread. '@' restarts a frame and ';' ends it.
-        /// receiveBuffer has a fixed size and is not bounded here, so an overrun throws and that
-        /// char is lost.
+        /// receiveBuffer has a fixed size: chars past its end are not stored, but '@' and ';'
+        /// still restart and end a frame.
         /// </summary>
         private void AddRecievedData(char data)
         {
@@ -707,7 +707,10 @@ namespace iB_Flow_SupportSoft
             {
                 // The char is written at the current index first. For '@' the index is then set to
                 // 1, and for ';' it is reset to 0.
-                receiveBuffer[receiveBufferIndex] = data;	// 受信データをバッファに入れる
+                if (receiveBufferIndex < receiveBuffer.Length)
+                {
+                    receiveBuffer[receiveBufferIndex] = data;	// 受信データをバッファに入れる
+                }
                 receiveData += data;
                 if(data == ';')	// 終了文字
                 {

@@ -135,6 +135,7 @@ namespace iB_Flow_SupportSoft
                         {
                             ExecutionGetParameterBundle();
                         }
+                        form2.Dispose();
                     }
                     catch (Exception ex)
                     {
@@ -398,8 +399,9 @@ namespace iB_Flow_SupportSoft
                             }
                         }
                     }
-                    // Index 0 is skipped because item 0 is the blank entry added below.
-                    for (int i = 1; i < comboBox_ComPortName.Items.Count; i++)
+                    // Index 0 is skipped because item 0 is the blank entry added below. The list is
+                    // walked from its end, so a removal does not skip the entry after it.
+                    for (int i = comboBox_ComPortName.Items.Count - 1; i >= 1; i--)
                     {
                         bool compare_boolian = false;
                         for (int j = 0; j < found_comports.Length; j++)
@@ -425,7 +427,7 @@ namespace iB_Flow_SupportSoft
 
                         // If nothing was selected, the last newly found port becomes the
                         // selection, so a freshly plugged adapter is picked up.
-                        for (int i = 0; i < found_comports.Length; i++)
+                        for (int i = 0; i < comboBox_ComPortName.Items.Count; i++)
                         {
                             if (select_item == comboBox_ComPortName.Items[i].ToString())
                             {

@@ -12,10 +12,13 @@ namespace iB_Flow_SupportSoft
         // - - - - - - - - - - - - - - - - - - - - - - - - - - - - - - - - - - - 
         private void ParameterFileOpenToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            // Cancel also reaches the clearing loop below, so any answer wipes the loaded
-            // parameters. Yes reads a file, No opens the transfer dialog with the cleared table,
-            // and Cancel does nothing else.
+            // Yes reads a file and No opens the transfer dialog, both with the cleared table.
+            // Cancel returns before the clearing loop, so the loaded parameters stay.
             DialogResult result = MessageBox.Show(TextLabelLang[141, language_setting], TextLabelLang[142, language_setting], MessageBoxButtons.YesNoCancel, MessageBoxIcon.Question);
+            if (result == DialogResult.Cancel)
+            {
+                return;
+            }
 
             // Every cell in the first 16 rows is nulled, up to column SlaveStateBit_Error2. Cells
             // a short file row doesn't reach stay null.
@@ -32,7 +35,7 @@ namespace iB_Flow_SupportSoft
                 // { パラメータを開く }
                 OpenFileDialog fileD = new OpenFileDialog();
                 fileD.FileName = "";
-                fileD.InitialDirectory = Application.ExecutablePath;
+                fileD.InitialDirectory = Application.StartupPath;
                 fileD.Filter = TextLabelLang[143, language_setting];
                 fileD.FilterIndex = 1;
                 fileD.Title = TextLabelLang[144, language_setting];
@@ -89,6 +92,7 @@ namespace iB_Flow_SupportSoft
                             {
                                 ExecutionGetParameterBundle();   // { 読み込んだパラメータの回収処理を実行する }
                             }
+                            form2.Dispose();
                         }
                         else
                         {
@@ -110,6 +114,7 @@ namespace iB_Flow_SupportSoft
                 {
                     ExecutionGetParameterBundle();   // { 読み込んだパラメータの回収処理を実行する }
                 }
+                form2.Dispose();
             }
         }
 
@@ -238,10 +243,10 @@ namespace iB_Flow_SupportSoft
                         OpenLevelAdjustCloseToolStripMenuItem[0].Enabled = true;
                     }
                     // This runs after the checkbox blocks and overrides them. From here on, the
-                    // open and close controls depend only on whether each increment is non-zero.
+                    // open and close controls need a non-zero increment and a checked paired motor.
                     for (int i = 0; i < 2; i++)
                     {
-                        if (this.numericUpDown_OpenLevelAdjustInc[i].Value == 0)
+                        if (this.numericUpDown_OpenLevelAdjustInc[i].Value == 0 || !this.checkBox_MotorSelect[1 - i].Checked)
                         {
                             this.button_OpenLevelAdjustOpen[i].Enabled = false;
                             this.button_OpenLevelAdjustClose[i].Enabled = false;

@@ -784,7 +784,7 @@ namespace iB_Flow_SupportSoft
                 this.label_MoveTimeRange[0, i].TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
                 this.groupBox_AutoSettingState[i].Controls.Add(this.label_MoveTimeRange[0, i]);
 
-                this.label_MoveTimeRange[0, i].AutoSize = false;
+                this.label_MoveTimeRange[1, i].AutoSize = false;
                 this.label_MoveTimeRange[1, i].Location = new System.Drawing.Point(40, 50);
                 this.label_MoveTimeRange[1, i].Name = "label_MoveTimeRange" + Convert.ToString(1);
                 this.label_MoveTimeRange[1, i].Size = new System.Drawing.Size(130, 12);

@@ -457,7 +457,7 @@ namespace iB_Flow_SupportSoft
 			//はじめのファイル名を指定する
 			sfd.FileName = "parameter.csv";
 			//はじめに表示されるフォルダを指定する
-			sfd.InitialDirectory = Application.ExecutablePath;
+			sfd.InitialDirectory = Application.StartupPath;
 			//[ファイルの種類]に表示される選択肢を指定する
 			sfd.Filter = TextLabelLang[(int)TextLabel.SaveFileDialog_Filter,(int)language_setting];
 			//[ファイルの種類]ではじめに選択されるものを指定する
@@ -524,7 +524,7 @@ namespace iB_Flow_SupportSoft
 			//はじめのファイル名を指定する
 			ofd.FileName = "";
 			//はじめに表示されるフォルダを指定する
-			ofd.InitialDirectory = Application.ExecutablePath;
+			ofd.InitialDirectory = Application.StartupPath;
 			//[ファイルの種類]に表示される選択肢を指定する
 			ofd.Filter = TextLabelLang[(int)TextLabel.OpenFileDialog_Filter,(int)language_setting];
 			//[ファイルの種類]で最初に選択されるものを指定する
@@ -659,7 +659,7 @@ namespace iB_Flow_SupportSoft
 					{
 						if (!isLastBlankLine)
 						{
-							return;
+							break;
 						}
 					}
 				}
@@ -706,14 +706,15 @@ namespace iB_Flow_SupportSoft
 						k = k + 1;
 					}
 				}
-
-				EditCellInfomation[] temp = new EditCellInfomation[ite];
-				for (int ind = 0; ind < ite; ind++)
-				{
-					temp[ind] = ec[ind];
-				}
-				ChangeCellCommandAdd(dataGridView1, temp);
 			}
+
+			// The whole paste is one undo command.
+			EditCellInfomation[] temp = new EditCellInfomation[ite];
+			for (int ind = 0; ind < ite; ind++)
+			{
+				temp[ind] = ec[ind];
+			}
+			ChangeCellCommandAdd(dataGridView1, temp);
 		}
 
 		/// <summary>
