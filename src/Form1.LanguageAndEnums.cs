@@ -466,12 +466,6 @@ namespace iB_Flow_SupportSoft
             MotorCorrectExe2 = 25
         }
 
-        enum RadioBtnSelMode
-        {
-            AbsoluteMode = 1,
-            TimeMeasurement = 2
-        }
-
         enum SensorSelect
         {
             SensorA,

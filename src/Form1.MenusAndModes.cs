@@ -305,16 +305,16 @@ namespace iB_Flow_SupportSoft
                 target = MoveSelect.Move1;
             }
 
-            // In time-measurement mode the adjust controls keep their state. Only the start-button
+            // In full close mode the adjust controls keep their state. Only the start-button
             // check below runs.
-            if (!this.radioButton_ModeSelect[(int)RadioBtnSelMode.TimeMeasurement].Checked)
+            if (!this.radioButton_ModeSelect[(int)MoveModeSelect.Origin].Checked)
             {
                 // { 調整開度のNumericをチェックされたら有効にする }             
                 if (checkBox.Checked)
                 {
                     this.numericUpDown_OpenLevelAdjust[index].Enabled = true;
 
-                    if (this.radioButton_ModeSelect[(int)RadioBtnSelMode.AbsoluteMode].Checked)
+                    if (this.radioButton_ModeSelect[(int)MoveModeSelect.Incremental].Checked)
                     {
                         // { 基準開度＋numericUpDown_OpenLevelAdjustInc[n] が開度の絶対値 }
                         this.numericUpDown_OpenLevelAdjustInc[(int)target].Enabled = true;
