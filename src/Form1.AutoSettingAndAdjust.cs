@@ -25,11 +25,11 @@ namespace iB_Flow_SupportSoft {
                     // While a run is active, the same entry point acts as a stop. Once the dialog
                     // is confirmed, every axis not yet finished gets the stopped message before
                     // the run is torn down.
-                    DialogResult dr = MessageBox.Show(TextLabelLang[104, language_setting], TextLabelLang[116, language_setting], MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                    DialogResult dr = MessageBox.Show(TextLabelLang[(int)TextLabel.MessageSettingCancel, language_setting], TextLabelLang[(int)TextLabel.Message, language_setting], MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                     if (dr == DialogResult.OK) {
                         for (int set_num = 0; set_num < 2; set_num++) {
                             if (!this.isAutoSettingEnd[set_num]) {
-                                this.label_ErrorMessage[1, set_num].Text = TextLabelLang[92, language_setting];
+                                this.label_ErrorMessage[1, set_num].Text = TextLabelLang[(int)TextLabel.SettingCancel, language_setting];
                             }
                         }
                         this.ExitAutoSettingEnd();
@@ -55,7 +55,7 @@ namespace iB_Flow_SupportSoft {
                     }
                     //【パラメータ値上限確認】
                     if (param_error_flag) {
-                        MessageBox.Show(TextLabelLang[106, language_setting], TextLabelLang[116, language_setting], MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                        MessageBox.Show(TextLabelLang[(int)TextLabel.MessageParameterEmpty, language_setting], TextLabelLang[(int)TextLabel.Message, language_setting], MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                     } else {
                         //オートチューニングステップ初期化
                         this.label_AutoSettingStep[0, 0].Font = new Font(TextLabelLangFontName[language_setting], 9, System.Drawing.FontStyle.Bold);
@@ -100,7 +100,7 @@ namespace iB_Flow_SupportSoft {
                                 // then marked as not finished, so the run waits for each of them.
                                 this.command.Enqueue(this.comboBox_SelectStationNumber.Text, 3320,
                                             this.OrgMovePulse);
-                                this.label_AdjustingState[1].Text = TextLabelLang[68, language_setting];
+                                this.label_AdjustingState[1].Text = TextLabelLang[(int)TextLabel.OpenLevelAdjusting, language_setting];
                                 this.label_AutoSettingStep[1, 0].Font = new Font(TextLabelLangFontName[language_setting], 9, System.Drawing.FontStyle.Bold);
                                 this.label_AutoSettingStep[1, 1].Font = new Font(TextLabelLangFontName[language_setting], 9, System.Drawing.FontStyle.Bold);
                                 this.isAutoSettingEnd[0] = false;
@@ -113,7 +113,7 @@ namespace iB_Flow_SupportSoft {
                                 // 1 starts as already finished.
                                 this.command.Enqueue(this.comboBox_SelectStationNumber.Text, 3220,
                                             this.OrgMovePulse);
-                                this.label_AdjustingState[1].Text = TextLabelLang[68, language_setting];
+                                this.label_AdjustingState[1].Text = TextLabelLang[(int)TextLabel.OpenLevelAdjusting, language_setting];
                                 this.label_AutoSettingStep[1, 0].Font = new Font(TextLabelLangFontName[language_setting], 9, System.Drawing.FontStyle.Bold);
                                 this.isAutoSettingEnd[0] = false;
                                 this.isAutoSettingEnd[1] = true;
@@ -125,7 +125,7 @@ namespace iB_Flow_SupportSoft {
                                 // 0 starts as already finished.
                                 this.command.Enqueue(this.comboBox_SelectStationNumber.Text, 3120,
                                             this.OrgMovePulse);
-                                this.label_AdjustingState[1].Text = TextLabelLang[68, language_setting];
+                                this.label_AdjustingState[1].Text = TextLabelLang[(int)TextLabel.OpenLevelAdjusting, language_setting];
                                 this.label_AutoSettingStep[1, 1].Font = new Font(TextLabelLangFontName[language_setting], 9, System.Drawing.FontStyle.Bold);
                                 this.isAutoSettingEnd[0] = true;
                                 this.isAutoSettingEnd[1] = false;
@@ -154,8 +154,8 @@ namespace iB_Flow_SupportSoft {
                         //画面
                         this.groupBox_AutoSettingParameter.Enabled = false;
                         this.groupBox_AutoSettingSensor.Enabled = true;
-                        this.button_AutoSetStart.Text = this.button_AutoSetStart.Text = TextLabelLang[63, language_setting];
-                        this.AutoSetStartToolStripMenuItem.Text = TextLabelLang[63, language_setting];
+                        this.button_AutoSetStart.Text = this.button_AutoSetStart.Text = TextLabelLang[(int)TextLabel.AutoSettingStop, language_setting];
+                        this.AutoSetStartToolStripMenuItem.Text = TextLabelLang[(int)TextLabel.AutoSettingStop, language_setting];
                         this.isRunningAutoSeting = true;
                         // The run flag and the UI lock are set before sending starts, so the first
                         // reply already sees auto tuning as running.
@@ -163,7 +163,7 @@ namespace iB_Flow_SupportSoft {
                     }
                 }
             } else {
-                MessageBox.Show(TextLabelLang[108, language_setting], TextLabelLang[116, language_setting], MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                MessageBox.Show(TextLabelLang[(int)TextLabel.MessageSelectSationError, language_setting], TextLabelLang[(int)TextLabel.Message, language_setting], MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             }
             this.tabControl.Refresh();
         }
@@ -178,9 +178,9 @@ namespace iB_Flow_SupportSoft {
                     // The button caption doubles as the start/stop state. Comparing it with string
                     // 55 in the current language means a language change during a run must also
                     // swap the caption, or the toggle goes the wrong way.
-                    if (this.button_TimeMonitorStart.Text == TextLabelLang[55, language_setting]) {
-                        this.button_TimeMonitorStart.Text = TextLabelLang[56, language_setting];
-                        this.TimeMonitorStartToolStripMenuItem.Text = TextLabelLang[56, language_setting];
+                    if (this.button_TimeMonitorStart.Text == TextLabelLang[(int)TextLabel.Start, language_setting]) {
+                        this.button_TimeMonitorStart.Text = TextLabelLang[(int)TextLabel.Stop, language_setting];
+                        this.TimeMonitorStartToolStripMenuItem.Text = TextLabelLang[(int)TextLabel.Stop, language_setting];
                         // The preparation pair is queued for every listed station, not just the
                         // one currently selected.
                         for (int i = 0; i < this.comboBox_SelectStationNumber.Items.Count; i++) {
@@ -191,8 +191,8 @@ namespace iB_Flow_SupportSoft {
                         this.SendStartPreparation();
                     } else {
                         this.isRunningTimeMonitor = false;
-                        this.button_TimeMonitorStart.Text = TextLabelLang[55, language_setting];
-                        this.TimeMonitorStartToolStripMenuItem.Text = TextLabelLang[55, language_setting];
+                        this.button_TimeMonitorStart.Text = TextLabelLang[(int)TextLabel.Start, language_setting];
+                        this.TimeMonitorStartToolStripMenuItem.Text = TextLabelLang[(int)TextLabel.Start, language_setting];
                         this.toolStripProgressBar.Style = ProgressBarStyle.Continuous;
                         this.toolStripStatusLabel1.Text = "";
                         this.button_StationConnectCheck.Enabled = true;
@@ -204,10 +204,10 @@ namespace iB_Flow_SupportSoft {
                         this.comboBox_SelectStationNumber_Enabled(true);
                     }
                 } else {
-                    MessageBox.Show(TextLabelLang[110, language_setting], TextLabelLang[116, language_setting], MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                    MessageBox.Show(TextLabelLang[(int)TextLabel.MessageNonConnectStationError, language_setting], TextLabelLang[(int)TextLabel.Message, language_setting], MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 }
             } else {
-                MessageBox.Show(TextLabelLang[109, language_setting], TextLabelLang[116, language_setting], MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                MessageBox.Show(TextLabelLang[(int)TextLabel.MessageNonConnectComPortError, language_setting], TextLabelLang[(int)TextLabel.Message, language_setting], MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             }
             this.tabControl.Refresh();
         }
@@ -218,9 +218,9 @@ namespace iB_Flow_SupportSoft {
         private void ExecutionAutoCorrectStart() {
             if (this.isComConnecting) {
                 if (this.comboBox_SelectStationNumber.Items.Count != 0) {
-                    if (this.button_AutoCorrectStart.Text == TextLabelLang[55, language_setting]) {
-                        this.button_AutoCorrectStart.Text = TextLabelLang[56, language_setting];
-                        this.AutoCorrectStartToolStripMenuItem.Text = TextLabelLang[56, language_setting];
+                    if (this.button_AutoCorrectStart.Text == TextLabelLang[(int)TextLabel.Start, language_setting]) {
+                        this.button_AutoCorrectStart.Text = TextLabelLang[(int)TextLabel.Stop, language_setting];
+                        this.AutoCorrectStartToolStripMenuItem.Text = TextLabelLang[(int)TextLabel.Stop, language_setting];
                         for (int i = 0; i < this.comboBox_SelectStationNumber.Items.Count; i++) {
                             // This differs from time monitoring only in the argument 1 passed to
                             // 5000.
@@ -241,8 +241,8 @@ namespace iB_Flow_SupportSoft {
                             }
                         }
                         this.isRunningTimeMonitor = false;
-                        this.button_AutoCorrectStart.Text = TextLabelLang[55, language_setting];
-                        this.AutoCorrectStartToolStripMenuItem.Text = TextLabelLang[55, language_setting];
+                        this.button_AutoCorrectStart.Text = TextLabelLang[(int)TextLabel.Start, language_setting];
+                        this.AutoCorrectStartToolStripMenuItem.Text = TextLabelLang[(int)TextLabel.Start, language_setting];
                         this.toolStripProgressBar.Style = ProgressBarStyle.Continuous;
                         this.toolStripStatusLabel1.Text = "";
                         this.button_StationConnectCheck.Enabled = true;
@@ -252,10 +252,10 @@ namespace iB_Flow_SupportSoft {
                         this.comboBox_SelectStationNumber_Enabled(true);
                     }
                 } else {
-                    MessageBox.Show(TextLabelLang[110, language_setting], TextLabelLang[116, language_setting], MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                    MessageBox.Show(TextLabelLang[(int)TextLabel.MessageNonConnectStationError, language_setting], TextLabelLang[(int)TextLabel.Message, language_setting], MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 }
             } else {
-                MessageBox.Show(TextLabelLang[109, language_setting], TextLabelLang[116, language_setting], MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                MessageBox.Show(TextLabelLang[(int)TextLabel.MessageNonConnectComPortError, language_setting], TextLabelLang[(int)TextLabel.Message, language_setting], MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             }
             this.tabControl.Refresh();
         }
@@ -344,7 +344,7 @@ namespace iB_Flow_SupportSoft {
                             this.absoluteCurrentOpenLevel[1] =
                                 (int)(this.numericUpDown_OpenLevelAdjust[1].Value * new decimal(MotorFrquency1000));
                             this.button_OpenLevelAdjustStart.Text =
-                            this.OpenLevelAdjustStartToolStripMenuItem.Text = TextLabelLang[77, language_setting];
+                            this.OpenLevelAdjustStartToolStripMenuItem.Text = TextLabelLang[(int)TextLabel.AdjustExecution, language_setting];
                             if (this.checkBox_MotorSelect[0].Checked && this.checkBox_MotorSelect[1].Checked) {
                                 this.command.Enqueue(this.comboBox_SelectStationNumber.Text, 3320,
                                             this.OrgMovePulse);
@@ -421,10 +421,10 @@ namespace iB_Flow_SupportSoft {
                     //移動開始時間
                     this.SendStartPreparation();
                 } else {
-                    MessageBox.Show(TextLabelLang[108, language_setting], TextLabelLang[116, language_setting], MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                    MessageBox.Show(TextLabelLang[(int)TextLabel.MessageSelectSationError, language_setting], TextLabelLang[(int)TextLabel.Message, language_setting], MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 }
             } else {
-                MessageBox.Show(TextLabelLang[109, language_setting], TextLabelLang[116, language_setting], MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                MessageBox.Show(TextLabelLang[(int)TextLabel.MessageNonConnectComPortError, language_setting], TextLabelLang[(int)TextLabel.Message, language_setting], MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             }
         }
 
@@ -447,7 +447,7 @@ namespace iB_Flow_SupportSoft {
             this.OpenLevelAdjustEndToolStripMenuItem.Enabled = false;
             this.OpenLevelAdjustStartToolStripMenuItem.Enabled = true;
             this.button_OpenLevelAdjustStart.Text = //Start
-            this.OpenLevelAdjustStartToolStripMenuItem.Text = TextLabelLang[76, language_setting];
+            this.OpenLevelAdjustStartToolStripMenuItem.Text = TextLabelLang[(int)TextLabel.AdjustStart, language_setting];
             //ゼロ判定
             this.numericUpDown_OpenLevelAdjust_ZeroJudgment();
         }
@@ -455,9 +455,9 @@ namespace iB_Flow_SupportSoft {
         private void ExecutionAdjustTimeMonitorStart() {
             if (this.isComConnecting) {
                 if (this.comboBox_SelectStationNumber.Text != "") {
-                    if (this.button_MoveTimeCheckStart.Text == TextLabelLang[79, language_setting]) {//Start
-                        this.button_MoveTimeCheckStart.Text = TextLabelLang[80, language_setting];//End
-                        this.MoveTimeCheckStartToolStripMenuItem.Text = TextLabelLang[80, language_setting];
+                    if (this.button_MoveTimeCheckStart.Text == TextLabelLang[(int)TextLabel.MoveTimeCheckStart, language_setting]) {//Start
+                        this.button_MoveTimeCheckStart.Text = TextLabelLang[(int)TextLabel.MoveTimeCheckStop, language_setting];//End
+                        this.MoveTimeCheckStartToolStripMenuItem.Text = TextLabelLang[(int)TextLabel.MoveTimeCheckStop, language_setting];
                         //オートチューニングにてセンサのオン/オフ確認
                         this.isRunnintAdjustTimeMonitor = true;
                         // The saved copy is set as well, so a later unlock does not switch
@@ -479,20 +479,20 @@ namespace iB_Flow_SupportSoft {
                         this.command.Enqueue(this.comboBox_SelectStationNumber.Text, 6000, 0);
 
                         this.toolStripProgressBar.Style = ProgressBarStyle.Marquee;
-                        this.toolStripStatusLabel1.Text = TextLabelLang[115, language_setting];
+                        this.toolStripStatusLabel1.Text = TextLabelLang[(int)TextLabel.Communicating, language_setting];
                         this.timer_SendCommand.Start();
                     } else {
                         this.groupBox_AutoSettingSensor.Enabled = false;
                         this.isRunnintAdjustTimeMonitor = false;
                         this.isRunnintAdjustTimeMonitor_prev = false;
-                        this.button_MoveTimeCheckStart.Text = TextLabelLang[79, language_setting];
-                        this.MoveTimeCheckStartToolStripMenuItem.Text = TextLabelLang[79, language_setting];
+                        this.button_MoveTimeCheckStart.Text = TextLabelLang[(int)TextLabel.MoveTimeCheckStart, language_setting];
+                        this.MoveTimeCheckStartToolStripMenuItem.Text = TextLabelLang[(int)TextLabel.MoveTimeCheckStart, language_setting];
                     }
                 } else {
-                    MessageBox.Show(TextLabelLang[108, language_setting], TextLabelLang[116, language_setting], MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                    MessageBox.Show(TextLabelLang[(int)TextLabel.MessageSelectSationError, language_setting], TextLabelLang[(int)TextLabel.Message, language_setting], MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 }
             } else {
-                MessageBox.Show(TextLabelLang[109, language_setting], TextLabelLang[116, language_setting], MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                MessageBox.Show(TextLabelLang[(int)TextLabel.MessageNonConnectComPortError, language_setting], TextLabelLang[(int)TextLabel.Message, language_setting], MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             }
         }
 
@@ -527,7 +527,7 @@ namespace iB_Flow_SupportSoft {
                             Convert.ToInt32(this.numericUpDown_OpenLevelAdjustInc[(int)move_select].Value * new decimal(MotorFrquency1000));
                         this.ChangeIsRunningOpenLevelAdjust(true);
                     } catch (Exception) {
-                        MessageBox.Show(TextLabelLang[94, language_setting], TextLabelLang[116, language_setting], MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                        MessageBox.Show(TextLabelLang[(int)TextLabel.MessageFullOpen, language_setting], TextLabelLang[(int)TextLabel.Message, language_setting], MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                         this.ChangeIsRunningOpenLevelAdjust(false);
                         return;
                     }
@@ -541,7 +541,7 @@ namespace iB_Flow_SupportSoft {
                                 this.MovePulse((int)(this.numericUpDown_OpenLevelAdjustInc[(int)move_select].Value * new decimal(MotorFrquency1000))));
                 this.timer_SendCommand.Start();
             } else {
-                MessageBox.Show(TextLabelLang[108, language_setting], TextLabelLang[116, language_setting], MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                MessageBox.Show(TextLabelLang[(int)TextLabel.MessageSelectSationError, language_setting], TextLabelLang[(int)TextLabel.Message, language_setting], MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             }
         }
 
@@ -571,7 +571,7 @@ namespace iB_Flow_SupportSoft {
                             Convert.ToInt32(this.numericUpDown_OpenLevelAdjustInc[(int)move_select].Value * new decimal(MotorFrquency1000));
                         this.ChangeIsRunningOpenLevelAdjust(true);
                     } catch (Exception) {
-                        MessageBox.Show(TextLabelLang[95, language_setting], TextLabelLang[116, language_setting], MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                        MessageBox.Show(TextLabelLang[(int)TextLabel.MessageFullClose, language_setting], TextLabelLang[(int)TextLabel.Message, language_setting], MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                         this.ChangeIsRunningOpenLevelAdjust(false);
                         return;
                     }
@@ -585,7 +585,7 @@ namespace iB_Flow_SupportSoft {
                                 -(this.MovePulse((int)(this.numericUpDown_OpenLevelAdjustInc[(int)move_select].Value * new decimal(MotorFrquency1000)))));
                 this.timer_SendCommand.Start();
             } else {
-                MessageBox.Show(TextLabelLang[108, language_setting], TextLabelLang[116, language_setting], MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                MessageBox.Show(TextLabelLang[(int)TextLabel.MessageSelectSationError, language_setting], TextLabelLang[(int)TextLabel.Message, language_setting], MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             }
         }
 
@@ -603,7 +603,7 @@ namespace iB_Flow_SupportSoft {
                                 Convert.ToInt32(move_time));
                 this.timer_SendCommand.Start();
             } else {
-                MessageBox.Show(TextLabelLang[108, language_setting], TextLabelLang[116, language_setting], MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                MessageBox.Show(TextLabelLang[(int)TextLabel.MessageSelectSationError, language_setting], TextLabelLang[(int)TextLabel.Message, language_setting], MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             }
         }
         #endregion
@@ -648,7 +648,7 @@ namespace iB_Flow_SupportSoft {
             // column is cleared for all 16 rows.
             this.correct_display_setting = (int)CorrectDisplay.CorrectCmp;
             //画面
-            this.toolStripStatusLabel2.Text = TextLabelLang[42, language_setting];
+            this.toolStripStatusLabel2.Text = TextLabelLang[(int)TextLabel.CorrectCmp, language_setting];
             //設定保存
             Settings.Default.CorrectDisplaySetting = (int)CorrectDisplay.CorrectCmp;
             Settings.Default.Save();
@@ -666,7 +666,7 @@ namespace iB_Flow_SupportSoft {
             this.CorrectCmpDisplayToolStripMenuItem.Enabled = true;
             this.correct_display_setting = (int)CorrectDisplay.CorrectExe;
             //画面
-            this.toolStripStatusLabel2.Text = TextLabelLang[43, language_setting];
+            this.toolStripStatusLabel2.Text = TextLabelLang[(int)TextLabel.CorrectExe, language_setting];
             //設定保存
             Settings.Default.CorrectDisplaySetting = (int)CorrectDisplay.CorrectExe;
             Settings.Default.Save();
@@ -694,8 +694,8 @@ namespace iB_Flow_SupportSoft {
 
         private void ParameterFileInportToolStripMenuItem_Click(object sender, EventArgs e) {
             if (this.comboBox_SelectStationNumber.Items.Count != 0) {
-                DialogResult dr = MessageBox.Show(TextLabelLang[137, language_setting],
-												  TextLabelLang[138, language_setting],
+                DialogResult dr = MessageBox.Show(TextLabelLang[(int)TextLabel.ParameterFileInportDialog1_Message, language_setting],
+												  TextLabelLang[(int)TextLabel.ParameterFileInportDialog1_Title, language_setting],
 												  MessageBoxButtons.OKCancel, MessageBoxIcon.Question);
                 if (dr == DialogResult.OK) {
 					//パラメータデータクリア
@@ -709,7 +709,7 @@ namespace iB_Flow_SupportSoft {
 					this.ExecutionSetParameterBundle();
                 }
             } else {
-                MessageBox.Show(TextLabelLang[139, language_setting], TextLabelLang[140, language_setting],
+                MessageBox.Show(TextLabelLang[(int)TextLabel.ParameterFileInportDialog2_Message, language_setting], TextLabelLang[(int)TextLabel.ParameterFileInportDialog2_Title, language_setting],
 							    MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             }
         }

@@ -313,14 +313,14 @@ namespace iB_Flow_SupportSoft
                 }
                 else
                 {
-                    // With no port or no stations, the version shows the text from table entry 15
+                    // With no port or no stations, the version shows the Unconnected text
                     // instead.
-                    firmwareVersion = TextLabelLang[15, language_setting];
+                    firmwareVersion = TextLabelLang[(int)TextLabel.Unconnected, language_setting];
                 }
             }
             else
             {
-                firmwareVersion = TextLabelLang[15, language_setting];
+                firmwareVersion = TextLabelLang[(int)TextLabel.Unconnected, language_setting];
             }
 
             // The send timer and the version flag are started even when nothing was queued.
@@ -339,7 +339,7 @@ namespace iB_Flow_SupportSoft
             // ComPortが未選択の場合
             if (comboBox_ComPortName.Text == "")
             {
-                MessageBox.Show(TextLabelLang[105, language_setting], TextLabelLang[116, language_setting], MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                MessageBox.Show(TextLabelLang[(int)TextLabel.MessageComPortEmpty, language_setting], TextLabelLang[(int)TextLabel.Message, language_setting], MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 return;
             }
 
@@ -389,11 +389,11 @@ namespace iB_Flow_SupportSoft
                 button_StationConnectCheck.Enabled = true;
                 StationConnectCheckToolStripMenuItem.Enabled = true;
                 // ボタンテキスト切換え
-                button_ConnectComPort.Text = TextLabelLang[20, language_setting];
+                button_ConnectComPort.Text = TextLabelLang[(int)TextLabel.Disconnet, language_setting];
                 // Toolボタンテキスト切換え
-                ConnectComPortToolStripMenuItem.Text = TextLabelLang[20, language_setting] + "(&C)";
+                ConnectComPortToolStripMenuItem.Text = TextLabelLang[(int)TextLabel.Disconnet, language_setting] + "(&C)";
                 // COMポート表示
-                toolStripStatusLabel3.Text = comboBox_ComPortName.Text + " " + TextLabelLang[16, language_setting];
+                toolStripStatusLabel3.Text = comboBox_ComPortName.Text + " " + TextLabelLang[(int)TextLabel.Connecting, language_setting];
                 // ステーション切換えを使用可
                 comboBox_SelectStationNumber_Enabled(true);
                 // The station list is emptied here and filled again only by a station check, so a
@@ -433,7 +433,7 @@ namespace iB_Flow_SupportSoft
             {
                 // Any failure while opening is shown with its system message. The controls changed
                 // earlier in this block keep whatever state they had reached.
-                MessageBox.Show(ex.Message, TextLabelLang[0, language_setting], MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                MessageBox.Show(ex.Message, TextLabelLang[(int)TextLabel.Error, language_setting], MessageBoxButtons.OK, MessageBoxIcon.Hand);
             }
         }
 
@@ -496,11 +496,11 @@ namespace iB_Flow_SupportSoft
             serialPort.Close();
             serialPort.Dispose();
             // ボタンテキスト切換え
-            button_ConnectComPort.Text = TextLabelLang[19, language_setting];
+            button_ConnectComPort.Text = TextLabelLang[(int)TextLabel.Connect, language_setting];
             // Toolボタンテキスト切換え
-            ConnectComPortToolStripMenuItem.Text = TextLabelLang[19, language_setting] + "(&C)";
+            ConnectComPortToolStripMenuItem.Text = TextLabelLang[(int)TextLabel.Connect, language_setting] + "(&C)";
             // COMポート表示
-            toolStripStatusLabel3.Text = TextLabelLang[18, language_setting] + " " + TextLabelLang[15, language_setting];
+            toolStripStatusLabel3.Text = TextLabelLang[(int)TextLabel.ComPort, language_setting] + " " + TextLabelLang[(int)TextLabel.Unconnected, language_setting];
             ExectionCommunicationOutage();
             // The sending flag is cleared last, so the next connection starts with no send in
             // progress.
@@ -541,7 +541,7 @@ namespace iB_Flow_SupportSoft
 
             timer_SendCommand.Start();
             toolStripProgressBar.Style = ProgressBarStyle.Marquee;
-            toolStripStatusLabel1.Text = TextLabelLang[115, language_setting];
+            toolStripStatusLabel1.Text = TextLabelLang[(int)TextLabel.Communicating, language_setting];
             ExecutionAdjustEnd();
 
             // Every action that would queue commands is disabled while the check runs, because its
@@ -681,7 +681,7 @@ namespace iB_Flow_SupportSoft
                                         // open and go back to white when it is closed.
                                         numericUpDown_Parameter[(int)outOfRangeParamIndex[i]].BackColor = Color.Red;
                                     }
-                                    DialogResult result = MessageBox.Show(TextLabelLang[111, language_setting], TextLabelLang[116, language_setting], MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                                    DialogResult result = MessageBox.Show(TextLabelLang[(int)TextLabel.MessageSendItemError, language_setting], TextLabelLang[(int)TextLabel.Message, language_setting], MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                                     if (result == DialogResult.OK)
                                     {
                                         for (int i = 0; i < outOfRangeParamIndex.Count; i++)
@@ -704,22 +704,22 @@ namespace iB_Flow_SupportSoft
                             }
                             else
                             {
-                                MessageBox.Show(TextLabelLang[108, language_setting], TextLabelLang[116, language_setting], MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                                MessageBox.Show(TextLabelLang[(int)TextLabel.MessageSelectSationError, language_setting], TextLabelLang[(int)TextLabel.Message, language_setting], MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                             }
                         }
                         else
                         {
-                            MessageBox.Show(TextLabelLang[113, language_setting], TextLabelLang[116, language_setting], MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                            MessageBox.Show(TextLabelLang[(int)TextLabel.MessageCorrectSetError, language_setting], TextLabelLang[(int)TextLabel.Message, language_setting], MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                         }
                     }
                     else
                     {
-                        MessageBox.Show(TextLabelLang[112, language_setting], TextLabelLang[116, language_setting], MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                        MessageBox.Show(TextLabelLang[(int)TextLabel.MessageAutoSetError, language_setting], TextLabelLang[(int)TextLabel.Message, language_setting], MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                     }
                 }
                 else
                 {
-                    MessageBox.Show(TextLabelLang[109, language_setting], TextLabelLang[116, language_setting], MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                    MessageBox.Show(TextLabelLang[(int)TextLabel.MessageNonConnectComPortError, language_setting], TextLabelLang[(int)TextLabel.Message, language_setting], MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 }
             }
             catch (Exception) { }
@@ -838,12 +838,12 @@ namespace iB_Flow_SupportSoft
                     }
                     else
                     {
-                        MessageBox.Show(TextLabelLang[108, language_setting], TextLabelLang[116, language_setting], MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                        MessageBox.Show(TextLabelLang[(int)TextLabel.MessageSelectSationError, language_setting], TextLabelLang[(int)TextLabel.Message, language_setting], MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                     }
                 }
                 else
                 {
-                    MessageBox.Show(TextLabelLang[109, language_setting], TextLabelLang[116, language_setting], MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                    MessageBox.Show(TextLabelLang[(int)TextLabel.MessageNonConnectComPortError, language_setting], TextLabelLang[(int)TextLabel.Message, language_setting], MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 }
             }
             catch (Exception) { }
@@ -883,12 +883,12 @@ namespace iB_Flow_SupportSoft
                 }
                 else
                 {
-                    MessageBox.Show(TextLabelLang[108, language_setting], TextLabelLang[116, language_setting], MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                    MessageBox.Show(TextLabelLang[(int)TextLabel.MessageSelectSationError, language_setting], TextLabelLang[(int)TextLabel.Message, language_setting], MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 }
             }
             else
             {
-                MessageBox.Show(TextLabelLang[109, language_setting], TextLabelLang[116, language_setting], MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                MessageBox.Show(TextLabelLang[(int)TextLabel.MessageNonConnectComPortError, language_setting], TextLabelLang[(int)TextLabel.Message, language_setting], MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             }
         }
         #endregion

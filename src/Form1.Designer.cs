@@ -64,7 +64,7 @@ namespace iB_Flow_SupportSoft
                                                               ExitToolStripMenuItem});
             this.FileToolStripMenuItem.Name = "FileToolStripMenuItem";
             this.FileToolStripMenuItem.Size = new System.Drawing.Size(85, 22);
-            this.FileToolStripMenuItem.Text = TextLabelLang[1, languagecode] + "(&F)";
+            this.FileToolStripMenuItem.Text = TextLabelLang[(int)TextLabel.File, languagecode] + "(&F)";
 
             this.ParameterFileInportToolStripMenuItem.Name = "ParameterFileInportToolStripMenuItem";
             this.ParameterFileInportToolStripMenuItem.Size = new System.Drawing.Size(152, 22);
@@ -84,7 +84,7 @@ namespace iB_Flow_SupportSoft
             this.ExitToolStripMenuItem.Name = "ExitToolStripMenuItem";
             this.ExitToolStripMenuItem.Size = new System.Drawing.Size(152, 22);
             this.ExitToolStripMenuItem.Click += new System.EventHandler(ExitToolStripMenuItem_Click);
-            this.ExitToolStripMenuItem.Text = TextLabelLang[5, languagecode] + "(&X)";
+            this.ExitToolStripMenuItem.Text = TextLabelLang[(int)TextLabel.Exit, languagecode] + "(&X)";
             this.ExitToolStripMenuItem.ShortcutKeys = Keys.F4 | Keys.Alt;
 
             // OperateToolStripMenuItem
@@ -100,19 +100,19 @@ namespace iB_Flow_SupportSoft
                                                                  AutoStationCheckToolStripMenuItem});
             this.OperateToolStripMenuItem.Name = "OperateToolStripMenuItem";
             this.OperateToolStripMenuItem.Size = new System.Drawing.Size(85, 22);
-            this.OperateToolStripMenuItem.Text = TextLabelLang[2, languagecode] + "(&O)";
+            this.OperateToolStripMenuItem.Text = TextLabelLang[(int)TextLabel.Operate, languagecode] + "(&O)";
 
             this.ConnectComPortToolStripMenuItem.Name = "ConnectComPortToolStripMenuItem";
             this.ConnectComPortToolStripMenuItem.Size = new System.Drawing.Size(152, 22);
             this.ConnectComPortToolStripMenuItem.Click += new System.EventHandler(ConnectComPort_Click);
-            this.ConnectComPortToolStripMenuItem.Text = TextLabelLang[19, languagecode] + "(&C)";
+            this.ConnectComPortToolStripMenuItem.Text = TextLabelLang[(int)TextLabel.Connect, languagecode] + "(&C)";
             this.ConnectComPortToolStripMenuItem.ShortcutKeys = Keys.F7;
 
             this.StationConnectCheckToolStripMenuItem.Enabled = false;
             this.StationConnectCheckToolStripMenuItem.Name = "StationConnectCheckToolStripMenuItem";
             this.StationConnectCheckToolStripMenuItem.Size = new System.Drawing.Size(152, 22);
             this.StationConnectCheckToolStripMenuItem.Click += new System.EventHandler(StationConnectCheck_Click);
-            this.StationConnectCheckToolStripMenuItem.Text = TextLabelLang[21, languagecode] + "(&T)";
+            this.StationConnectCheckToolStripMenuItem.Text = TextLabelLang[(int)TextLabel.StationCheck, languagecode] + "(&T)";
             this.StationConnectCheckToolStripMenuItem.ShortcutKeys = Keys.F8;
 
             this.toolStripSeparatorOperate1.Name = "toolStripSeparatorOperate1";
@@ -122,14 +122,14 @@ namespace iB_Flow_SupportSoft
             this.GetParameterToolStripMenuItem.Name = "GetParameterToolStripMenuItem";
             this.GetParameterToolStripMenuItem.Size = new System.Drawing.Size(152, 22);
             this.GetParameterToolStripMenuItem.Click += new System.EventHandler(GetParameter_Click);
-            this.GetParameterToolStripMenuItem.Text = TextLabelLang[28, languagecode] + "(&G)";
+            this.GetParameterToolStripMenuItem.Text = TextLabelLang[(int)TextLabel.GetParameter, languagecode] + "(&G)";
             this.GetParameterToolStripMenuItem.ShortcutKeys = Keys.G | Keys.Control;
 
             this.SendParameterToolStripMenuItem.Enabled = false;
             this.SendParameterToolStripMenuItem.Name = "SendParameterToolStripMenuItem";
             this.SendParameterToolStripMenuItem.Size = new System.Drawing.Size(152, 22);
             this.SendParameterToolStripMenuItem.Click += new System.EventHandler(SetParameter_Click);
-            this.SendParameterToolStripMenuItem.Text = TextLabelLang[27, languagecode] + "(&S)";
+            this.SendParameterToolStripMenuItem.Text = TextLabelLang[(int)TextLabel.SendParameter, languagecode] + "(&S)";
             this.SendParameterToolStripMenuItem.ShortcutKeys = Keys.S | Keys.Control;
 
             // ClearCorrectNumToolStripMenuItem
@@ -137,35 +137,35 @@ namespace iB_Flow_SupportSoft
             this.ClearCorrectNumToolStripMenuItem.Name = "ClearCorrectNumToolStripMenuItem";
             this.ClearCorrectNumToolStripMenuItem.Size = new System.Drawing.Size(152, 22);
             this.ClearCorrectNumToolStripMenuItem.Click += new System.EventHandler(ClearCorrectNum_Click);
-            this.ClearCorrectNumToolStripMenuItem.Text = TextLabelLang[149, languagecode] + "(&C)";
+            this.ClearCorrectNumToolStripMenuItem.Text = TextLabelLang[(int)TextLabel.ClearCorrectNum, languagecode] + "(&C)";
             this.ClearCorrectNumToolStripMenuItem.ShortcutKeys = Keys.C | Keys.Shift | Keys.Control;
 
             this.AutoSetStartToolStripMenuItem.Enabled = false;
             this.AutoSetStartToolStripMenuItem.Name = "AutoSetStartToolStripMenuItem";
             this.AutoSetStartToolStripMenuItem.Size = new System.Drawing.Size(152, 22);
             this.AutoSetStartToolStripMenuItem.Click += new System.EventHandler(AutoSetStart_Click);
-            this.AutoSetStartToolStripMenuItem.Text = TextLabelLang[62, languagecode];
+            this.AutoSetStartToolStripMenuItem.Text = TextLabelLang[(int)TextLabel.AutoSettingStart, languagecode];
             this.AutoSetStartToolStripMenuItem.ShortcutKeys = Keys.F5;
 
             this.MoveTimeCheckStartToolStripMenuItem.Enabled = false;
             this.MoveTimeCheckStartToolStripMenuItem.Name = "MoveTimeCheckStartToolStripMenuItem";
             this.MoveTimeCheckStartToolStripMenuItem.Size = new System.Drawing.Size(152, 22);
             this.MoveTimeCheckStartToolStripMenuItem.Click += new System.EventHandler(MoveTimeCheckStart_Click);
-            this.MoveTimeCheckStartToolStripMenuItem.Text = TextLabelLang[79, languagecode];
+            this.MoveTimeCheckStartToolStripMenuItem.Text = TextLabelLang[(int)TextLabel.MoveTimeCheckStart, languagecode];
             this.MoveTimeCheckStartToolStripMenuItem.ShortcutKeys = Keys.F5 | Keys.Control;
 
             this.OpenLevelAdjustStartToolStripMenuItem.Enabled = false;
             this.OpenLevelAdjustStartToolStripMenuItem.Name = "OpenLevelAdjustStartToolStripMenuItem";
             this.OpenLevelAdjustStartToolStripMenuItem.Size = new System.Drawing.Size(152, 22);
             this.OpenLevelAdjustStartToolStripMenuItem.Click += new System.EventHandler(OpenLevelAdjustStart_Click);
-            this.OpenLevelAdjustStartToolStripMenuItem.Text = TextLabelLang[76, languagecode];
+            this.OpenLevelAdjustStartToolStripMenuItem.Text = TextLabelLang[(int)TextLabel.AdjustStart, languagecode];
             this.OpenLevelAdjustStartToolStripMenuItem.ShortcutKeys = Keys.F5;
 
             this.OpenLevelAdjustEndToolStripMenuItem.Enabled = false;
             this.OpenLevelAdjustEndToolStripMenuItem.Name = "OpenLevelAdjustEndToolStripMenuItem";
             this.OpenLevelAdjustEndToolStripMenuItem.Size = new System.Drawing.Size(152, 22);
             this.OpenLevelAdjustEndToolStripMenuItem.Click += new System.EventHandler(OpenLevelAdjustEnd_Click);
-            this.OpenLevelAdjustEndToolStripMenuItem.Text = TextLabelLang[78, languagecode];
+            this.OpenLevelAdjustEndToolStripMenuItem.Text = TextLabelLang[(int)TextLabel.AdjustEnd, languagecode];
             this.OpenLevelAdjustEndToolStripMenuItem.ShortcutKeys = Keys.F5 | Keys.Alt;
 
             for (int i = 0; i < 2; i++)
@@ -173,13 +173,13 @@ namespace iB_Flow_SupportSoft
                 this.OpenLevelAdjustOpenToolStripMenuItem[i].Enabled = false;
                 this.OpenLevelAdjustOpenToolStripMenuItem[i].Name = "OpenLevelAdjustOpenToolStripMenuItem" + i;
                 this.OpenLevelAdjustOpenToolStripMenuItem[i].Size = new System.Drawing.Size(152, 22);
-                this.OpenLevelAdjustOpenToolStripMenuItem[i].Text = TextLabelLang[31, languagecode] + (i + 1).ToString() + " " + TextLabelLang[85, languagecode];
+                this.OpenLevelAdjustOpenToolStripMenuItem[i].Text = TextLabelLang[(int)TextLabel.Move, languagecode] + (i + 1).ToString() + " " + TextLabelLang[(int)TextLabel.Open, languagecode];
 
                 this.OpenLevelAdjustCloseToolStripMenuItem[i].Enabled = false;
                 this.OpenLevelAdjustCloseToolStripMenuItem[i].Name = "OpenLevelAdjustCloseToolStripMenuItem" + i;
                 this.OpenLevelAdjustCloseToolStripMenuItem[i].Size = new System.Drawing.Size(152, 22);
                 this.OpenLevelAdjustCloseToolStripMenuItem[i].Click += new System.EventHandler(OpenLevelAdjustClose_Click);
-                this.OpenLevelAdjustCloseToolStripMenuItem[i].Text = TextLabelLang[31, languagecode] + (i + 1).ToString() + " " + TextLabelLang[86, languagecode];
+                this.OpenLevelAdjustCloseToolStripMenuItem[i].Text = TextLabelLang[(int)TextLabel.Move, languagecode] + (i + 1).ToString() + " " + TextLabelLang[(int)TextLabel.Close, languagecode];
             }
 
             this.OpenLevelAdjustOpenToolStripMenuItem[0].ShortcutKeys = Keys.RButton| Keys.MButton | Keys.Space | Keys.Alt;
@@ -192,7 +192,7 @@ namespace iB_Flow_SupportSoft
             this.TimeMonitorStartToolStripMenuItem.Name = "TimeMonitorStartToolStripMenuItem";
             this.TimeMonitorStartToolStripMenuItem.Size = new System.Drawing.Size(152, 22);
             this.TimeMonitorStartToolStripMenuItem.Click += new System.EventHandler(TimeMonitorStart_Click);
-            this.TimeMonitorStartToolStripMenuItem.Text = TextLabelLang[55, languagecode];
+            this.TimeMonitorStartToolStripMenuItem.Text = TextLabelLang[(int)TextLabel.Start, languagecode];
             this.TimeMonitorStartToolStripMenuItem.ShortcutKeys = Keys.F5;
 
             // AutoCorrectStartToolStripMenuItem
@@ -200,7 +200,7 @@ namespace iB_Flow_SupportSoft
             this.AutoCorrectStartToolStripMenuItem.Name = "AutoCorrectStartToolStripMenuItem";
             this.AutoCorrectStartToolStripMenuItem.Size = new System.Drawing.Size(152, 22);
             this.AutoCorrectStartToolStripMenuItem.Click += new System.EventHandler(AutoCorrectStart_Click);
-            this.AutoCorrectStartToolStripMenuItem.Text = TextLabelLang[55, languagecode];
+            this.AutoCorrectStartToolStripMenuItem.Text = TextLabelLang[(int)TextLabel.Start, languagecode];
             this.AutoCorrectStartToolStripMenuItem.ShortcutKeys = Keys.F5;
 
             this.toolStripSeparatorOperate2.Name = "toolStripSeparatorOperate2";
@@ -210,14 +210,14 @@ namespace iB_Flow_SupportSoft
             this.AutoConnectToolStripMenuItem.CheckOnClick = true;
             this.AutoConnectToolStripMenuItem.Name = "AutoConnectToolStripMenuItem";
             this.AutoConnectToolStripMenuItem.Size = new System.Drawing.Size(152, 22);
-            this.AutoConnectToolStripMenuItem.Text = TextLabelLang[3, languagecode];
+            this.AutoConnectToolStripMenuItem.Text = TextLabelLang[(int)TextLabel.AutoConnect, languagecode];
             this.AutoConnectToolStripMenuItem.Click += new System.EventHandler(AutoConnectToolStripMenuItem_Click);
 
             this.AutoStationCheckToolStripMenuItem.Checked = false;
             this.AutoStationCheckToolStripMenuItem.CheckOnClick = true;
             this.AutoStationCheckToolStripMenuItem.Name = "AutoSlaveCheckToolStripMenuItem";
             this.AutoStationCheckToolStripMenuItem.Size = new System.Drawing.Size(152, 22);
-            this.AutoStationCheckToolStripMenuItem.Text = TextLabelLang[4, languagecode];
+            this.AutoStationCheckToolStripMenuItem.Text = TextLabelLang[(int)TextLabel.AutoStationCheck, languagecode];
             this.AutoStationCheckToolStripMenuItem.Click += new System.EventHandler(AutoStationCheckToolStripMenuItem_Click);
 
 
@@ -228,14 +228,14 @@ namespace iB_Flow_SupportSoft
             this.CorrectCmpDisplayToolStripMenuItem.CheckOnClick = true;
             this.CorrectCmpDisplayToolStripMenuItem.Name = "CorrectCmpDisplayToolStripMenuItem";
             this.CorrectCmpDisplayToolStripMenuItem.Size = new System.Drawing.Size(152, 22);
-            this.CorrectCmpDisplayToolStripMenuItem.Text = TextLabelLang[42, languagecode];
+            this.CorrectCmpDisplayToolStripMenuItem.Text = TextLabelLang[(int)TextLabel.CorrectCmp, languagecode];
             this.CorrectCmpDisplayToolStripMenuItem.Click += new System.EventHandler(CorrectCmpDisplayToolStripMenuItem_Click);
 
             this.CorrectExeDisplayToolStripMenuItem.Checked = false;
             this.CorrectExeDisplayToolStripMenuItem.CheckOnClick = true;
             this.CorrectExeDisplayToolStripMenuItem.Name = "CorrectExeDisplayToolStripMenuItem";
             this.CorrectExeDisplayToolStripMenuItem.Size = new System.Drawing.Size(152, 22);
-            this.CorrectExeDisplayToolStripMenuItem.Text = TextLabelLang[43, languagecode];
+            this.CorrectExeDisplayToolStripMenuItem.Text = TextLabelLang[(int)TextLabel.CorrectExe, languagecode];
             this.CorrectExeDisplayToolStripMenuItem.Click += new System.EventHandler(CorrectExeDisplayToolStripMenuItem_Click);
 
             // ViewToolStripMenuItem
@@ -249,12 +249,12 @@ namespace iB_Flow_SupportSoft
                                                               JapaneseToolStripMenuItem});
             this.ViewToolStripMenuItem.Name = "ViewToolStripMenuItem";
             this.ViewToolStripMenuItem.Size = new System.Drawing.Size(62, 22);
-            this.ViewToolStripMenuItem.Text = TextLabelLang[9, languagecode] + "(&L)";
+            this.ViewToolStripMenuItem.Text = TextLabelLang[(int)TextLabel.Lang, languagecode] + "(&L)";
             
             // WindowToolStripMenuItem
             this.WindowToolStripMenuItem.Name = "WindowToolStripMenuItem";
             this.WindowToolStripMenuItem.Size = new System.Drawing.Size(152, 22);
-            this.WindowToolStripMenuItem.Text = TextLabelLang[7, languagecode];
+            this.WindowToolStripMenuItem.Text = TextLabelLang[(int)TextLabel.FullScreen, languagecode];
             this.WindowToolStripMenuItem.ShortcutKeys = Keys.F11;
 
             this.WindowToolStripMenuItem.Click += new System.EventHandler(WindowToolStripMenuItem_Click);
@@ -263,14 +263,14 @@ namespace iB_Flow_SupportSoft
             this.JapaneseToolStripMenuItem.CheckOnClick = true;
             this.JapaneseToolStripMenuItem.Name = "JapaneseToolStripMenuItem";
             this.JapaneseToolStripMenuItem.Size = new System.Drawing.Size(152, 22);
-            this.JapaneseToolStripMenuItem.Text = TextLabelLang[11, languagecode];
+            this.JapaneseToolStripMenuItem.Text = TextLabelLang[(int)TextLabel.Japanese, languagecode];
             this.JapaneseToolStripMenuItem.Click += new System.EventHandler(JapaneseToolStripMenuItem_Click);
 
             this.EnglishToolStripMenuItem.Checked = false;
             this.EnglishToolStripMenuItem.CheckOnClick = true;
             this.EnglishToolStripMenuItem.Name = "EnglishToolStripMenuItem";
             this.EnglishToolStripMenuItem.Size = new System.Drawing.Size(152, 22);
-            this.EnglishToolStripMenuItem.Text = TextLabelLang[10, languagecode];
+            this.EnglishToolStripMenuItem.Text = TextLabelLang[(int)TextLabel.English, languagecode];
             this.EnglishToolStripMenuItem.Click += new System.EventHandler(EnglishToolStripMenuItem_Click);
 
             // HelpToolStripMenuItem
@@ -280,13 +280,13 @@ namespace iB_Flow_SupportSoft
                                                               VersionInfomationToolStripMenuItem});
             this.HelpToolStripMenuItem.Name = "HelpToolStripMenuItem";
             this.HelpToolStripMenuItem.Size = new System.Drawing.Size(75, 22);
-            this.HelpToolStripMenuItem.Text = TextLabelLang[12, languagecode] + "(&H)";
+            this.HelpToolStripMenuItem.Text = TextLabelLang[(int)TextLabel.Help, languagecode] + "(&H)";
 
             // ・ヘルプ表示
             this.HelpDisplayToolStripMenuItem.Name = "HelpDisplayToolStripMenuItem";
             this.HelpDisplayToolStripMenuItem.Size = new System.Drawing.Size(152, 22);
             this.HelpDisplayToolStripMenuItem.Click += new System.EventHandler(this.HelpDisplayToolStripMenuItem_Click);
-            this.HelpDisplayToolStripMenuItem.Text = TextLabelLang[13, languagecode];
+            this.HelpDisplayToolStripMenuItem.Text = TextLabelLang[(int)TextLabel.HelpDisplay, languagecode];
             this.HelpDisplayToolStripMenuItem.ShortcutKeys = Keys.F1 | Keys.Control;
 
             this.toolStripSeparatorHelp1.Name = "toolStripSeparatorHelp1";
@@ -297,7 +297,7 @@ namespace iB_Flow_SupportSoft
             this.VersionInfomationToolStripMenuItem.Name = "VersionInfomationToolStripMenuItem";
             this.VersionInfomationToolStripMenuItem.Size = new System.Drawing.Size(152, 22);
             this.VersionInfomationToolStripMenuItem.Click += new System.EventHandler(this.VersionInfomationToolStripMenuItem_Click);
-            this.VersionInfomationToolStripMenuItem.Text = TextLabelLang[14, languagecode] + "(&A)";
+            this.VersionInfomationToolStripMenuItem.Text = TextLabelLang[(int)TextLabel.VersionInfomation, languagecode] + "(&A)";
 
             // ------------------------------------------------------
             // StatusStripの設定
@@ -337,7 +337,7 @@ namespace iB_Flow_SupportSoft
             this.toolStripStatusLabel3.AutoToolTip = true;
             this.toolStripStatusLabel3.Name = "toolStripStatusLabel3";
             this.toolStripStatusLabel3.Size = new System.Drawing.Size(380, 18);
-            this.toolStripStatusLabel3.Text = TextLabelLang[18, languagecode] + " " + TextLabelLang[15, languagecode];
+            this.toolStripStatusLabel3.Text = TextLabelLang[(int)TextLabel.ComPort, languagecode] + " " + TextLabelLang[(int)TextLabel.Unconnected, languagecode];
             this.toolStripStatusLabel3.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
 
             // ------------------------------------------------------
@@ -368,11 +368,11 @@ namespace iB_Flow_SupportSoft
                 this.tabPage[i].UseVisualStyleBackColor = true;
                 this.tabPage[i].BackColor = System.Drawing.SystemColors.ControlLightLight;
             }
-            this.tabPage[0].Text = TextLabelLang[22, languagecode];
-            this.tabPage[1].Text = TextLabelLang[23, languagecode];
-            this.tabPage[2].Text = TextLabelLang[24, languagecode];
-            this.tabPage[3].Text = TextLabelLang[25, languagecode];
-            this.tabPage[4].Text = TextLabelLang[26, languagecode];
+            this.tabPage[0].Text = TextLabelLang[(int)TextLabel.ParameterSetting, languagecode];
+            this.tabPage[1].Text = TextLabelLang[(int)TextLabel.AutoSetting, languagecode];
+            this.tabPage[2].Text = TextLabelLang[(int)TextLabel.OpenLevelSetting, languagecode];
+            this.tabPage[3].Text = TextLabelLang[(int)TextLabel.MoveTimeMonitor, languagecode];
+            this.tabPage[4].Text = TextLabelLang[(int)TextLabel.AutoCorrect, languagecode];
 
             // ------------------------------------------------------
             // 通信ポート設定・駆動部局所指定
@@ -384,7 +384,7 @@ namespace iB_Flow_SupportSoft
             this.label_ComPort.Name = "label_ComPort";
             this.label_ComPort.Size = new System.Drawing.Size(58, 12);
             this.label_ComPort.TabIndex = 0;
-            this.label_ComPort.Text = TextLabelLang[18, languagecode];
+            this.label_ComPort.Text = TextLabelLang[(int)TextLabel.ComPort, languagecode];
 
             ExecutionUpdateComPort();
 
@@ -405,7 +405,7 @@ namespace iB_Flow_SupportSoft
             this.button_ConnectComPort.Name = "button_ConnectComPort";
             this.button_ConnectComPort.Size = new System.Drawing.Size(80, 25);
             this.button_ConnectComPort.TabIndex = 2;
-            this.button_ConnectComPort.Text = TextLabelLang[19, languagecode];
+            this.button_ConnectComPort.Text = TextLabelLang[(int)TextLabel.Connect, languagecode];
             this.button_ConnectComPort.UseVisualStyleBackColor = true;
 
             this.button_ConnectComPort.Click += new System.EventHandler(ConnectComPort_Click);
@@ -417,7 +417,7 @@ namespace iB_Flow_SupportSoft
             this.label_StationNumber.Name = "label_StationNumber";
             this.label_StationNumber.Size = new System.Drawing.Size(34, 12);
             this.label_StationNumber.TabIndex = 0;
-            this.label_StationNumber.Text = TextLabelLang[17, languagecode];
+            this.label_StationNumber.Text = TextLabelLang[(int)TextLabel.StationNumber, languagecode];
 
             // comboBox_SelectStationNumberの設定
             this.comboBox_SelectStationNumber.FormattingEnabled = true;
@@ -437,7 +437,7 @@ namespace iB_Flow_SupportSoft
             this.button_StationConnectCheck.Name = "button_StationConnectCheck";
             this.button_StationConnectCheck.Size = new System.Drawing.Size(115, 25);
             this.button_StationConnectCheck.TabIndex = 4;
-            this.button_StationConnectCheck.Text = TextLabelLang[21, languagecode];
+            this.button_StationConnectCheck.Text = TextLabelLang[(int)TextLabel.StationCheck, languagecode];
             this.button_StationConnectCheck.UseVisualStyleBackColor = true;
 
             this.button_StationConnectCheck.Click += new System.EventHandler(StationConnectCheck_Click);
@@ -448,7 +448,7 @@ namespace iB_Flow_SupportSoft
             this.checkBox_CorrectNumSendParmition.Name = "checkBox_CorrectNumSendParmition";
             this.checkBox_CorrectNumSendParmition.Size = new System.Drawing.Size(67, 16);
             this.checkBox_CorrectNumSendParmition.TabIndex = 10;
-            this.checkBox_CorrectNumSendParmition.Text = TextLabelLang[93, languagecode];
+            this.checkBox_CorrectNumSendParmition.Text = TextLabelLang[(int)TextLabel.CorrectNumSendParmition, languagecode];
             this.checkBox_CorrectNumSendParmition.UseVisualStyleBackColor = true;
             this.checkBox_CorrectNumSendParmition.Enabled = true;
 
@@ -460,7 +460,7 @@ namespace iB_Flow_SupportSoft
             this.groupBox_AutoSettingParameter.Size = new System.Drawing.Size(360, 200);
             this.groupBox_AutoSettingParameter.TabIndex = 5;
             this.groupBox_AutoSettingParameter.TabStop = false;
-            this.groupBox_AutoSettingParameter.Text = TextLabelLang[29, languagecode];
+            this.groupBox_AutoSettingParameter.Text = TextLabelLang[(int)TextLabel.AutoSettingMode, languagecode];
 
             for (int i = 0; i < 2; i++)
             {
@@ -469,7 +469,7 @@ namespace iB_Flow_SupportSoft
                 this.label_AutoSettingParameter[i].Location = new System.Drawing.Point(22 + i * 178, 20);
                 this.label_AutoSettingParameter[i].Name = "label_AutoSettingParameter" + Convert.ToString(i);
                 this.label_AutoSettingParameter[i].Size = new System.Drawing.Size(53, 12);
-                this.label_AutoSettingParameter[i].Text = TextLabelLang[45, languagecode];
+                this.label_AutoSettingParameter[i].Text = TextLabelLang[(int)TextLabel.Move1, languagecode];
                 this.label_AutoSettingParameter[i].TabIndex = 0;
             
                 this.groupBox_AutoSettingParameter.Controls.Add(this.checkBox_PassSetting[i]);
@@ -478,7 +478,7 @@ namespace iB_Flow_SupportSoft
                 this.checkBox_PassSetting[i].Name = "checkBox_PassSetting" + Convert.ToString(i);
                 this.checkBox_PassSetting[i].Size = new System.Drawing.Size(67, 16);
                 this.checkBox_PassSetting[i].TabIndex = 10;
-                this.checkBox_PassSetting[i].Text = TextLabelLang[64, languagecode];
+                this.checkBox_PassSetting[i].Text = TextLabelLang[(int)TextLabel.PassSetting, languagecode];
                 this.checkBox_PassSetting[i].UseVisualStyleBackColor = true;
                 this.checkBox_PassSetting[i].Enabled = false;
 
@@ -490,7 +490,7 @@ namespace iB_Flow_SupportSoft
                 this.checkBox_HoldSetting[i].Name = "checkBox_HoldSetting" + Convert.ToString(i);
                 this.checkBox_HoldSetting[i].Size = new System.Drawing.Size(67, 16);
                 this.checkBox_HoldSetting[i].TabIndex = 4;
-                this.checkBox_HoldSetting[i].Text = TextLabelLang[65, languagecode];
+                this.checkBox_HoldSetting[i].Text = TextLabelLang[(int)TextLabel.HoldSetting, languagecode];
                 this.checkBox_HoldSetting[i].UseVisualStyleBackColor = true;
                 this.checkBox_HoldSetting[i].Enabled = false;
 
@@ -534,25 +534,25 @@ namespace iB_Flow_SupportSoft
                 this.label_ParameterUnits[i].TabIndex = 0;
             }
 
-            label_Parameter[0].Text = TextLabelLang[34, languagecode];
-            label_Parameter[1].Text = TextLabelLang[34, languagecode];
-            label_Parameter[2].Text = TextLabelLang[35, languagecode];
-            label_Parameter[3].Text = TextLabelLang[35, languagecode];
-            label_Parameter[4].Text = TextLabelLang[36, languagecode];
-            label_Parameter[5].Text = TextLabelLang[36, languagecode];
-            label_Parameter[6].Text = TextLabelLang[37, languagecode];
-            label_Parameter[7].Text = TextLabelLang[37, languagecode];
-            label_Parameter[8].Text = TextLabelLang[38, languagecode];
-            label_Parameter[9].Text = TextLabelLang[38, languagecode];
-            label_Parameter[10].Text = TextLabelLang[39, languagecode];
-            label_Parameter[11].Text = TextLabelLang[39, languagecode];
+            label_Parameter[0].Text = TextLabelLang[(int)TextLabel.SetTime, languagecode];
+            label_Parameter[1].Text = TextLabelLang[(int)TextLabel.SetTime, languagecode];
+            label_Parameter[2].Text = TextLabelLang[(int)TextLabel.Accuracy, languagecode];
+            label_Parameter[3].Text = TextLabelLang[(int)TextLabel.Accuracy, languagecode];
+            label_Parameter[4].Text = TextLabelLang[(int)TextLabel.InitialLevel, languagecode];
+            label_Parameter[5].Text = TextLabelLang[(int)TextLabel.InitialLevel, languagecode];
+            label_Parameter[6].Text = TextLabelLang[(int)TextLabel.MaxLevel, languagecode];
+            label_Parameter[7].Text = TextLabelLang[(int)TextLabel.MaxLevel, languagecode];
+            label_Parameter[8].Text = TextLabelLang[(int)TextLabel.MinLevel, languagecode];
+            label_Parameter[9].Text = TextLabelLang[(int)TextLabel.MinLevel, languagecode];
+            label_Parameter[10].Text = TextLabelLang[(int)TextLabel.LimitLevel, languagecode];
+            label_Parameter[11].Text = TextLabelLang[(int)TextLabel.LimitLevel, languagecode];
             // groupBox_AutoCorrectParameter
             this.groupBox_AutoCorrectParameter.Location = new System.Drawing.Point(10, 20);
             this.groupBox_AutoCorrectParameter.Name = "groupBox_AutoCorrectParameter";
             this.groupBox_AutoCorrectParameter.Size = new System.Drawing.Size(360, 175);
             this.groupBox_AutoCorrectParameter.TabIndex = 6;
             this.groupBox_AutoCorrectParameter.TabStop = false;
-            this.groupBox_AutoCorrectParameter.Text = TextLabelLang[30, languagecode];
+            this.groupBox_AutoCorrectParameter.Text = TextLabelLang[(int)TextLabel.AutoCorrectMode, languagecode];
 
             for (int i = 0; i < 2; i++)
             {
@@ -561,7 +561,7 @@ namespace iB_Flow_SupportSoft
                 this.label_AutoCorrectParameter[i].Location = new System.Drawing.Point(22 + 178*i, 20);
                 this.label_AutoCorrectParameter[i].Name = "label_AutoCorrectParameter_Move" + Convert.ToString(i);
                 this.label_AutoCorrectParameter[i].Size = new System.Drawing.Size(53, 12);
-                this.label_AutoCorrectParameter[i].Text = TextLabelLang[45, languagecode];
+                this.label_AutoCorrectParameter[i].Text = TextLabelLang[(int)TextLabel.Move1, languagecode];
                 this.label_AutoCorrectParameter[i].TabIndex = 0;
             }
 
@@ -602,16 +602,16 @@ namespace iB_Flow_SupportSoft
                 this.label_ParameterUnits[i].TabIndex = 0;
             }
 
-            label_Parameter[16].Text = TextLabelLang[34, languagecode];
-            label_Parameter[17].Text = TextLabelLang[34, languagecode];
-            label_Parameter[18].Text = TextLabelLang[40, languagecode];
-            label_Parameter[19].Text = TextLabelLang[40, languagecode];
-            label_Parameter[20].Text = TextLabelLang[41, languagecode];
-            label_Parameter[21].Text = TextLabelLang[41, languagecode];
-            label_Parameter[22].Text = TextLabelLang[42, languagecode];
-            label_Parameter[23].Text = TextLabelLang[42, languagecode];
-            label_Parameter[24].Text = TextLabelLang[43, languagecode];
-            label_Parameter[25].Text = TextLabelLang[43, languagecode];
+            label_Parameter[16].Text = TextLabelLang[(int)TextLabel.SetTime, languagecode];
+            label_Parameter[17].Text = TextLabelLang[(int)TextLabel.SetTime, languagecode];
+            label_Parameter[18].Text = TextLabelLang[(int)TextLabel.AdmitZone, languagecode];
+            label_Parameter[19].Text = TextLabelLang[(int)TextLabel.AdmitZone, languagecode];
+            label_Parameter[20].Text = TextLabelLang[(int)TextLabel.ErrorZone, languagecode];
+            label_Parameter[21].Text = TextLabelLang[(int)TextLabel.ErrorZone, languagecode];
+            label_Parameter[22].Text = TextLabelLang[(int)TextLabel.CorrectCmp, languagecode];
+            label_Parameter[23].Text = TextLabelLang[(int)TextLabel.CorrectCmp, languagecode];
+            label_Parameter[24].Text = TextLabelLang[(int)TextLabel.CorrectExe, languagecode];
+            label_Parameter[25].Text = TextLabelLang[(int)TextLabel.CorrectExe, languagecode];
 
             // 補正可能回数は補正回数＞補正回数であることが確実なので、更新しても無意味
             numericUpDown_Parameter[22].Enabled = false;
@@ -628,7 +628,7 @@ namespace iB_Flow_SupportSoft
             this.button_SetParameter.Name = "button_SetParameter";
             this.button_SetParameter.Size = new System.Drawing.Size(115, 25);
             this.button_SetParameter.TabIndex = 8;
-            this.button_SetParameter.Text = TextLabelLang[27, languagecode];
+            this.button_SetParameter.Text = TextLabelLang[(int)TextLabel.SendParameter, languagecode];
             this.button_SetParameter.UseVisualStyleBackColor = true;
 
             this.button_SetParameter.Click += new System.EventHandler(SetParameter_Click);
@@ -640,7 +640,7 @@ namespace iB_Flow_SupportSoft
             this.button_GetParameter.Name = "button_GetParameter";
             this.button_GetParameter.Size = new System.Drawing.Size(115, 25);
             this.button_GetParameter.TabIndex = 9;
-            this.button_GetParameter.Text = TextLabelLang[28, languagecode];
+            this.button_GetParameter.Text = TextLabelLang[(int)TextLabel.GetParameter, languagecode];
             this.button_GetParameter.UseVisualStyleBackColor = true;
 
             this.button_GetParameter.Click += new System.EventHandler(GetParameter_Click);
@@ -651,7 +651,7 @@ namespace iB_Flow_SupportSoft
             this.button_ClearCorrectNum.Name = "button_ClearCorrectNum";
             this.button_ClearCorrectNum.Size = new System.Drawing.Size(120, 25);
             this.button_ClearCorrectNum.TabIndex = 7;
-            this.button_ClearCorrectNum.Text = TextLabelLang[149, languagecode];
+            this.button_ClearCorrectNum.Text = TextLabelLang[(int)TextLabel.ClearCorrectNum, languagecode];
             this.button_ClearCorrectNum.UseVisualStyleBackColor = true;
 
             this.button_ClearCorrectNum.Click += new System.EventHandler(ClearCorrectNum_Click);
@@ -662,7 +662,7 @@ namespace iB_Flow_SupportSoft
             this.label_AdjustingState[0].Size = new System.Drawing.Size(220, 14);
             this.label_AdjustingState[0].TabIndex = 19;
             this.label_AdjustingState[0].TabStop = false;
-            this.label_AdjustingState[0].Text = TextLabelLang[117, languagecode];
+            this.label_AdjustingState[0].Text = TextLabelLang[(int)TextLabel.Infomation, languagecode];
 
             this.label_AdjustingState[1].BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
             this.label_AdjustingState[1].TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
@@ -680,7 +680,7 @@ namespace iB_Flow_SupportSoft
             this.groupBox_AutoSettingSensor.Size = new System.Drawing.Size(100, 80);
             this.groupBox_AutoSettingSensor.TabIndex = 19;
             this.groupBox_AutoSettingSensor.TabStop = false;
-            this.groupBox_AutoSettingSensor.Text = TextLabelLang[52, languagecode];
+            this.groupBox_AutoSettingSensor.Text = TextLabelLang[(int)TextLabel.SensorState, languagecode];
             this.groupBox_AutoSettingSensor.Enabled = false;
 
             // ラベル設定
@@ -725,7 +725,7 @@ namespace iB_Flow_SupportSoft
             this.button_AutoSetStart.Size = new System.Drawing.Size(150, 30);
             this.button_AutoSetStart.Font = new System.Drawing.Font(TextLabelLangFontName[languagecode], 10, System.Drawing.FontStyle.Regular);
             this.button_AutoSetStart.TabIndex = 9;
-            this.button_AutoSetStart.Text = TextLabelLang[62, languagecode];
+            this.button_AutoSetStart.Text = TextLabelLang[(int)TextLabel.AutoSettingStart, languagecode];
             this.button_AutoSetStart.Enabled = false;
             this.button_AutoSetStart.UseVisualStyleBackColor = true;
 
@@ -739,7 +739,7 @@ namespace iB_Flow_SupportSoft
                 this.groupBox_AutoSettingState[i].Size = new System.Drawing.Size(175, 440);
                 this.groupBox_AutoSettingState[i].TabIndex = 19;
                 this.groupBox_AutoSettingState[i].TabStop = false;
-                this.groupBox_AutoSettingState[i].Text = TextLabelLang[31, languagecode] + Convert.ToString(i+1);
+                this.groupBox_AutoSettingState[i].Text = TextLabelLang[(int)TextLabel.Move, languagecode] + Convert.ToString(i+1);
                 this.groupBox_AutoSettingState[i].Paint += new PaintEventHandler(groupBox_AutoSettingState_Paint);
 
 
@@ -749,7 +749,7 @@ namespace iB_Flow_SupportSoft
                 this.label_MoveTime[0,i].Name = "label_MoveTime" + Convert.ToString(0);
                 this.label_MoveTime[0,i].Size = new System.Drawing.Size(68, 14);
                 this.label_MoveTime[0,i].TabIndex = 9;
-                this.label_MoveTime[0,i].Text = TextLabelLang[50, languagecode];
+                this.label_MoveTime[0,i].Text = TextLabelLang[(int)TextLabel.SensorA, languagecode];
                 this.label_MoveTime[0,i].TextAlign = System.Drawing.ContentAlignment.MiddleRight;
                 this.groupBox_AutoSettingState[i].Controls.Add(this.label_MoveTime[0,i]);
 
@@ -780,7 +780,7 @@ namespace iB_Flow_SupportSoft
                 this.label_MoveTimeRange[0, i].Name = "label_MoveTimeRange" + Convert.ToString(0);
                 this.label_MoveTimeRange[0, i].Size = new System.Drawing.Size(130, 15);
                 this.label_MoveTimeRange[0, i].TabIndex = 9;
-                this.label_MoveTimeRange[0, i].Text = TextLabelLang[54, languagecode];
+                this.label_MoveTimeRange[0, i].Text = TextLabelLang[(int)TextLabel.AdmitZoneText, languagecode];
                 this.label_MoveTimeRange[0, i].TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
                 this.groupBox_AutoSettingState[i].Controls.Add(this.label_MoveTimeRange[0, i]);
 
@@ -799,7 +799,7 @@ namespace iB_Flow_SupportSoft
                 this.label_OpenLevel[0, i].Name = "label_OpenLevel" + Convert.ToString(0);
                 this.label_OpenLevel[0, i].Size = new System.Drawing.Size(68, 15);
                 this.label_OpenLevel[0, i].TabIndex = 9;
-                this.label_OpenLevel[0, i].Text = TextLabelLang[33, languagecode];
+                this.label_OpenLevel[0, i].Text = TextLabelLang[(int)TextLabel.OpenLevel, languagecode];
                 this.label_OpenLevel[0, i].TextAlign = System.Drawing.ContentAlignment.MiddleRight;
                 this.groupBox_AutoSettingState[i].Controls.Add(this.label_OpenLevel[0, i]);
 
@@ -829,7 +829,7 @@ namespace iB_Flow_SupportSoft
                 this.label_ErrorMessage[0, i].Name = "label_ErrorMessage" + Convert.ToString(0);
                 this.label_ErrorMessage[0, i].Size = new System.Drawing.Size(53, 12);
                 this.label_ErrorMessage[0, i].TabIndex = 9;
-                this.label_ErrorMessage[0, i].Text = TextLabelLang[88, languagecode];
+                this.label_ErrorMessage[0, i].Text = TextLabelLang[(int)TextLabel.ErrorMessage, languagecode];
                 this.groupBox_AutoSettingState[i].Controls.Add(this.label_ErrorMessage[0, i]);
 
                 this.label_ErrorMessage[1, i].BackColor = System.Drawing.Color.White;
@@ -848,7 +848,7 @@ namespace iB_Flow_SupportSoft
                     this.label_AutoSettingStep[j, i].Name = "checkBox_AutoSettingStep";
                     this.label_AutoSettingStep[j, i].Size = new System.Drawing.Size(160, 16);
                     this.label_AutoSettingStep[j, i].TabIndex = 15;
-                    this.label_AutoSettingStep[j, i].Text = TextLabelLang[57 + j, languagecode];
+                    this.label_AutoSettingStep[j, i].Text = TextLabelLang[(int)TextLabel.AutoSetStart + j, languagecode];
                     this.label_AutoSettingStep[j, i].TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
                 }
 
@@ -873,7 +873,7 @@ namespace iB_Flow_SupportSoft
             this.groupBox_ModeSelect.Size = new System.Drawing.Size(150, 86);
             this.groupBox_ModeSelect.TabIndex = 0;
             this.groupBox_ModeSelect.TabStop = false;
-            this.groupBox_ModeSelect.Text = TextLabelLang[69, languagecode];
+            this.groupBox_ModeSelect.Text = TextLabelLang[(int)TextLabel.MoveModeSelect, languagecode];
 
             // モータ選択用groupBox
             for (int i = 0; i < 2; i++)
@@ -885,7 +885,7 @@ namespace iB_Flow_SupportSoft
             this.groupBox_MotorSelect.Size = new System.Drawing.Size(140, 64);
             this.groupBox_MotorSelect.TabIndex = 0;
             this.groupBox_MotorSelect.TabStop = false;
-            this.groupBox_MotorSelect.Text = TextLabelLang[73, languagecode];
+            this.groupBox_MotorSelect.Text = TextLabelLang[(int)TextLabel.MoveMotorSelect, languagecode];
 
             for (int i = 0; i < 3; i++)
             {
@@ -895,7 +895,7 @@ namespace iB_Flow_SupportSoft
                 this.radioButton_ModeSelect[i].Size = new System.Drawing.Size(71, 16);
                 this.radioButton_ModeSelect[i].TabIndex = 0;
                 this.radioButton_ModeSelect[i].TabStop = true;
-                this.radioButton_ModeSelect[i].Text = TextLabelLang[70 + i, languagecode];
+                this.radioButton_ModeSelect[i].Text = TextLabelLang[(int)TextLabel.AbsoluteMode + i, languagecode];
                 this.radioButton_ModeSelect[i].UseVisualStyleBackColor = true;
                 this.radioButton_ModeSelect[i].CheckedChanged += new System.EventHandler(radioButton_ModeSelect_CheckedChanged);
             }
@@ -911,7 +911,7 @@ namespace iB_Flow_SupportSoft
                 this.checkBox_MotorSelect[i].TabIndex = 5;
                 this.checkBox_MotorSelect[i].TabStop = true;
                 this.checkBox_MotorSelect[i].Checked = true;
-                this.checkBox_MotorSelect[i].Text = TextLabelLang[74 + i, languagecode];
+                this.checkBox_MotorSelect[i].Text = TextLabelLang[(int)TextLabel.OpenLevelA + i, languagecode];
                 this.checkBox_MotorSelect[i].UseVisualStyleBackColor = true;
                 this.checkBox_MotorSelect[i].CheckedChanged += new System.EventHandler(checkBox_MotorSelect_CheckedChanged);
 
@@ -921,7 +921,7 @@ namespace iB_Flow_SupportSoft
                 this.label_OpenLevelAdjust[i].Name = "label_OpenLevelAdjust" + i;
                 this.label_OpenLevelAdjust[i].Size = new System.Drawing.Size(50, 16);
                 this.label_OpenLevelAdjust[i].TabIndex = 0;
-                this.label_OpenLevelAdjust[i].Text = TextLabelLang[74 + i, languagecode] + " " + TextLabelLang[84, languagecode];
+                this.label_OpenLevelAdjust[i].Text = TextLabelLang[(int)TextLabel.OpenLevelA + i, languagecode] + " " + TextLabelLang[(int)TextLabel.AbsoluteAdjustLevel, languagecode];
 
                 this.label_OpenLevelAdjustUnits[i].AutoSize = true;
                 this.label_OpenLevelAdjustUnits[i].Font = new System.Drawing.Font("Arial", 11, System.Drawing.FontStyle.Regular);
@@ -959,7 +959,7 @@ namespace iB_Flow_SupportSoft
             this.button_OpenLevelAdjustStart.Name = "button_OpenLevelAdjustStart";
             this.button_OpenLevelAdjustStart.Size = new System.Drawing.Size(120, 30);
             this.button_OpenLevelAdjustStart.TabIndex = 8;
-            this.button_OpenLevelAdjustStart.Text = TextLabelLang[76, languagecode];
+            this.button_OpenLevelAdjustStart.Text = TextLabelLang[(int)TextLabel.AdjustStart, languagecode];
             this.button_OpenLevelAdjustStart.UseVisualStyleBackColor = true;
             this.button_OpenLevelAdjustStart.Click += new System.EventHandler(OpenLevelAdjustStart_Click);
 
@@ -971,7 +971,7 @@ namespace iB_Flow_SupportSoft
             this.button_OpenLevelAdjustEnd.Name = "button_OpenLevelAdjustEnd";
             this.button_OpenLevelAdjustEnd.Size = new System.Drawing.Size(120, 30);
             this.button_OpenLevelAdjustEnd.TabIndex = 7;
-            this.button_OpenLevelAdjustEnd.Text = TextLabelLang[78, languagecode];
+            this.button_OpenLevelAdjustEnd.Text = TextLabelLang[(int)TextLabel.AdjustEnd, languagecode];
             this.button_OpenLevelAdjustEnd.UseVisualStyleBackColor = true;
             this.button_OpenLevelAdjustEnd.Click += new System.EventHandler(OpenLevelAdjustEnd_Click);
             this.button_OpenLevelAdjustEnd.Enabled = false;
@@ -993,7 +993,7 @@ namespace iB_Flow_SupportSoft
                 this.groupBox_OpenLevelAdjust[i].Size = new System.Drawing.Size(190, 190);
                 this.groupBox_OpenLevelAdjust[i].TabIndex = 9;
                 this.groupBox_OpenLevelAdjust[i].TabStop = false;
-                this.groupBox_OpenLevelAdjust[i].Text = TextLabelLang[45 + i, languagecode];
+                this.groupBox_OpenLevelAdjust[i].Text = TextLabelLang[(int)TextLabel.Move1 + i, languagecode];
 
                 // 制御時間
                 this.label_OpenLevelAdjustMoveTime[0, i].AutoSize = false;
@@ -1002,7 +1002,7 @@ namespace iB_Flow_SupportSoft
                 this.label_OpenLevelAdjustMoveTime[0, i].Name = "label_OpenLevelAdjustMoveTime" + i;
                 this.label_OpenLevelAdjustMoveTime[0, i].Size = new System.Drawing.Size(70, 15);
                 this.label_OpenLevelAdjustMoveTime[0, i].TabIndex = 1;
-                this.label_OpenLevelAdjustMoveTime[0, i].Text = TextLabelLang[50, languagecode];
+                this.label_OpenLevelAdjustMoveTime[0, i].Text = TextLabelLang[(int)TextLabel.SensorA, languagecode];
 
                 this.label_OpenLevelAdjustMoveTime[1,i].BackColor = System.Drawing.Color.White;
                 this.label_OpenLevelAdjustMoveTime[1,i].BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
@@ -1028,7 +1028,7 @@ namespace iB_Flow_SupportSoft
                 this.label_OpenLevelAdjustInc[i].Name = "label_OpenLevelAdjustInc" + i;
                 this.label_OpenLevelAdjustInc[i].Size = new System.Drawing.Size(29, 12);
                 this.label_OpenLevelAdjustInc[i].TabIndex = 2;
-                this.label_OpenLevelAdjustInc[i].Text = TextLabelLang[83, languagecode];
+                this.label_OpenLevelAdjustInc[i].Text = TextLabelLang[(int)TextLabel.IncrimentAdjustLevel, languagecode];
 
                 this.numericUpDown_OpenLevelAdjustInc[i].Enabled = false;
                 this.numericUpDown_OpenLevelAdjustInc[i].DecimalPlaces = 1;
@@ -1065,7 +1065,7 @@ namespace iB_Flow_SupportSoft
                 this.button_OpenLevelAdjustOpen[i].Name = "button_OpenLevelAdjustOpen" + i;
                 this.button_OpenLevelAdjustOpen[i].Size = new System.Drawing.Size(53, 23);
                 this.button_OpenLevelAdjustOpen[i].TabIndex = 4;
-                this.button_OpenLevelAdjustOpen[i].Text = TextLabelLang[85, languagecode];
+                this.button_OpenLevelAdjustOpen[i].Text = TextLabelLang[(int)TextLabel.Open, languagecode];
                 this.button_OpenLevelAdjustOpen[i].UseVisualStyleBackColor = true;
                 this.button_OpenLevelAdjustOpen[i].Click += new System.EventHandler(OpenLevelAdjustOpen_Click);
 
@@ -1077,7 +1077,7 @@ namespace iB_Flow_SupportSoft
                 this.button_OpenLevelAdjustClose[i].Name = "button_OpenLevelAdjustClose" + i;
                 this.button_OpenLevelAdjustClose[i].Size = new System.Drawing.Size(53, 23);
                 this.button_OpenLevelAdjustClose[i].TabIndex = 5;
-                this.button_OpenLevelAdjustClose[i].Text = TextLabelLang[86, languagecode];
+                this.button_OpenLevelAdjustClose[i].Text = TextLabelLang[(int)TextLabel.Close, languagecode];
                 this.button_OpenLevelAdjustClose[i].UseVisualStyleBackColor = true;
                 this.button_OpenLevelAdjustClose[i].Click += new System.EventHandler(OpenLevelAdjustClose_Click);
 
@@ -1088,7 +1088,7 @@ namespace iB_Flow_SupportSoft
                 this.button_OpenLevelAdjustTimeSend[i].Name = "button_OpenLevelAdjustTimeSend" + i;
                 this.button_OpenLevelAdjustTimeSend[i].Size = new System.Drawing.Size(SlaveStateBit_SlaveCorrect, 25);
                 this.button_OpenLevelAdjustTimeSend[i].TabIndex = 5;
-                this.button_OpenLevelAdjustTimeSend[i].Text = TextLabelLang[148, languagecode];
+                this.button_OpenLevelAdjustTimeSend[i].Text = TextLabelLang[(int)TextLabel.SendCorrectTime, languagecode];
                 this.button_OpenLevelAdjustTimeSend[i].UseVisualStyleBackColor = true;
                 this.button_OpenLevelAdjustTimeSend[i].Click += new System.EventHandler(OpenLevelAdjustTimeSend_Click);
             }
@@ -1101,7 +1101,7 @@ namespace iB_Flow_SupportSoft
             this.button_MoveTimeCheckStart.Name = "button_MoveTimeCheckStart";
             this.button_MoveTimeCheckStart.Size = new System.Drawing.Size(180, 50);
             this.button_MoveTimeCheckStart.TabIndex = 16;
-            this.button_MoveTimeCheckStart.Text = TextLabelLang[79, languagecode];
+            this.button_MoveTimeCheckStart.Text = TextLabelLang[(int)TextLabel.MoveTimeCheckStart, languagecode];
             this.button_MoveTimeCheckStart.UseVisualStyleBackColor = true;
             this.button_MoveTimeCheckStart.Click += new System.EventHandler(MoveTimeCheckStart_Click);
 
@@ -1120,7 +1120,7 @@ namespace iB_Flow_SupportSoft
                 this.label_TimeMonitor_MoveTime1[i, 0].Name = "label_TimeMonitor_MoveTime1" + Convert.ToString(i) + Convert.ToString(0);
                 this.label_TimeMonitor_MoveTime1[i, 0].Size = new System.Drawing.Size(35, 12);
                 this.label_TimeMonitor_MoveTime1[i, 0].TabIndex = 2;
-                this.label_TimeMonitor_MoveTime1[i, 0].Text = TextLabelLang[45, languagecode];
+                this.label_TimeMonitor_MoveTime1[i, 0].Text = TextLabelLang[(int)TextLabel.Move1, languagecode];
                 this.groupBox_TimeMonitor[i].Controls.Add(this.label_TimeMonitor_MoveTime1[i, 0]);
 
                 this.label_TimeMonitor_MoveTime1Units[i].AutoSize = true;
@@ -1148,7 +1148,7 @@ namespace iB_Flow_SupportSoft
                 this.label_TimeMonitor_MoveTime2[i, 0].Name = "label_TimeMonitor_MoveTime2" + Convert.ToString(i) + Convert.ToString(0);
                 this.label_TimeMonitor_MoveTime2[i, 0].Size = new System.Drawing.Size(35, 12);
                 this.label_TimeMonitor_MoveTime2[i, 0].TabIndex = 2;
-                this.label_TimeMonitor_MoveTime2[i, 0].Text = TextLabelLang[46, languagecode];
+                this.label_TimeMonitor_MoveTime2[i, 0].Text = TextLabelLang[(int)TextLabel.Move2, languagecode];
                 this.groupBox_TimeMonitor[i].Controls.Add(this.label_TimeMonitor_MoveTime2[i, 0]);
 
                 this.label_TimeMonitor_MoveTime2Units[i].AutoSize = true;
@@ -1250,7 +1250,7 @@ namespace iB_Flow_SupportSoft
             this.button_TimeMonitorStart.Name = "button_TimeMonitorStart";
             this.button_TimeMonitorStart.Size = new System.Drawing.Size(200, 40);
             this.button_TimeMonitorStart.TabIndex = 7;
-            this.button_TimeMonitorStart.Text = TextLabelLang[55, languagecode];
+            this.button_TimeMonitorStart.Text = TextLabelLang[(int)TextLabel.Start, languagecode];
             this.button_TimeMonitorStart.UseVisualStyleBackColor = true;
             this.button_TimeMonitorStart.Font = new System.Drawing.Font(TextLabelLangFontName[languagecode], 10, System.Drawing.FontStyle.Regular);
             this.button_TimeMonitorStart.Click += new System.EventHandler(TimeMonitorStart_Click);
@@ -1260,7 +1260,7 @@ namespace iB_Flow_SupportSoft
             this.button_AutoCorrectStart.Name = "button_AutoCorrectStart";
             this.button_AutoCorrectStart.Size = new System.Drawing.Size(60, 40);
             this.button_AutoCorrectStart.TabIndex = 7;
-            this.button_AutoCorrectStart.Text = TextLabelLang[55, languagecode];
+            this.button_AutoCorrectStart.Text = TextLabelLang[(int)TextLabel.Start, languagecode];
             this.button_AutoCorrectStart.UseVisualStyleBackColor = true;
             this.button_AutoCorrectStart.Font = new System.Drawing.Font(TextLabelLangFontName[languagecode], 10, System.Drawing.FontStyle.Regular);
             this.button_AutoCorrectStart.Click += new System.EventHandler(AutoCorrectStart_Click);
@@ -1273,14 +1273,14 @@ namespace iB_Flow_SupportSoft
                 this.groupBox_AutoCorrectState[i].Size = new System.Drawing.Size(175, 175);
                 this.groupBox_AutoCorrectState[i].TabIndex = 19;
                 this.groupBox_AutoCorrectState[i].TabStop = false;
-                this.groupBox_AutoCorrectState[i].Text = TextLabelLang[31, languagecode] + Convert.ToString(i+1);
+                this.groupBox_AutoCorrectState[i].Text = TextLabelLang[(int)TextLabel.Move, languagecode] + Convert.ToString(i+1);
 
                 this.label_AC_MoveTime[0,i].AutoSize = false;
                 this.label_AC_MoveTime[0,i].Location = new System.Drawing.Point(4, 50);
                 this.label_AC_MoveTime[0,i].Name = "label_MoveTime" + Convert.ToString(0);
                 this.label_AC_MoveTime[0,i].Size = new System.Drawing.Size(68, 14);
                 this.label_AC_MoveTime[0,i].TabIndex = 9;
-                this.label_AC_MoveTime[0,i].Text = TextLabelLang[50, languagecode];
+                this.label_AC_MoveTime[0,i].Text = TextLabelLang[(int)TextLabel.SensorA, languagecode];
                 this.label_AC_MoveTime[0,i].TextAlign = System.Drawing.ContentAlignment.MiddleRight;
                 this.groupBox_AutoCorrectState[i].Controls.Add(this.label_AC_MoveTime[0,i]);
 
@@ -1312,7 +1312,7 @@ namespace iB_Flow_SupportSoft
                 this.label_AC_CorrectCmp[0,i].Name = "label_OpenLevel" + Convert.ToString(0);
                 this.label_AC_CorrectCmp[0,i].Size = new System.Drawing.Size(68, 15);
                 this.label_AC_CorrectCmp[0,i].TabIndex = 9;
-                this.label_AC_CorrectCmp[0,i].Text = TextLabelLang[42, languagecode];
+                this.label_AC_CorrectCmp[0,i].Text = TextLabelLang[(int)TextLabel.CorrectCmp, languagecode];
                 this.label_AC_CorrectCmp[0,i].TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
                 this.groupBox_AutoCorrectState[i].Controls.Add(this.label_AC_CorrectCmp[0,i]);
 
@@ -1332,7 +1332,7 @@ namespace iB_Flow_SupportSoft
                 this.label_AC_CorrectExe[0,i].Name = "label_OpenLevel" + Convert.ToString(0);
                 this.label_AC_CorrectExe[0,i].Size = new System.Drawing.Size(68, 15);
                 this.label_AC_CorrectExe[0,i].TabIndex = 9;
-                this.label_AC_CorrectExe[0,i].Text = TextLabelLang[43, languagecode];
+                this.label_AC_CorrectExe[0,i].Text = TextLabelLang[(int)TextLabel.CorrectExe, languagecode];
                 this.label_AC_CorrectExe[0,i].TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
                 this.groupBox_AutoCorrectState[i].Controls.Add(this.label_AC_CorrectExe[0,i]);
                 
@@ -1353,7 +1353,7 @@ namespace iB_Flow_SupportSoft
                 this.label_AC_ErrorState[0,i].Name = "label_ErrorMessage" + Convert.ToString(0);
                 this.label_AC_ErrorState[0,i].Size = new System.Drawing.Size(53, 12);
                 this.label_AC_ErrorState[0,i].TabIndex = 9;
-                this.label_AC_ErrorState[0,i].Text = TextLabelLang[0, languagecode];
+                this.label_AC_ErrorState[0,i].Text = TextLabelLang[(int)TextLabel.Error, languagecode];
                 this.groupBox_AutoCorrectState[i].Controls.Add(this.label_AC_ErrorState[0,i]);
 
                 this.label_AC_ErrorState[1,i].BackColor = System.Drawing.Color.White;

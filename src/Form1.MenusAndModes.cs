@@ -14,7 +14,7 @@ namespace iB_Flow_SupportSoft
         {
             // Yes reads a file and No opens the transfer dialog, both with the cleared table.
             // Cancel returns before the clearing loop, so the loaded parameters stay.
-            DialogResult result = MessageBox.Show(TextLabelLang[141, language_setting], TextLabelLang[142, language_setting], MessageBoxButtons.YesNoCancel, MessageBoxIcon.Question);
+            DialogResult result = MessageBox.Show(TextLabelLang[(int)TextLabel.ParameterFileOpenDialog1_Message, language_setting], TextLabelLang[(int)TextLabel.ParameterFileOpenDialog1_Title, language_setting], MessageBoxButtons.YesNoCancel, MessageBoxIcon.Question);
             if (result == DialogResult.Cancel)
             {
                 return;
@@ -36,9 +36,9 @@ namespace iB_Flow_SupportSoft
                 OpenFileDialog fileD = new OpenFileDialog();
                 fileD.FileName = "";
                 fileD.InitialDirectory = Application.StartupPath;
-                fileD.Filter = TextLabelLang[143, language_setting];
+                fileD.Filter = TextLabelLang[(int)TextLabel.OpenFileDialog_Filter, language_setting];
                 fileD.FilterIndex = 1;
-                fileD.Title = TextLabelLang[144, language_setting];
+                fileD.Title = TextLabelLang[(int)TextLabel.OpenFileDialog_Tilte, language_setting];
                 fileD.RestoreDirectory = true;
                 fileD.CheckPathExists = true;
 
@@ -97,7 +97,7 @@ namespace iB_Flow_SupportSoft
                         else
                         {
                             // { 指定したファイルはパラメータファイルではない }
-                            MessageBox.Show(TextLabelLang[145, language_setting]);
+                            MessageBox.Show(TextLabelLang[(int)TextLabel.FileError_Message, language_setting]);
                         }
                         parser.Close();
                     }
@@ -133,7 +133,7 @@ namespace iB_Flow_SupportSoft
                 // The menu text doubles as the mode flag. Label 7 means the window is now in
                 // window mode and a click switches to full screen, so the text must stay in step
                 // with language_setting.
-                if (this.WindowToolStripMenuItem.Text == TextLabelLang[7, language_setting])
+                if (this.WindowToolStripMenuItem.Text == TextLabelLang[(int)TextLabel.FullScreen, language_setting])
                 {
                     // The state goes back to Normal before the border is removed, so that
                     // Maximized is applied again to the borderless window.
@@ -141,14 +141,14 @@ namespace iB_Flow_SupportSoft
                     this.FormBorderStyle = FormBorderStyle.None;
                     this.WindowState = FormWindowState.Maximized;
                     this.is_window_mode = false;
-                    this.WindowToolStripMenuItem.Text = TextLabelLang[8, language_setting];
+                    this.WindowToolStripMenuItem.Text = TextLabelLang[(int)TextLabel.Window, language_setting];
                 }
                 else
                 {
                     this.WindowState = FormWindowState.Normal;
                     this.FormBorderStyle = FormBorderStyle.FixedSingle;
                     this.is_window_mode = true;
-                    this.WindowToolStripMenuItem.Text = TextLabelLang[7, language_setting];
+                    this.WindowToolStripMenuItem.Text = TextLabelLang[(int)TextLabel.FullScreen, language_setting];
                 }
             }
             catch (Exception)
@@ -193,7 +193,7 @@ namespace iB_Flow_SupportSoft
                             this.numericUpDown_OpenLevelAdjust[i].Enabled = true;
                         }
                         this.label_OpenLevelAdjust[i].Enabled = true;
-                        this.label_OpenLevelAdjust[i].Text = TextLabelLang[74 + i, language_setting] + " " + TextLabelLang[84, language_setting]; 
+                        this.label_OpenLevelAdjust[i].Text = TextLabelLang[(int)TextLabel.OpenLevelA + i, language_setting] + " " + TextLabelLang[(int)TextLabel.AbsoluteAdjustLevel, language_setting]; 
                         this.groupBox_OpenLevelAdjust[i].Enabled = true;
                     }
                     for (int i = 0; i < 2; i++)
@@ -220,7 +220,7 @@ namespace iB_Flow_SupportSoft
                             this.numericUpDown_OpenLevelAdjust[i].Enabled = true;
                         }
                         this.label_OpenLevelAdjust[i].Enabled = true;
-                        this.label_OpenLevelAdjust[i].Text = TextLabelLang[74 + i, language_setting] + " " + TextLabelLang[83, language_setting];
+                        this.label_OpenLevelAdjust[i].Text = TextLabelLang[(int)TextLabel.OpenLevelA + i, language_setting] + " " + TextLabelLang[(int)TextLabel.IncrimentAdjustLevel, language_setting];
                         this.groupBox_OpenLevelAdjust[i].Enabled = true;
                     }
                     // The indexes are crossed on purpose: motor checkbox 0 enables the increment
@@ -402,7 +402,7 @@ namespace iB_Flow_SupportSoft
 
                 // { 画面表示設定初期化 }
                 this.is_window_mode = true;
-                this.WindowToolStripMenuItem.Text = TextLabelLang[7, language_setting];
+                this.WindowToolStripMenuItem.Text = TextLabelLang[(int)TextLabel.FullScreen, language_setting];
 
                 // { 設定の記録:COMPort名 }
                 for (int i = 0; i < this.comboBox_ComPortName.Items.Count; i++)
@@ -508,8 +508,8 @@ namespace iB_Flow_SupportSoft
                         System.Drawing.FontStyle.Regular);
                 }
 
-                this.button_AutoSetStart.Text = this.button_AutoSetStart.Text = TextLabelLang[62, language_setting];
-                AutoSetStartToolStripMenuItem.Text = TextLabelLang[62, language_setting];
+                this.button_AutoSetStart.Text = this.button_AutoSetStart.Text = TextLabelLang[(int)TextLabel.AutoSettingStart, language_setting];
+                AutoSetStartToolStripMenuItem.Text = TextLabelLang[(int)TextLabel.AutoSettingStart, language_setting];
 
                 comboBox_ComPortName.Enabled = true;
                 comboBox_SelectStationNumber_Enabled(true);

@@ -211,11 +211,11 @@ namespace iB_Flow_SupportSoft
                     // is displaying.
                     if (correct_display_setting == 0)	// 補正制御判定表示
                     {
-                        toolStripStatusLabel2.Text = TextLabelLang[42, language_setting];
+                        toolStripStatusLabel2.Text = TextLabelLang[(int)TextLabel.CorrectCmp, language_setting];
                     }
                     else
                     {
-                        toolStripStatusLabel2.Text = TextLabelLang[43, language_setting];
+                        toolStripStatusLabel2.Text = TextLabelLang[(int)TextLabel.CorrectExe, language_setting];
                     }
                     break;
                 default:
@@ -324,8 +324,8 @@ namespace iB_Flow_SupportSoft
                 // wrong requests.
                 timer_SendCommand.Stop();
                 DialogResult dlgResult;
-                dlgResult = MessageBox.Show(TextLabelLang[114,language_setting]
-                                           ,TextLabelLang[0,language_setting]
+                dlgResult = MessageBox.Show(TextLabelLang[(int)TextLabel.MessageDataError,language_setting]
+                                           ,TextLabelLang[(int)TextLabel.Error,language_setting]
                                            ,MessageBoxButtons.OK
                                            ,MessageBoxIcon.Error);
                 if (dlgResult == DialogResult.OK)
@@ -465,16 +465,16 @@ namespace iB_Flow_SupportSoft
                             command.Enqueue(queue_data.station, 4012, 0);
                             UpdateAutoSettingSensorColor(queue_data.station);
                         }
-                        // When neither the forward nor the return move bit is set, the label shows
-                        // the stopped text (67). Otherwise it shows the moving text (66).
+                        // When neither sensor bit is set the cylinder is between its ends, and the
+                        // label shows CylinderMoving. Otherwise it shows CylinderMoveWait.
                         if (slaveState[queue_data.station, 0] == false &&
                             slaveState[queue_data.station, 1] == false)
                         {
-                            label_AdjustingState[1].Text = TextLabelLang[67, language_setting];
+                            label_AdjustingState[1].Text = TextLabelLang[(int)TextLabel.CylinderMoving, language_setting];
                         }
                         else
                         {
-                            label_AdjustingState[1].Text = TextLabelLang[66, language_setting];
+                            label_AdjustingState[1].Text = TextLabelLang[(int)TextLabel.CylinderMoveWait, language_setting];
                         }
                     }
                 }
@@ -538,10 +538,10 @@ namespace iB_Flow_SupportSoft
                                 if (isAutoSettingEnd[(int)MoveSelect.Move1] == true && isAutoSettingEnd[(int)MoveSelect.Move2] == true)// 正常終了
                                 {
                                     tagAutoSettingStep = AutoSettingStep.SettingEnd;
-                                    label_AdjustingState[1].Text = TextLabelLang[61, language_setting];
+                                    label_AdjustingState[1].Text = TextLabelLang[(int)TextLabel.EndSetting, language_setting];
                                     DialogResult dlgResult;
-                                    dlgResult = MessageBox.Show(TextLabelLang[101, language_setting],
-                                                                TextLabelLang[116, language_setting],
+                                    dlgResult = MessageBox.Show(TextLabelLang[(int)TextLabel.MessageSettingCompleted, language_setting],
+                                                                TextLabelLang[(int)TextLabel.Message, language_setting],
                                                                 MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                                     if (dlgResult == DialogResult.OK)
                                     {
@@ -554,7 +554,7 @@ namespace iB_Flow_SupportSoft
                                     // for forward and 3110 for return. It goes to the station
                                     // selected in the combo box, not to queue_data.station.
                                     command.Enqueue(comboBox_SelectStationNumber.Text, select_command + 10, MovePulse(autoSettingCalc[(int)move_select].getMoveLevel()));
-                                    label_AdjustingState[1].Text = TextLabelLang[68, language_setting];
+                                    label_AdjustingState[1].Text = TextLabelLang[(int)TextLabel.OpenLevelAdjusting, language_setting];
                                 // The step changes to MoveSettingPoint so that travel times
                                 // arriving during the move are not evaluated. Start is disabled
                                 // until the move is done.
@@ -565,16 +565,16 @@ namespace iB_Flow_SupportSoft
                             case AutoSettingCalc.AutoSettingResult.MaxLevelOver:		// 許容上限を超える
                                 // MaxLevelOver, MinLevelOver and NotFound each show a label and
                                 // then ask the operator whether to stop or go on.
-                                label_ErrorMessage[1, (int)move_select].Text = label_ErrorMessage[1,(int)move_select].Text = TextLabelLang[89, language_setting];
-                                AutoSettingModeErrorMessegeBox(move_select, TextLabelLang[96, language_setting]);
+                                label_ErrorMessage[1, (int)move_select].Text = label_ErrorMessage[1,(int)move_select].Text = TextLabelLang[(int)TextLabel.MaximumLevelOverError, language_setting];
+                                AutoSettingModeErrorMessegeBox(move_select, TextLabelLang[(int)TextLabel.MessageMaximumLevelOver, language_setting]);
                                 break;
                             case AutoSettingCalc.AutoSettingResult.MinLevelOver:		// 感度下限
-                                label_ErrorMessage[1, (int)move_select].Text = label_ErrorMessage[1,(int)move_select].Text = TextLabelLang[90, language_setting];
-                                AutoSettingModeErrorMessegeBox(move_select, TextLabelLang[97, language_setting]);
+                                label_ErrorMessage[1, (int)move_select].Text = label_ErrorMessage[1,(int)move_select].Text = TextLabelLang[(int)TextLabel.MinimumLevelOverError, language_setting];
+                                AutoSettingModeErrorMessegeBox(move_select, TextLabelLang[(int)TextLabel.MessageMinimumLevelOver, language_setting]);
                                 break;
                             case AutoSettingCalc.AutoSettingResult.NotFound:
-                                label_ErrorMessage[1, (int)move_select].Text = TextLabelLang[91, language_setting];
-                                AutoSettingModeErrorMessegeBox(move_select, TextLabelLang[98, language_setting]);
+                                label_ErrorMessage[1, (int)move_select].Text = TextLabelLang[(int)TextLabel.NotFoundError, language_setting];
+                                AutoSettingModeErrorMessegeBox(move_select, TextLabelLang[(int)TextLabel.MessageNotFound, language_setting]);
                                 break;
                             default:
                                 break;
@@ -749,33 +749,33 @@ namespace iB_Flow_SupportSoft
             string string_reverse_move = "";
             if ((int)move_select == (int)MoveSelect.Move1)
             {
-                string_move = TextLabelLang[45, language_setting];
-                string_reverse_move = TextLabelLang[46, language_setting];
+                string_move = TextLabelLang[(int)TextLabel.Move1, language_setting];
+                string_reverse_move = TextLabelLang[(int)TextLabel.Move2, language_setting];
             }
             else if (move_select == MoveSelect.Move2)
             {
-                string_move = TextLabelLang[46, language_setting];
-                string_reverse_move = TextLabelLang[45, language_setting];
+                string_move = TextLabelLang[(int)TextLabel.Move2, language_setting];
+                string_reverse_move = TextLabelLang[(int)TextLabel.Move1, language_setting];
             }
             // The send timer is paused while the modal dialog is open so queued commands do not go
             // out in the meantime.
             timer_SendCommand.Stop();
             DialogResult dlgResult;
-            dlgResult = MessageBox.Show(string_move + error_message + TextLabelLang[99, language_setting] + string_reverse_move + TextLabelLang[100, language_setting],
-                                        TextLabelLang[116, language_setting],
+            dlgResult = MessageBox.Show(string_move + error_message + TextLabelLang[(int)TextLabel.MessageSettingEnd_Yes, language_setting] + string_reverse_move + TextLabelLang[(int)TextLabel.MessageSettingContinue_No, language_setting],
+                                        TextLabelLang[(int)TextLabel.Message, language_setting],
                                         MessageBoxButtons.YesNo, MessageBoxIcon.Warning);
             // Yes選択=>調整終了
             if (dlgResult == DialogResult.Yes)
             {
                 // Choosing Yes ends the whole session, so the other direction is also labelled as
-                // stopped (text 92).
+                // stopped (SettingCancel).
                 if ((int)move_select == (int)MoveSelect.Move1)
                 {
-                    label_ErrorMessage[1, (int)MoveSelect.Move2].Text = TextLabelLang[92, language_setting];
+                    label_ErrorMessage[1, (int)MoveSelect.Move2].Text = TextLabelLang[(int)TextLabel.SettingCancel, language_setting];
                 }
                 else
                 {
-                    label_ErrorMessage[1, (int)MoveSelect.Move1].Text = TextLabelLang[92, language_setting];
+                    label_ErrorMessage[1, (int)MoveSelect.Move1].Text = TextLabelLang[(int)TextLabel.SettingCancel, language_setting];
                 }
                 tagAutoSettingStep = AutoSettingStep.SettingEnd;
                 ExitAutoSettingEnd();
@@ -870,7 +870,7 @@ namespace iB_Flow_SupportSoft
             ParameterFileInportToolStripMenuItem.Enabled = false;
             ParameterFileOpenToolStripMenuItem.Enabled = false;
             toolStripProgressBar.Style = ProgressBarStyle.Marquee;
-            toolStripStatusLabel1.Text = TextLabelLang[115,language_setting];
+            toolStripStatusLabel1.Text = TextLabelLang[(int)TextLabel.Communicating,language_setting];
             timer_SendCommand.Start();
         }
 
@@ -926,23 +926,23 @@ namespace iB_Flow_SupportSoft
             isRunnintAdjustTimeMonitor = false;                 // ステーションモニタ
             isRunningOpenLevelAdjust = false;                   // オープンレベル調整中			
             isEndAbsoluteModeOrg = false;
-            button_ConnectComPort.Text = TextLabelLang[19, language_setting];
-            toolStripStatusLabel3.Text = TextLabelLang[18, language_setting] + " " + TextLabelLang[15, language_setting];
+            button_ConnectComPort.Text = TextLabelLang[(int)TextLabel.Connect, language_setting];
+            toolStripStatusLabel3.Text = TextLabelLang[(int)TextLabel.ComPort, language_setting] + " " + TextLabelLang[(int)TextLabel.Unconnected, language_setting];
             // ExitAutoSettingEnd runs here before Start is disabled, so the controls end up
             // disabled whatever that method enables.
             ExitAutoSettingEnd();
             button_AutoSetStart.Enabled = false;
             AutoSetStartToolStripMenuItem.Enabled = false;
             
-            button_TimeMonitorStart.Text = TextLabelLang[55, language_setting];
-            button_AutoCorrectStart.Text = TextLabelLang[55, language_setting];
-            button_MoveTimeCheckStart.Text = TextLabelLang[79, language_setting];
-            button_OpenLevelAdjustStart.Text = TextLabelLang[76, language_setting];
+            button_TimeMonitorStart.Text = TextLabelLang[(int)TextLabel.Start, language_setting];
+            button_AutoCorrectStart.Text = TextLabelLang[(int)TextLabel.Start, language_setting];
+            button_MoveTimeCheckStart.Text = TextLabelLang[(int)TextLabel.MoveTimeCheckStart, language_setting];
+            button_OpenLevelAdjustStart.Text = TextLabelLang[(int)TextLabel.AdjustStart, language_setting];
             button_OpenLevelAdjustEnd.Enabled = false;
-            AutoCorrectStartToolStripMenuItem.Text = TextLabelLang[55, language_setting];
-            TimeMonitorStartToolStripMenuItem.Text = TextLabelLang[55, language_setting];
-            MoveTimeCheckStartToolStripMenuItem.Text = TextLabelLang[79, language_setting];
-            OpenLevelAdjustStartToolStripMenuItem.Text = TextLabelLang[76, language_setting];
+            AutoCorrectStartToolStripMenuItem.Text = TextLabelLang[(int)TextLabel.Start, language_setting];
+            TimeMonitorStartToolStripMenuItem.Text = TextLabelLang[(int)TextLabel.Start, language_setting];
+            MoveTimeCheckStartToolStripMenuItem.Text = TextLabelLang[(int)TextLabel.MoveTimeCheckStart, language_setting];
+            OpenLevelAdjustStartToolStripMenuItem.Text = TextLabelLang[(int)TextLabel.AdjustStart, language_setting];
             OpenLevelAdjustEndToolStripMenuItem.Enabled = false;
             
             // The send timer is stopped last, after all the state and labels have been reset.

@@ -24,7 +24,7 @@ namespace iB_Flow_SupportSoft
             catch (Exception ex)
             {
                 // The failure is shown and passed on, so no half-built form opens.
-                MessageBox.Show(ex.Message, TextLabelLang[0, language_setting], MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                MessageBox.Show(ex.Message, TextLabelLang[(int)TextLabel.Error, language_setting], MessageBoxButtons.OK, MessageBoxIcon.Hand);
                 throw;
             }
             // This is set after initialization so the layout keeps fixed pixel sizes regardless of

@@ -74,7 +74,7 @@ namespace iB_Flow_SupportSoft
                                 ExectionCommunicationOutage();
                                 // The station is shown in hexadecimal, matching the hex station
                                 // text used in the station combo box.
-                                MessageBox.Show(TextLabelLang[102, language_setting] + "\r\n" + '\u3000' + "St." + timeout_data.station.ToString("X"), TextLabelLang[0, language_setting],
+                                MessageBox.Show(TextLabelLang[(int)TextLabel.MessageTimeOutError, language_setting] + "\r\n" + '\u3000' + "St." + timeout_data.station.ToString("X"), TextLabelLang[(int)TextLabel.Error, language_setting],
                                                                             MessageBoxButtons.OK, MessageBoxIcon.Hand);
                             }
                             isSending = false;
@@ -139,7 +139,7 @@ namespace iB_Flow_SupportSoft
                     }
                     catch (Exception ex)
                     {
-                        MessageBox.Show(ex.Message, TextLabelLang[0, language_setting],
+                        MessageBox.Show(ex.Message, TextLabelLang[(int)TextLabel.Error, language_setting],
                                MessageBoxButtons.OK, MessageBoxIcon.Hand);
                     }
                 }
@@ -202,7 +202,7 @@ namespace iB_Flow_SupportSoft
                     }
                     else if (tagAutoSettingStep == AutoSettingStep.MoveInitialPoint)
                     {
-                        label_AdjustingState[(int)LabelSelect.Data].Text = TextLabelLang[66, language_setting];
+                        label_AdjustingState[(int)LabelSelect.Data].Text = TextLabelLang[(int)TextLabel.CylinderMoveWait, language_setting];
                         if (!checkBox_HoldSetting[(int)SensorSelect.SensorA].Checked) label_OpenLevel[(int)LabelSelect.Data, (int)SensorSelect.SensorA].Text = parameter.ConvertToDisplayText(Convert.ToString(autoSettingCalc[(int)SensorSelect.SensorA].getOpenLevel()), 4);
                         if (!checkBox_HoldSetting[(int)SensorSelect.SensorB].Checked) label_OpenLevel[(int)LabelSelect.Data, (int)SensorSelect.SensorB].Text = parameter.ConvertToDisplayText(Convert.ToString(autoSettingCalc[(int)SensorSelect.SensorB].getOpenLevel()), 4);
                         // Per-sensor labels mark step 4 for a sensor that has finished and step 2
@@ -229,7 +229,7 @@ namespace iB_Flow_SupportSoft
                         if (isAutoSettingEnd[(int)SensorSelect.SensorA] && isAutoSettingEnd[(int)SensorSelect.SensorB])
                         {
                             tagAutoSettingStep = AutoSettingStep.SettingEnd;
-                            DialogResult result = MessageBox.Show(TextLabelLang[101, language_setting], TextLabelLang[116, language_setting], MessageBoxButtons.OK, MessageBoxIcon.Information);
+                            DialogResult result = MessageBox.Show(TextLabelLang[(int)TextLabel.MessageSettingCompleted, language_setting], TextLabelLang[(int)TextLabel.Message, language_setting], MessageBoxButtons.OK, MessageBoxIcon.Information);
                             if (result == DialogResult.OK)
                             {
                                 ExitAutoSettingEnd();
@@ -250,7 +250,7 @@ namespace iB_Flow_SupportSoft
                     }
                     else if (tagAutoSettingStep == AutoSettingStep.MoveSettingPoint)
                     {
-                        label_AdjustingState[(int)LabelSelect.Data].Text = TextLabelLang[66, language_setting];
+                        label_AdjustingState[(int)LabelSelect.Data].Text = TextLabelLang[(int)TextLabel.CylinderMoveWait, language_setting];
                         // Command 4100 is queued for the setting point, then the machine returns
                         // to MoveTimeAdjust, so further moves need the user to press Start again.
                         command.Enqueue(comboBox_SelectStationNumber.Text, 4100, 0);
@@ -304,17 +304,17 @@ namespace iB_Flow_SupportSoft
                         }
                         else
                         {
-                            MessageBox.Show(TextLabelLang[107, language_setting], TextLabelLang[116, language_setting], MessageBoxButtons.OK, MessageBoxIcon.Information);
+                            MessageBox.Show(TextLabelLang[(int)TextLabel.MessageNotFoundStation, language_setting], TextLabelLang[(int)TextLabel.Message, language_setting], MessageBoxButtons.OK, MessageBoxIcon.Information);
                         }
                         isRunningStationConnect = false;
                     }
                     else if (isRunningVersionCheck)
                     {
                         MessageBox.Show(
-                            TextLabelLang[118, language_setting] + System.Environment.NewLine + "IBFL-TC SupportSoft Ver.2.00" + System.Environment.NewLine
-                          + "--------------------------------" + System.Environment.NewLine + TextLabelLang[119, language_setting]
+                            TextLabelLang[(int)TextLabel.MessageSupportSoftVersion, language_setting] + System.Environment.NewLine + "IBFL-TC SupportSoft Ver.2.00" + System.Environment.NewLine
+                          + "--------------------------------" + System.Environment.NewLine + TextLabelLang[(int)TextLabel.MessageTactControllerVersion, language_setting]
                           + firmwareVersion + System.Environment.NewLine + System.Environment.NewLine + "Copyright© 2012 WELRITOR Corp.",
-                            TextLabelLang[14, language_setting],
+                            TextLabelLang[(int)TextLabel.VersionInfomation, language_setting],
                           MessageBoxButtons.OK, MessageBoxIcon.Information);
                         isRunningVersionCheck = false;
                         // The version check returns early, so the controls below are not
@@ -376,7 +376,7 @@ namespace iB_Flow_SupportSoft
                     if (!serialPort.IsOpen)
                     {
                         ExecutionComPortDisabled();
-                        MessageBox.Show(TextLabelLang[103, language_setting], TextLabelLang[0, language_setting],
+                        MessageBox.Show(TextLabelLang[(int)TextLabel.MessageComPortConnectError, language_setting], TextLabelLang[(int)TextLabel.Error, language_setting],
                                                                MessageBoxButtons.OK, MessageBoxIcon.Hand);
                     }
                 }
@@ -593,7 +593,7 @@ namespace iB_Flow_SupportSoft
             }
             else
             {
-                MessageBox.Show(TextLabelLang[109, language_setting], TextLabelLang[116, language_setting], MessageBoxButtons.OK, MessageBoxIcon.Information);
+                MessageBox.Show(TextLabelLang[(int)TextLabel.MessageNonConnectComPortError, language_setting], TextLabelLang[(int)TextLabel.Message, language_setting], MessageBoxButtons.OK, MessageBoxIcon.Information);
 
             }
         }
@@ -606,7 +606,7 @@ namespace iB_Flow_SupportSoft
             }
             else
             {
-                MessageBox.Show(TextLabelLang[109, language_setting], TextLabelLang[116, language_setting], MessageBoxButtons.OK, MessageBoxIcon.Information);
+                MessageBox.Show(TextLabelLang[(int)TextLabel.MessageNonConnectComPortError, language_setting], TextLabelLang[(int)TextLabel.Message, language_setting], MessageBoxButtons.OK, MessageBoxIcon.Information);
 
             }
         }
@@ -619,7 +619,7 @@ namespace iB_Flow_SupportSoft
             }
             else
             {
-                MessageBox.Show(TextLabelLang[109, language_setting], TextLabelLang[116, language_setting], MessageBoxButtons.OK, MessageBoxIcon.Information);
+                MessageBox.Show(TextLabelLang[(int)TextLabel.MessageNonConnectComPortError, language_setting], TextLabelLang[(int)TextLabel.Message, language_setting], MessageBoxButtons.OK, MessageBoxIcon.Information);
 
             }
         }
@@ -632,7 +632,7 @@ namespace iB_Flow_SupportSoft
             }
             else
             {
-                MessageBox.Show(TextLabelLang[109, language_setting], TextLabelLang[116, language_setting], MessageBoxButtons.OK, MessageBoxIcon.Information);
+                MessageBox.Show(TextLabelLang[(int)TextLabel.MessageNonConnectComPortError, language_setting], TextLabelLang[(int)TextLabel.Message, language_setting], MessageBoxButtons.OK, MessageBoxIcon.Information);
 
             }
         }
@@ -645,7 +645,7 @@ namespace iB_Flow_SupportSoft
             }
             else
             {
-                MessageBox.Show(TextLabelLang[109, language_setting], TextLabelLang[116, language_setting], MessageBoxButtons.OK, MessageBoxIcon.Information);
+                MessageBox.Show(TextLabelLang[(int)TextLabel.MessageNonConnectComPortError, language_setting], TextLabelLang[(int)TextLabel.Message, language_setting], MessageBoxButtons.OK, MessageBoxIcon.Information);
 
             }
         }
@@ -658,7 +658,7 @@ namespace iB_Flow_SupportSoft
             }
             else
             {
-                MessageBox.Show(TextLabelLang[109, language_setting], TextLabelLang[116, language_setting], MessageBoxButtons.OK, MessageBoxIcon.Information);
+                MessageBox.Show(TextLabelLang[(int)TextLabel.MessageNonConnectComPortError, language_setting], TextLabelLang[(int)TextLabel.Message, language_setting], MessageBoxButtons.OK, MessageBoxIcon.Information);
 
             }
         }
@@ -671,7 +671,7 @@ namespace iB_Flow_SupportSoft
             }
             else
             {
-                MessageBox.Show(TextLabelLang[109, language_setting], TextLabelLang[116, language_setting], MessageBoxButtons.OK, MessageBoxIcon.Information);
+                MessageBox.Show(TextLabelLang[(int)TextLabel.MessageNonConnectComPortError, language_setting], TextLabelLang[(int)TextLabel.Message, language_setting], MessageBoxButtons.OK, MessageBoxIcon.Information);
 
             }
         }
@@ -684,7 +684,7 @@ namespace iB_Flow_SupportSoft
             }
             else
             {
-                MessageBox.Show(TextLabelLang[109, language_setting], TextLabelLang[116, language_setting], MessageBoxButtons.OK, MessageBoxIcon.Information);
+                MessageBox.Show(TextLabelLang[(int)TextLabel.MessageNonConnectComPortError, language_setting], TextLabelLang[(int)TextLabel.Message, language_setting], MessageBoxButtons.OK, MessageBoxIcon.Information);
 
             }
         }
@@ -697,7 +697,7 @@ namespace iB_Flow_SupportSoft
             }
             else
             {
-                MessageBox.Show(TextLabelLang[109, language_setting], TextLabelLang[116, language_setting], MessageBoxButtons.OK, MessageBoxIcon.Information);
+                MessageBox.Show(TextLabelLang[(int)TextLabel.MessageNonConnectComPortError, language_setting], TextLabelLang[(int)TextLabel.Message, language_setting], MessageBoxButtons.OK, MessageBoxIcon.Information);
 
             }
         }
