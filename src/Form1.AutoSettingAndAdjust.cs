@@ -70,7 +70,7 @@ namespace iB_Flow_SupportSoft {
 															Convert.ToInt32(this.parameter.ConvertToSendText(this.numericUpDown_Parameter[4 ].Text, 4)),
 															Convert.ToInt32(this.parameter.ConvertToSendText(this.numericUpDown_Parameter[6 ].Text, 6)),
 															Convert.ToInt32(this.parameter.ConvertToSendText(this.numericUpDown_Parameter[8 ].Text, 8)),
-															Convert.ToInt32(this.parameter.ConvertToSendText(this.numericUpDown_Parameter[MotorFrquency1000].Text, MotorFrquency1000)),
+															Convert.ToInt32(this.parameter.ConvertToSendText(this.numericUpDown_Parameter[10].Text, 10)),
 															Convert.ToInt32(this.parameter.ConvertToSendText(this.numericUpDown_Parameter[2 ].Text, 2)));
 						this.autoSettingCalc[1].initialize(Convert.ToInt32(this.parameter.ConvertToSendText(this.numericUpDown_Parameter[1 ].Text, 1)),
 															Convert.ToInt32(this.parameter.ConvertToSendText(this.numericUpDown_Parameter[5 ].Text, 5)),

@@ -520,14 +520,14 @@ namespace iB_Flow_SupportSoft
                 groupBox_TimeMonitor[i].Enabled = false;
                 // All eight state flags and both move times of every station are reset, so results
                 // from an earlier check cannot show for a station that no longer answers.
-                slaveState[i, 0] = false;
-                slaveState[i, 1] = false;
-                slaveState[i, 2] = false;
-                slaveState[i, 3] = false;
-                slaveState[i, 4] = false;
-                slaveState[i, 5] = false;
-                slaveState[i, 6] = false;
-                slaveState[i, 7] = false;
+                slaveState[i, (int)SlaveStateSelect.SensorA] = false;
+                slaveState[i, (int)SlaveStateSelect.SensorB] = false;
+                slaveState[i, (int)SlaveStateSelect.IsRenewal1] = false;
+                slaveState[i, (int)SlaveStateSelect.IsRenewal2] = false;
+                slaveState[i, (int)SlaveStateSelect.Error1] = false;
+                slaveState[i, (int)SlaveStateSelect.Error2] = false;
+                slaveState[i, (int)SlaveStateSelect.CurrentOver] = false;
+                slaveState[i, (int)SlaveStateSelect.SlaveCorrect] = false;
                 moveTime[i, 0] = null;
                 moveTime[i, 1] = null;
                 label_TimeMonitor_SensorA[i, 1].BackColor = Color.White;

@@ -400,25 +400,24 @@ namespace iB_Flow_SupportSoft
         {
             try
             {
-                int wk;
+                int state_bits;
 			    // The reply is a decimal bit field. For example 5 (binary 101) means moving
-			    // forward with input ON. Bits 0 to 4 are tested with literal masks, and the higher
-			    // bits use the named constants.
-			    wk = Convert.ToInt32(recive_data);
-			    slaveState[queue_data.station,0] = ((wk & 1) == 1);		// 進行方向移動
-			    slaveState[queue_data.station,1] = ((wk & 2) == 2);		// 復帰方向移動
-			    slaveState[queue_data.station,2] = ((wk & 4) == 4);		// インプットON
-			    slaveState[queue_data.station,3] = ((wk & 8) == 8);		// インプットOFF
-			    slaveState[queue_data.station,4] = ((wk & 16) == 16);	// エラー1
-			    slaveState[queue_data.station,5] = ((wk & SlaveStateBit_Error2) == SlaveStateBit_Error2);
-			    slaveState[queue_data.station,6] = ((wk & SlaveStateBit_CurrentOver) == SlaveStateBit_CurrentOver);
-			    slaveState[queue_data.station,7] = ((wk & SlaveStateBit_SlaveCorrect) == SlaveStateBit_SlaveCorrect);
+			    // forward with input ON. Each bit is tested with its SlaveStateBit_ mask.
+			    state_bits = Convert.ToInt32(recive_data);
+			    slaveState[queue_data.station, (int)SlaveStateSelect.SensorA] = ((state_bits & SlaveStateBit_SensorA) == SlaveStateBit_SensorA);		// 進行方向移動
+			    slaveState[queue_data.station, (int)SlaveStateSelect.SensorB] = ((state_bits & SlaveStateBit_SensorB) == SlaveStateBit_SensorB);		// 復帰方向移動
+			    slaveState[queue_data.station, (int)SlaveStateSelect.IsRenewal1] = ((state_bits & SlaveStateBit_IsRenewal1) == SlaveStateBit_IsRenewal1);		// インプットON
+			    slaveState[queue_data.station, (int)SlaveStateSelect.IsRenewal2] = ((state_bits & SlaveStateBit_IsRenewal2) == SlaveStateBit_IsRenewal2);		// インプットOFF
+			    slaveState[queue_data.station, (int)SlaveStateSelect.Error1] = ((state_bits & SlaveStateBit_Error1) == SlaveStateBit_Error1);	// エラー1
+			    slaveState[queue_data.station, (int)SlaveStateSelect.Error2] = ((state_bits & SlaveStateBit_Error2) == SlaveStateBit_Error2);
+			    slaveState[queue_data.station, (int)SlaveStateSelect.CurrentOver] = ((state_bits & SlaveStateBit_CurrentOver) == SlaveStateBit_CurrentOver);
+			    slaveState[queue_data.station, (int)SlaveStateSelect.SlaveCorrect] = ((state_bits & SlaveStateBit_SlaveCorrect) == SlaveStateBit_SlaveCorrect);
             
                 // Only one mode branch runs. The flags are tested in order: timing monitor, then
                 // auto-setting, then station monitor.
                 if(isRunningTimeMonitor == true)	// タイミングモニタ調整中
 			    {
-				    if(slaveState[queue_data.station,2] == true)	// インプットON
+				    if(slaveState[queue_data.station, (int)SlaveStateSelect.IsRenewal1] == true)	// インプットON
 				    {
 					    // On an input edge, the matching travel time (4011 or 4012) is queued
 					    // together with the correction count chosen by correct_display_setting, so
@@ -433,7 +432,7 @@ namespace iB_Flow_SupportSoft
 						    command.Enqueue(queue_data.station,5021,0);
 					    }
 				    }
-				    if(slaveState[queue_data.station,3] == true)	// インプットOFF
+				    if(slaveState[queue_data.station, (int)SlaveStateSelect.IsRenewal2] == true)	// インプットOFF
 				    {
 					    command.Enqueue(queue_data.station,4012,0);
 					    if(correct_display_setting == 0)
@@ -455,20 +454,20 @@ namespace iB_Flow_SupportSoft
                         // スレーブ状態はセンサーON/OFF状態を追い越す可能性があるので
                         // 一応スレーブ状態受信後もセンサーON/OFFは要求して待ちと復帰の移動時間は
                         // ちゃんと計算できるようにしておく。
-                        if (slaveState[queue_data.station, 2] == true)
+                        if (slaveState[queue_data.station, (int)SlaveStateSelect.IsRenewal1] == true)
                         {
                             command.Enqueue(queue_data.station, 4011, 0);
                             UpdateAutoSettingSensorColor(queue_data.station);
                         }
-                        if (slaveState[queue_data.station, 3] == true)
+                        if (slaveState[queue_data.station, (int)SlaveStateSelect.IsRenewal2] == true)
                         {
                             command.Enqueue(queue_data.station, 4012, 0);
                             UpdateAutoSettingSensorColor(queue_data.station);
                         }
                         // When neither sensor bit is set the cylinder is between its ends, and the
                         // label shows CylinderMoving. Otherwise it shows CylinderMoveWait.
-                        if (slaveState[queue_data.station, 0] == false &&
-                            slaveState[queue_data.station, 1] == false)
+                        if (slaveState[queue_data.station, (int)SlaveStateSelect.SensorA] == false &&
+                            slaveState[queue_data.station, (int)SlaveStateSelect.SensorB] == false)
                         {
                             label_AdjustingState[1].Text = TextLabelLang[(int)TextLabel.CylinderMoving, language_setting];
                         }
@@ -480,7 +479,7 @@ namespace iB_Flow_SupportSoft
                 }
                 else if (isRunnintAdjustTimeMonitor == true)	// ステーションモニタ
                 {
-				    if(slaveState[queue_data.station,2] == true)	// インプットON
+				    if(slaveState[queue_data.station, (int)SlaveStateSelect.IsRenewal1] == true)	// インプットON
 				    {
                         // Station monitor mode asks for both judge and execute counts on each
                         // edge, because it shows both sets of labels.
@@ -489,7 +488,7 @@ namespace iB_Flow_SupportSoft
                         command.Enqueue(queue_data.station, 5021, 0);
                         UpdateAutoSettingSensorColor(queue_data.station);
 				    }
-				    if(slaveState[queue_data.station,3] == true)// インプットOFF
+				    if(slaveState[queue_data.station, (int)SlaveStateSelect.IsRenewal2] == true)// インプットOFF
 				    {
                         command.Enqueue(queue_data.station, 4012, 0);
                         command.Enqueue(queue_data.station, 5012, 0);
@@ -532,7 +531,7 @@ namespace iB_Flow_SupportSoft
                                 break;
                             case AutoSettingCalc.AutoSettingResult.FoundEnd:			// 正解に到達
                                 isAutoSettingEnd[(int)move_select] = true;
-                                label_AutoSettingStep[4, (int)move_select].Font = new Font(TextLabelLangFontName[language_setting], 9, FontStyle.Bold);
+                                label_AutoSettingStep[(int)AutoSettingStep.SettingEnd, (int)move_select].Font = new Font(TextLabelLangFontName[language_setting], 9, FontStyle.Bold);
                                 // The session ends normally only after both directions have
                                 // reached FoundEnd.
                                 if (isAutoSettingEnd[(int)MoveSelect.Move1] == true && isAutoSettingEnd[(int)MoveSelect.Move2] == true)// 正常終了
@@ -565,11 +564,11 @@ namespace iB_Flow_SupportSoft
                             case AutoSettingCalc.AutoSettingResult.MaxLevelOver:		// 許容上限を超える
                                 // MaxLevelOver, MinLevelOver and NotFound each show a label and
                                 // then ask the operator whether to stop or go on.
-                                label_ErrorMessage[1, (int)move_select].Text = label_ErrorMessage[1,(int)move_select].Text = TextLabelLang[(int)TextLabel.MaximumLevelOverError, language_setting];
+                                label_ErrorMessage[1, (int)move_select].Text = TextLabelLang[(int)TextLabel.MaximumLevelOverError, language_setting];
                                 AutoSettingModeErrorMessegeBox(move_select, TextLabelLang[(int)TextLabel.MessageMaximumLevelOver, language_setting]);
                                 break;
                             case AutoSettingCalc.AutoSettingResult.MinLevelOver:		// 感度下限
-                                label_ErrorMessage[1, (int)move_select].Text = label_ErrorMessage[1,(int)move_select].Text = TextLabelLang[(int)TextLabel.MinimumLevelOverError, language_setting];
+                                label_ErrorMessage[1, (int)move_select].Text = TextLabelLang[(int)TextLabel.MinimumLevelOverError, language_setting];
                                 AutoSettingModeErrorMessegeBox(move_select, TextLabelLang[(int)TextLabel.MessageMinimumLevelOver, language_setting]);
                                 break;
                             case AutoSettingCalc.AutoSettingResult.NotFound:
@@ -747,7 +746,7 @@ namespace iB_Flow_SupportSoft
             // the one still being tuned.
             string string_move = "";
             string string_reverse_move = "";
-            if ((int)move_select == (int)MoveSelect.Move1)
+            if (move_select == MoveSelect.Move1)
             {
                 string_move = TextLabelLang[(int)TextLabel.Move1, language_setting];
                 string_reverse_move = TextLabelLang[(int)TextLabel.Move2, language_setting];
@@ -769,7 +768,7 @@ namespace iB_Flow_SupportSoft
             {
                 // Choosing Yes ends the whole session, so the other direction is also labelled as
                 // stopped (SettingCancel).
-                if ((int)move_select == (int)MoveSelect.Move1)
+                if (move_select == MoveSelect.Move1)
                 {
                     label_ErrorMessage[1, (int)MoveSelect.Move2].Text = TextLabelLang[(int)TextLabel.SettingCancel, language_setting];
                 }

@@ -114,8 +114,8 @@ namespace iB_Flow_SupportSoft
                     {
                         button_AutoSetStart.Enabled = true;
                         AutoSetStartToolStripMenuItem.Enabled = true;
-                        label_AutoSettingStep[(int)LabelSelect.Caption, (int)SensorSelect.SensorA].Font = new Font(TextLabelLangFontName[language_setting], (float)9, FontStyle.Bold);
-                        label_AutoSettingStep[(int)LabelSelect.Caption, (int)SensorSelect.SensorB].Font = new Font(TextLabelLangFontName[language_setting], (float)9, FontStyle.Bold);
+                        label_AutoSettingStep[(int)AutoSettingStep.AutoSettingStart, (int)SensorSelect.SensorA].Font = new Font(TextLabelLangFontName[language_setting], 9, FontStyle.Bold);
+                        label_AutoSettingStep[(int)AutoSettingStep.AutoSettingStart, (int)SensorSelect.SensorB].Font = new Font(TextLabelLangFontName[language_setting], 9, FontStyle.Bold);
                     }
                     isRunningGetParameter = false;
                 }
@@ -161,8 +161,8 @@ namespace iB_Flow_SupportSoft
                     {
                         button_AutoSetStart.Enabled = true;
                         AutoSetStartToolStripMenuItem.Enabled = true;
-                        label_AutoSettingStep[(int)LabelSelect.Caption, (int)SensorSelect.SensorA].Font = new Font(TextLabelLangFontName[language_setting], (float)9, FontStyle.Bold);
-                        label_AutoSettingStep[(int)LabelSelect.Caption, (int)SensorSelect.SensorB].Font = new Font(TextLabelLangFontName[language_setting], (float)9, FontStyle.Bold);
+                        label_AutoSettingStep[(int)AutoSettingStep.AutoSettingStart, (int)SensorSelect.SensorA].Font = new Font(TextLabelLangFontName[language_setting], 9, FontStyle.Bold);
+                        label_AutoSettingStep[(int)AutoSettingStep.AutoSettingStart, (int)SensorSelect.SensorB].Font = new Font(TextLabelLangFontName[language_setting], 9, FontStyle.Bold);
                     }
                     isRunningSetParameter = false;
                 }
@@ -205,23 +205,23 @@ namespace iB_Flow_SupportSoft
                         label_AdjustingState[(int)LabelSelect.Data].Text = TextLabelLang[(int)TextLabel.CylinderMoveWait, language_setting];
                         if (!checkBox_HoldSetting[(int)SensorSelect.SensorA].Checked) label_OpenLevel[(int)LabelSelect.Data, (int)SensorSelect.SensorA].Text = parameter.ConvertToDisplayText(Convert.ToString(autoSettingCalc[(int)SensorSelect.SensorA].getOpenLevel()), 4);
                         if (!checkBox_HoldSetting[(int)SensorSelect.SensorB].Checked) label_OpenLevel[(int)LabelSelect.Data, (int)SensorSelect.SensorB].Text = parameter.ConvertToDisplayText(Convert.ToString(autoSettingCalc[(int)SensorSelect.SensorB].getOpenLevel()), 4);
-                        // Per-sensor labels mark step 4 for a sensor that has finished and step 2
-                        // for one that still needs adjusting.
+                        // Per-sensor labels mark SettingEnd for a sensor that has finished and
+                        // MoveTimeAdjust for one that still needs adjusting.
                         if (isAutoSettingEnd[(int)SensorSelect.SensorA])
                         {
-                            label_AutoSettingStep[4, (int)SensorSelect.SensorA].Font = new Font(TextLabelLangFontName[language_setting], (float)9, FontStyle.Bold);
+                            label_AutoSettingStep[(int)AutoSettingStep.SettingEnd, (int)SensorSelect.SensorA].Font = new Font(TextLabelLangFontName[language_setting], 9, FontStyle.Bold);
                         }
                         else
                         {
-                            label_AutoSettingStep[2, (int)SensorSelect.SensorA].Font = new Font(TextLabelLangFontName[language_setting], (float)9, FontStyle.Bold);
+                            label_AutoSettingStep[(int)AutoSettingStep.MoveTimeAdjust, (int)SensorSelect.SensorA].Font = new Font(TextLabelLangFontName[language_setting], 9, FontStyle.Bold);
                         }
                         if (isAutoSettingEnd[(int)SensorSelect.SensorB])
                         {
-                            label_AutoSettingStep[4, (int)SensorSelect.SensorB].Font = new Font(TextLabelLangFontName[language_setting], (float)9, FontStyle.Bold);
+                            label_AutoSettingStep[(int)AutoSettingStep.SettingEnd, (int)SensorSelect.SensorB].Font = new Font(TextLabelLangFontName[language_setting], 9, FontStyle.Bold);
                         }
                         else
                         {
-                            label_AutoSettingStep[2, (int)SensorSelect.SensorB].Font = new Font(TextLabelLangFontName[language_setting], (float)9, FontStyle.Bold);
+                            label_AutoSettingStep[(int)AutoSettingStep.MoveTimeAdjust, (int)SensorSelect.SensorB].Font = new Font(TextLabelLangFontName[language_setting], 9, FontStyle.Bold);
                         }
                         // Setup ends only when both sensors have finished. Otherwise the machine
                         // waits in MoveTimeAdjust and Start is enabled again for the next user
@@ -471,7 +471,7 @@ namespace iB_Flow_SupportSoft
 
                         // slaveState column 6 makes both error labels blink. They alternate red
                         // and white each tick, using the current colour as the toggle.
-                        if (slaveState[Convert.ToInt32(comboBox_SelectStationNumber.Text, 16), 6] == true)
+                        if (slaveState[Convert.ToInt32(comboBox_SelectStationNumber.Text, 16), (int)SlaveStateSelect.CurrentOver] == true)
                         {
                             if (label_TimeMonitor_Error1[Convert.ToInt32(comboBox_SelectStationNumber.Text, 16), (int)LabelSelect.Data].BackColor == Color.White)
                             {
@@ -488,7 +488,7 @@ namespace iB_Flow_SupportSoft
                         {
                             // Columns 4 and 5 show error 1 and error 2 in solid red, but only when
                             // the matching time label has text.
-                            if ((slaveState[Convert.ToInt32(comboBox_SelectStationNumber.Text, 16), 4] == true) && (label_TimeMonitor_Error1[Convert.ToInt32(comboBox_SelectStationNumber.Text, 16), (int)LabelSelect.Data].Text != ""))
+                            if ((slaveState[Convert.ToInt32(comboBox_SelectStationNumber.Text, 16), (int)SlaveStateSelect.Error1] == true) && (label_TimeMonitor_Error1[Convert.ToInt32(comboBox_SelectStationNumber.Text, 16), (int)LabelSelect.Data].Text != ""))
                             {
                                 label_AC_ErrorState[(int)LabelSelect.Data, (int)SensorSelect.SensorA].BackColor = Color.Red;
                             }
@@ -496,7 +496,7 @@ namespace iB_Flow_SupportSoft
                             {
                                 label_AC_ErrorState[(int)LabelSelect.Data, (int)SensorSelect.SensorA].BackColor = Color.White;
                             }
-                            if ((slaveState[Convert.ToInt32(comboBox_SelectStationNumber.Text, 16), 5] == true) && (label_TimeMonitor_Error2[Convert.ToInt32(comboBox_SelectStationNumber.Text, 16), (int)LabelSelect.Data].Text != ""))
+                            if ((slaveState[Convert.ToInt32(comboBox_SelectStationNumber.Text, 16), (int)SlaveStateSelect.Error2] == true) && (label_TimeMonitor_Error2[Convert.ToInt32(comboBox_SelectStationNumber.Text, 16), (int)LabelSelect.Data].Text != ""))
                             {
                                 label_AC_ErrorState[(int)LabelSelect.Data, (int)SensorSelect.SensorB].BackColor = Color.Red;
                             }
@@ -519,7 +519,7 @@ namespace iB_Flow_SupportSoft
                     }
                     for (int i = 0; i < comboBox_SelectStationNumber.Items.Count; i++)
                     {
-                        if (slaveState[Convert.ToInt32(comboBox_SelectStationNumber.Items[i].ToString(), 16), 6] == true)
+                        if (slaveState[Convert.ToInt32(comboBox_SelectStationNumber.Items[i].ToString(), 16), (int)SlaveStateSelect.CurrentOver] == true)
                         {
                             if (label_TimeMonitor_Error1[Convert.ToInt32(comboBox_SelectStationNumber.Items[i].ToString(), 16), (int)LabelSelect.Data].BackColor == Color.White)
                             {
@@ -534,7 +534,7 @@ namespace iB_Flow_SupportSoft
                         }
                         else
                         {
-                            if ((slaveState[Convert.ToInt32(comboBox_SelectStationNumber.Items[i].ToString(), 16), 4] == true) && (label_TimeMonitor_Error1[Convert.ToInt32(comboBox_SelectStationNumber.Items[i].ToString(), 16), (int)LabelSelect.Data].Text != ""))
+                            if ((slaveState[Convert.ToInt32(comboBox_SelectStationNumber.Items[i].ToString(), 16), (int)SlaveStateSelect.Error1] == true) && (label_TimeMonitor_Error1[Convert.ToInt32(comboBox_SelectStationNumber.Items[i].ToString(), 16), (int)LabelSelect.Data].Text != ""))
                             {
                                 label_TimeMonitor_Error1[Convert.ToInt32(comboBox_SelectStationNumber.Items[i].ToString(), 16), (int)LabelSelect.Data].BackColor = Color.Red;
                             }
@@ -542,7 +542,7 @@ namespace iB_Flow_SupportSoft
                             {
                                 label_TimeMonitor_Error1[Convert.ToInt32(comboBox_SelectStationNumber.Items[i].ToString(), 16), (int)LabelSelect.Data].BackColor = Color.White;
                             }
-                            if ((slaveState[Convert.ToInt32(comboBox_SelectStationNumber.Items[i].ToString(), 16), 5] == true) && (label_TimeMonitor_Error2[Convert.ToInt32(comboBox_SelectStationNumber.Items[i].ToString(), 16), (int)LabelSelect.Data].Text != ""))
+                            if ((slaveState[Convert.ToInt32(comboBox_SelectStationNumber.Items[i].ToString(), 16), (int)SlaveStateSelect.Error2] == true) && (label_TimeMonitor_Error2[Convert.ToInt32(comboBox_SelectStationNumber.Items[i].ToString(), 16), (int)LabelSelect.Data].Text != ""))
                             {
                                 label_TimeMonitor_Error2[Convert.ToInt32(comboBox_SelectStationNumber.Items[i].ToString(), 16), (int)LabelSelect.Data].BackColor = Color.Red;
                             }
@@ -554,7 +554,7 @@ namespace iB_Flow_SupportSoft
 
                         // Columns 0 and 1 are the SensorA and SensorB switch states, shown in red
                         // when set.
-                        if (slaveState[Convert.ToInt32(comboBox_SelectStationNumber.Items[i].ToString(), 16), 0] == true)
+                        if (slaveState[Convert.ToInt32(comboBox_SelectStationNumber.Items[i].ToString(), 16), (int)SlaveStateSelect.SensorA] == true)
                         {
                             label_TimeMonitor_SensorA[Convert.ToInt32(comboBox_SelectStationNumber.Items[i].ToString(), 16), (int)LabelSelect.Data].BackColor = Color.Red;
                         }
@@ -562,7 +562,7 @@ namespace iB_Flow_SupportSoft
                         {
                             label_TimeMonitor_SensorA[Convert.ToInt32(comboBox_SelectStationNumber.Items[i].ToString(), 16), (int)LabelSelect.Data].BackColor = Color.White;
                         }
-                        if (slaveState[Convert.ToInt32(comboBox_SelectStationNumber.Items[i].ToString(), 16), 1] == true)
+                        if (slaveState[Convert.ToInt32(comboBox_SelectStationNumber.Items[i].ToString(), 16), (int)SlaveStateSelect.SensorB] == true)
                         {
                             label_TimeMonitor_SensorB[Convert.ToInt32(comboBox_SelectStationNumber.Items[i].ToString(), 16), (int)LabelSelect.Data].BackColor = Color.Red;
                         }
@@ -774,7 +774,7 @@ namespace iB_Flow_SupportSoft
             if (pCheckBox.Checked == true)
             {
 
-                // Checking pass on SensorA locks its parameters, 0, 2, 6, 8 and MotorFrquency1000,
+                // Checking pass on SensorA locks its parameters, 0, 2, 6, 8 and 10,
                 // and allows hold. Entry 4 is left alone because the hold box governs it.
                 if (pCheckBox.Name.Equals("checkBox_PassSetting0"))
                 {
@@ -783,8 +783,8 @@ namespace iB_Flow_SupportSoft
                     numericUpDown_Parameter[2].Enabled = false;
                     numericUpDown_Parameter[6].Enabled = false;
                     numericUpDown_Parameter[8].Enabled = false;
-                    numericUpDown_Parameter[MotorFrquency1000].Enabled = false;
-                    label_AutoSettingStep[2, (int)SensorSelect.SensorA].Enabled = false;
+                    numericUpDown_Parameter[10].Enabled = false;
+                    label_AutoSettingStep[(int)AutoSettingStep.MoveTimeAdjust, (int)SensorSelect.SensorA].Enabled = false;
                 }
                 else if (pCheckBox.Name.Equals("checkBox_PassSetting1"))
                 {
@@ -794,7 +794,7 @@ namespace iB_Flow_SupportSoft
                     numericUpDown_Parameter[7].Enabled = false;
                     numericUpDown_Parameter[9].Enabled = false;
                     numericUpDown_Parameter[11].Enabled = false;
-                    label_AutoSettingStep[2, (int)SensorSelect.SensorB].Enabled = false;
+                    label_AutoSettingStep[(int)AutoSettingStep.MoveTimeAdjust, (int)SensorSelect.SensorB].Enabled = false;
                 }
             }
             else
@@ -810,8 +810,8 @@ namespace iB_Flow_SupportSoft
                     numericUpDown_Parameter[4].Enabled = true;
                     numericUpDown_Parameter[6].Enabled = true;
                     numericUpDown_Parameter[8].Enabled = true;
-                    numericUpDown_Parameter[MotorFrquency1000].Enabled = true;
-                    label_AutoSettingStep[2, (int)SensorSelect.SensorA].Enabled = true;
+                    numericUpDown_Parameter[10].Enabled = true;
+                    label_AutoSettingStep[(int)AutoSettingStep.MoveTimeAdjust, (int)SensorSelect.SensorA].Enabled = true;
                 }
                 else if (pCheckBox.Name.Equals("checkBox_PassSetting1"))
                 {
@@ -823,7 +823,7 @@ namespace iB_Flow_SupportSoft
                     numericUpDown_Parameter[7].Enabled = true;
                     numericUpDown_Parameter[9].Enabled = true;
                     numericUpDown_Parameter[11].Enabled = true;
-                    label_AutoSettingStep[2, (int)SensorSelect.SensorB].Enabled = true;
+                    label_AutoSettingStep[(int)AutoSettingStep.MoveTimeAdjust, (int)SensorSelect.SensorB].Enabled = true;
                 }
             }
         }
@@ -860,11 +860,11 @@ namespace iB_Flow_SupportSoft
                 if (pCheckBox.Name.Equals("checkBox_HoldSetting0"))
                 {
                     numericUpDown_Parameter[4].Enabled = false;
-                    label_AutoSettingStep[(int)LabelSelect.Data, (int)SensorSelect.SensorA].Enabled = false;
+                    label_AutoSettingStep[(int)AutoSettingStep.MoveInitialPoint, (int)SensorSelect.SensorA].Enabled = false;
                 }
                 else if (pCheckBox.Name.Equals("checkBox_HoldSetting1"))
                 {
-                    label_AutoSettingStep[(int)LabelSelect.Data, (int)SensorSelect.SensorB].Enabled = false;
+                    label_AutoSettingStep[(int)AutoSettingStep.MoveInitialPoint, (int)SensorSelect.SensorB].Enabled = false;
                     numericUpDown_Parameter[5].Enabled = false;
                 }
             }
@@ -872,12 +872,12 @@ namespace iB_Flow_SupportSoft
             {
                 if (pCheckBox.Name.Equals("checkBox_HoldSetting0"))
                 {
-                    label_AutoSettingStep[(int)LabelSelect.Data, (int)SensorSelect.SensorA].Enabled = true;
+                    label_AutoSettingStep[(int)AutoSettingStep.MoveInitialPoint, (int)SensorSelect.SensorA].Enabled = true;
                     numericUpDown_Parameter[4].Enabled = true;
                 }
                 else if (pCheckBox.Name.Equals("checkBox_HoldSetting1"))
                 {
-                    label_AutoSettingStep[(int)LabelSelect.Data, (int)SensorSelect.SensorB].Enabled = true;
+                    label_AutoSettingStep[(int)AutoSettingStep.MoveInitialPoint, (int)SensorSelect.SensorB].Enabled = true;
                     numericUpDown_Parameter[5].Enabled = true;
                 }
             }
