@@ -340,9 +340,9 @@ namespace iB_Flow_SupportSoft {
                         if (!this.isEndAbsoluteModeOrg) {
                             this.isEndAbsoluteModeOrg = true;
                             this.absoluteCurrentOpenLevel[0] =
-                                (int)(this.numericUpDown_OpenLevelAdjust[0].Value * new decimal(MotorFrquency1000));
+                                (int)(this.numericUpDown_OpenLevelAdjust[0].Value * 10);
                             this.absoluteCurrentOpenLevel[1] =
-                                (int)(this.numericUpDown_OpenLevelAdjust[1].Value * new decimal(MotorFrquency1000));
+                                (int)(this.numericUpDown_OpenLevelAdjust[1].Value * 10);
                             this.button_OpenLevelAdjustStart.Text =
                             this.OpenLevelAdjustStartToolStripMenuItem.Text = TextLabelLang[(int)TextLabel.AdjustExecution, language_setting];
                             if (this.checkBox_MotorSelect[0].Checked && this.checkBox_MotorSelect[1].Checked) {
@@ -375,30 +375,30 @@ namespace iB_Flow_SupportSoft {
                                 // going from a stored 2000 pulses to a target of 3000 sends +1000,
                                 // and the stored level then becomes 3000.
                                 int movePulse00 = (int)(this.numericUpDown_OpenLevelAdjust[0].Value *
-                                    new decimal(MotorFrquency1000)) - this.absoluteCurrentOpenLevel[0];
+                                    10) - this.absoluteCurrentOpenLevel[0];
                                 this.command.Enqueue(this.comboBox_SelectStationNumber.Text, 3110,
                                             this.MovePulse(movePulse00));
                                 this.absoluteCurrentOpenLevel[0] =
-                                    (int)(this.numericUpDown_OpenLevelAdjust[0].Value * new decimal(MotorFrquency1000));
+                                    (int)(this.numericUpDown_OpenLevelAdjust[0].Value * 10);
                             }
                             if (this.checkBox_MotorSelect[1].Checked) {
                                 int movePulse01 = (int)(this.numericUpDown_OpenLevelAdjust[1].Value *
-                                    new decimal(MotorFrquency1000)) - this.absoluteCurrentOpenLevel[1];
+                                    10) - this.absoluteCurrentOpenLevel[1];
                                 this.command.Enqueue(this.comboBox_SelectStationNumber.Text, 3210,
                                             this.MovePulse(movePulse01));
                                 this.absoluteCurrentOpenLevel[1] =
-                                    (int)(this.numericUpDown_OpenLevelAdjust[1].Value * new decimal(MotorFrquency1000));
+                                    (int)(this.numericUpDown_OpenLevelAdjust[1].Value * 10);
                             }
                         }
                     } else if (this.radioButton_ModeSelect[1].Checked) {
                         //RelitiveMode
                         if (this.checkBox_MotorSelect[0].Checked) {
                             this.command.Enqueue(this.comboBox_SelectStationNumber.Text, 3110,
-                                           this.MovePulse((int)(this.numericUpDown_OpenLevelAdjust[0].Value * new decimal(MotorFrquency1000))));
+                                           this.MovePulse((int)(this.numericUpDown_OpenLevelAdjust[0].Value * 10)));
                         }
                         if (this.checkBox_MotorSelect[1].Checked) {
                             this.command.Enqueue(this.comboBox_SelectStationNumber.Text, 3210,
-                                            this.MovePulse((int)(this.numericUpDown_OpenLevelAdjust[1].Value * new decimal(MotorFrquency1000))));
+                                            this.MovePulse((int)(this.numericUpDown_OpenLevelAdjust[1].Value * 10)));
                         }
                     } else if (this.radioButton_ModeSelect[2].Checked) {
                         //強制全閉
@@ -524,7 +524,7 @@ namespace iB_Flow_SupportSoft {
                         this.numericUpDown_OpenLevelAdjust[motor_num].Value +=
                             this.numericUpDown_OpenLevelAdjustInc[(int)move_select].Value;
                         this.absoluteCurrentOpenLevel[motor_num] +=
-                            Convert.ToInt32(this.numericUpDown_OpenLevelAdjustInc[(int)move_select].Value * new decimal(MotorFrquency1000));
+                            Convert.ToInt32(this.numericUpDown_OpenLevelAdjustInc[(int)move_select].Value * 10);
                         this.ChangeIsRunningOpenLevelAdjust(true);
                     } catch (Exception) {
                         MessageBox.Show(TextLabelLang[(int)TextLabel.MessageFullOpen, language_setting], TextLabelLang[(int)TextLabel.Message, language_setting], MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
@@ -538,7 +538,7 @@ namespace iB_Flow_SupportSoft {
                 this.command.Enqueue(this.comboBox_SelectStationNumber.Text, 4100, 0);
                 // The command code is the motor base plus MotorFrquency1000.
                 this.command.Enqueue(this.comboBox_SelectStationNumber.Text, motor_addr + MotorFrquency1000,
-                                this.MovePulse((int)(this.numericUpDown_OpenLevelAdjustInc[(int)move_select].Value * new decimal(MotorFrquency1000))));
+                                this.MovePulse((int)(this.numericUpDown_OpenLevelAdjustInc[(int)move_select].Value * 10)));
                 this.timer_SendCommand.Start();
             } else {
                 MessageBox.Show(TextLabelLang[(int)TextLabel.MessageSelectSationError, language_setting], TextLabelLang[(int)TextLabel.Message, language_setting], MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
@@ -568,7 +568,7 @@ namespace iB_Flow_SupportSoft {
                         this.numericUpDown_OpenLevelAdjust[motor_num].Value -=
                             this.numericUpDown_OpenLevelAdjustInc[(int)move_select].Value;
                         this.absoluteCurrentOpenLevel[motor_num] -=
-                            Convert.ToInt32(this.numericUpDown_OpenLevelAdjustInc[(int)move_select].Value * new decimal(MotorFrquency1000));
+                            Convert.ToInt32(this.numericUpDown_OpenLevelAdjustInc[(int)move_select].Value * 10);
                         this.ChangeIsRunningOpenLevelAdjust(true);
                     } catch (Exception) {
                         MessageBox.Show(TextLabelLang[(int)TextLabel.MessageFullClose, language_setting], TextLabelLang[(int)TextLabel.Message, language_setting], MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
@@ -582,7 +582,7 @@ namespace iB_Flow_SupportSoft {
                 this.command.Enqueue(this.comboBox_SelectStationNumber.Text, 4100, 0);
                 // Close sends the same pulse count as open, with its sign inverted.
                 this.command.Enqueue(this.comboBox_SelectStationNumber.Text, motor_addr + MotorFrquency1000,
-                                -(this.MovePulse((int)(this.numericUpDown_OpenLevelAdjustInc[(int)move_select].Value * new decimal(MotorFrquency1000)))));
+                                -(this.MovePulse((int)(this.numericUpDown_OpenLevelAdjustInc[(int)move_select].Value * 10))));
                 this.timer_SendCommand.Start();
             } else {
                 MessageBox.Show(TextLabelLang[(int)TextLabel.MessageSelectSationError, language_setting], TextLabelLang[(int)TextLabel.Message, language_setting], MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
@@ -653,7 +653,7 @@ namespace iB_Flow_SupportSoft {
             Settings.Default.CorrectDisplaySetting = (int)CorrectDisplay.CorrectCmp;
             Settings.Default.Save();
             //文字クリア
-            for (int j = 0; j < 16; j++) {
+            for (int j = 0; j < Station_Num; j++) {
                 this.label_TimeMonitor_Error1[j, 1].Text = "";
                 this.label_TimeMonitor_Error2[j, 1].Text = "";
             }
@@ -671,7 +671,7 @@ namespace iB_Flow_SupportSoft {
             Settings.Default.CorrectDisplaySetting = (int)CorrectDisplay.CorrectExe;
             Settings.Default.Save();
             // 文字クリア
-            for (int j = 0; j < 16; j++) {
+            for (int j = 0; j < Station_Num; j++) {
                 this.label_TimeMonitor_Error1[j, 1].Text = "";
                 this.label_TimeMonitor_Error2[j, 1].Text = "";
             }
@@ -699,10 +699,10 @@ namespace iB_Flow_SupportSoft {
 												  MessageBoxButtons.OKCancel, MessageBoxIcon.Question);
                 if (dr == DialogResult.OK) {
 					//パラメータデータクリア
-					for (int station = 0; station < 16; station++) {
-						// Only entries below the SlaveStateBit_Error2 index are cleared, for all
+					for (int station = 0; station < Station_Num; station++) {
+						// All 32 entries are cleared, for all
 						// 16 stations, before the bundle is loaded again.
-						for (int index = 0; index < SlaveStateBit_Error2; index++) {
+						for (int index = 0; index < 32; index++) {
 							this.parameterData[station, index] = null;
 						}
 					}

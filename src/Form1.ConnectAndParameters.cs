@@ -168,15 +168,15 @@ namespace iB_Flow_SupportSoft
             {
                 if (isEndAbsoluteModeOrg)
                 {
-                    // The target opening is scaled by MotorFrquency1000 and compared with the
+                    // The target opening is scaled by 10 (percent to levels) and compared with the
                     // motor's absolute current opening. Start is allowed only when a selected
                     // motor would actually move. Motor 0 is checked first.
-                    if (checkBox_MotorSelect[0].Checked && ((numericUpDown_OpenLevelAdjust[0].Value * MotorFrquency1000) - absoluteCurrentOpenLevel[0]) != 0)
+                    if (checkBox_MotorSelect[0].Checked && ((numericUpDown_OpenLevelAdjust[0].Value * 10) - absoluteCurrentOpenLevel[0]) != 0)
                     {
                         button_OpenLevelAdjustStart.Enabled = true;
                         OpenLevelAdjustStartToolStripMenuItem.Enabled = true;
                     }
-                    else if (checkBox_MotorSelect[1].Checked && ((numericUpDown_OpenLevelAdjust[1].Value * MotorFrquency1000) - absoluteCurrentOpenLevel[1]) != 0)
+                    else if (checkBox_MotorSelect[1].Checked && ((numericUpDown_OpenLevelAdjust[1].Value * 10) - absoluteCurrentOpenLevel[1]) != 0)
                     {
                         button_OpenLevelAdjustStart.Enabled = true;
                         OpenLevelAdjustStartToolStripMenuItem.Enabled = true;
@@ -401,7 +401,7 @@ namespace iB_Flow_SupportSoft
                 comboBox_SelectStationNumber.Items.Clear();
                 comboBox_SelectStationNumber.ResetText();
                 // ステーション接続状態確認用ように配列を初期化する
-                for (int i = 0; i < 16; i++)
+                for (int i = 0; i < Station_Num; i++)
                 {
                     isConnectStation[i] = false;
                 }
@@ -453,7 +453,7 @@ namespace iB_Flow_SupportSoft
                 }
             }
 
-            for (int i = 0; i < 16; i++)
+            for (int i = 0; i < Station_Num; i++)
             {
                 groupBox_TimeMonitor[i].Enabled = false;
             }
@@ -467,7 +467,7 @@ namespace iB_Flow_SupportSoft
             StationConnectCheckToolStripMenuItem.Enabled = false;
             // ステーション切換えを使用不可
             comboBox_SelectStationNumber.Enabled = false;
-            for (int i = 0; i < 16; i++)
+            for (int i = 0; i < Station_Num; i++)
             {
                 isConnectStation[i] = false;
             }
@@ -512,7 +512,7 @@ namespace iB_Flow_SupportSoft
         /// </summary>
         private void ExecutionStationConnectCheck()
         {
-            for (int i = 0; i < 16; i++)
+            for (int i = 0; i < Station_Num; i++)
             {
                 // Each of the 16 station addresses, 0 to 15, gets a code 0 query. The stations
                 // that answer are the ones that later appear in the station list.

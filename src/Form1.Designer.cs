@@ -14,7 +14,7 @@ namespace iB_Flow_SupportSoft
             for(int i = 0; i < tabPage.Length; i++){tabPage[i].SuspendLayout();}
             this.groupBox_AutoSettingParameter.SuspendLayout();
             this.groupBox_AutoCorrectParameter.SuspendLayout();
-            for (int i = 0; i < 16; ++i)
+            for (int i = 0; i < Station_Num; ++i)
             {
                 for (int j = 0; j < 2; ++j)
                 {
@@ -1086,7 +1086,7 @@ namespace iB_Flow_SupportSoft
                 this.button_OpenLevelAdjustTimeSend[i].Font = new System.Drawing.Font(TextLabelLangFontName[languagecode], 9, System.Drawing.FontStyle.Regular);
                 this.button_OpenLevelAdjustTimeSend[i].Location = new System.Drawing.Point(50, 70);
                 this.button_OpenLevelAdjustTimeSend[i].Name = "button_OpenLevelAdjustTimeSend" + i;
-                this.button_OpenLevelAdjustTimeSend[i].Size = new System.Drawing.Size(SlaveStateBit_SlaveCorrect, 25);
+                this.button_OpenLevelAdjustTimeSend[i].Size = new System.Drawing.Size(128, 25);
                 this.button_OpenLevelAdjustTimeSend[i].TabIndex = 5;
                 this.button_OpenLevelAdjustTimeSend[i].Text = TextLabelLang[(int)TextLabel.SendCorrectTime, languagecode];
                 this.button_OpenLevelAdjustTimeSend[i].UseVisualStyleBackColor = true;
@@ -1105,7 +1105,7 @@ namespace iB_Flow_SupportSoft
             this.button_MoveTimeCheckStart.UseVisualStyleBackColor = true;
             this.button_MoveTimeCheckStart.Click += new System.EventHandler(MoveTimeCheckStart_Click);
 
-            for (int i = 0; i < 16; i++)
+            for (int i = 0; i < Station_Num; i++)
             {
                 this.groupBox_TimeMonitor[i].Location = new System.Drawing.Point(5 + i % 2 * 335, 5+(i/2)*58);
                 this.groupBox_TimeMonitor[i].Name = "groupBoxTimeMonitor" + Convert.ToString(i);
@@ -1395,7 +1395,7 @@ namespace iB_Flow_SupportSoft
             this.tabPage[2].Controls.Add(this.button_OpenLevelAdjustStart);
             this.tabPage[2].Controls.Add(this.button_OpenLevelAdjustEnd);
 
-            for (int i = 0; i < 16;i++){
+            for (int i = 0; i < Station_Num;i++){
             this.tabPage[3].Controls.Add(this.groupBox_TimeMonitor[i]);
             this.tabPage[3].Controls.Add(this.groupBox_TimeMonitor[i]); }
             this.tabPage[3].Controls.Add(this.button_TimeMonitorStart);
@@ -1446,7 +1446,7 @@ namespace iB_Flow_SupportSoft
             for(int i = 0; i < tabPage.Length; i++){tabPage[i].ResumeLayout();}
             this.groupBox_AutoSettingParameter.ResumeLayout();
             this.groupBox_AutoCorrectParameter.ResumeLayout();
-            for (int i = 0; i < 16; i++)
+            for (int i = 0; i < Station_Num; i++)
             {
                 this.groupBox_TimeMonitor[i].ResumeLayout();
                 for (int j = 0; j < 2; j++)

@@ -178,7 +178,7 @@ namespace iB_Flow_SupportSoft
                 // There are 16 time-monitor rows. This count must agree with the first dimension
                 // of the label_TimeMonitor_* arrays, or indexing throws and the rest of the method
                 // is skipped by the catch.
-                for (int i = 0; i < 16; i++)
+                for (int i = 0; i < Station_Num; i++)
                 {
                     label_TimeMonitor_MoveTime1[i, (int)LabelSelect.Caption].Text = TextLabelLang[(int)TextLabel.Move1, language_setting];
                     label_TimeMonitor_MoveTime2[i, (int)LabelSelect.Caption].Text = TextLabelLang[(int)TextLabel.Move2, language_setting];
@@ -282,7 +282,7 @@ namespace iB_Flow_SupportSoft
                 toolTip.SetToolTip(label_AutoCorrectParameter[0], TextLabelLang[(int)TextLabel.ToolTipMove1, language_setting]);
                 toolTip.SetToolTip(label_AutoCorrectParameter[1], TextLabelLang[(int)TextLabel.ToolTipMove2, language_setting]);
 
-                for (int i = 0; i < 16; i++)
+                for (int i = 0; i < Station_Num; i++)
                 {
                     toolTip.SetToolTip(label_TimeMonitor_Error1[i, (int)LabelSelect.Caption], TextLabelLang[(int)TextLabel.ToolTipErrorCorrect, language_setting]);
                     toolTip.SetToolTip(label_TimeMonitor_Error2[i, (int)LabelSelect.Caption], TextLabelLang[(int)TextLabel.ToolTipErrorCorrect, language_setting]);

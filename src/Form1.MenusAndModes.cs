@@ -20,11 +20,11 @@ namespace iB_Flow_SupportSoft
                 return;
             }
 
-            // Every cell in the first 16 rows is nulled, up to column SlaveStateBit_Error2. Cells
+            // Every cell of the 16 station rows is nulled, all 32 columns. Cells
             // a short file row doesn't reach stay null.
-            for (int i = 0; i < 16; i++)
+            for (int i = 0; i < Station_Num; i++)
             {
-                for (int j = 0; j < SlaveStateBit_Error2; j++)
+                for (int j = 0; j < 32; j++)
                 {
                     parameterData[i, j] = null;                                                    // { 送信パラメータの初期化 }
                 }

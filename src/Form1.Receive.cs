@@ -162,7 +162,7 @@ namespace iB_Flow_SupportSoft
                     
                     // Sixteen station boxes are laid out in two columns of eight. For example, i=5
                     // gives x = 5 + 1*250 = 255 and y = 5 + 2*58 = 121.
-                    for(int i=0;i < 16;i++)
+                    for(int i=0;i < Station_Num;i++)
                     {
                         groupBox_TimeMonitor[i].Location = new Point((5 + ((i%2)*250)), (5 + ((i/2)*(58))));
                         groupBox_TimeMonitor[i].Size = new Size(240,53);
@@ -196,7 +196,7 @@ namespace iB_Flow_SupportSoft
                         ,AutoStationCheckToolStripMenuItem			// 自動確認	
 						});
                         
-                    for(int i=0;i<16;i++)
+                    for(int i=0;i<Station_Num;i++)
                     {
                         // Same two-column grid as the timing monitor, but the columns are 335 wide
                         // to fit the boxes, which are 325 wide.
@@ -884,7 +884,7 @@ namespace iB_Flow_SupportSoft
                 {
                     return Convert.ToString(station_number);
                 }
-                else if (station_number < 16)
+                else if (station_number < Station_Num)
                 {
                     return Convert.ToString(station_number,16);
                 }

@@ -727,21 +727,18 @@ namespace iB_Flow_SupportSoft
 			}
 			this.button_MoveTimeCheckStart = new System.Windows.Forms.Button();
 
-			// The time monitor arrays are fixed at 16 entries, one per station. This must stay
-			// equal to Station_Num, or code that indexes by station number will run past these
-			// arrays.
-			this.groupBox_TimeMonitor = new System.Windows.Forms.GroupBox[16];
+			// The time monitor arrays have one entry per station (Station_Num).
+			this.groupBox_TimeMonitor = new System.Windows.Forms.GroupBox[Station_Num];
 			// Indexed [station, range_no]: 16 stations, each with two range entries.
-			this.label_TimeMonitor_MoveTime1 = new System.Windows.Forms.Label[16, 2];
-			this.label_TimeMonitor_MoveTime2 = new System.Windows.Forms.Label[16, 2];
-			this.label_TimeMonitor_MoveTime1Units = new System.Windows.Forms.Label[16];
-			this.label_TimeMonitor_MoveTime2Units = new System.Windows.Forms.Label[16];
-			this.label_TimeMonitor_SensorA = new System.Windows.Forms.Label[16, 2];
-			this.label_TimeMonitor_SensorB = new System.Windows.Forms.Label[16, 2];
-			this.label_TimeMonitor_Error1 = new System.Windows.Forms.Label[16, 2];
-			this.label_TimeMonitor_Error2 = new System.Windows.Forms.Label[16, 2];
-			// The bound 16 here must match the first dimension of every time-monitor array above.
-			for (int i = 0; i < 16; i++)
+			this.label_TimeMonitor_MoveTime1 = new System.Windows.Forms.Label[Station_Num, 2];
+			this.label_TimeMonitor_MoveTime2 = new System.Windows.Forms.Label[Station_Num, 2];
+			this.label_TimeMonitor_MoveTime1Units = new System.Windows.Forms.Label[Station_Num];
+			this.label_TimeMonitor_MoveTime2Units = new System.Windows.Forms.Label[Station_Num];
+			this.label_TimeMonitor_SensorA = new System.Windows.Forms.Label[Station_Num, 2];
+			this.label_TimeMonitor_SensorB = new System.Windows.Forms.Label[Station_Num, 2];
+			this.label_TimeMonitor_Error1 = new System.Windows.Forms.Label[Station_Num, 2];
+			this.label_TimeMonitor_Error2 = new System.Windows.Forms.Label[Station_Num, 2];
+			for (int i = 0; i < Station_Num; i++)
 			{
 			    this.groupBox_TimeMonitor[i] = new System.Windows.Forms.GroupBox();
 				this.label_TimeMonitor_MoveTime1Units[i] = new System.Windows.Forms.Label();
