@@ -296,7 +296,7 @@ namespace iB_Flow_SupportSoft {
                 this.isRunnintAdjustTimeMonitor = this.isRunnintAdjustTimeMonitor_prev;
                 this.button_MoveTimeCheckStart.Enabled = true;
                 this.MoveTimeCheckStartToolStripMenuItem.Enabled = true;
-                if (this.radioButton_ModeSelect[0].Checked && this.isEndAbsoluteModeOrg) {
+                if (this.radioButton_ModeSelect[(int)MoveModeSelect.Absolute].Checked && this.isEndAbsoluteModeOrg) {
                     this.button_OpenLevelAdjustEnd.Enabled = true;
                     this.OpenLevelAdjustEndToolStripMenuItem.Enabled = true;
                 }
@@ -306,7 +306,7 @@ namespace iB_Flow_SupportSoft {
                     // The increment buttons are enabled crosswise. A checked motor 0 enables the
                     // button set at index 1, and a checked motor 1 enables set 0, which matches
                     // the MoveSelect mapping in the increment handlers.
-                    if (this.isEndAbsoluteModeOrg || this.radioButton_ModeSelect[1].Checked) {
+                    if (this.isEndAbsoluteModeOrg || this.radioButton_ModeSelect[(int)MoveModeSelect.Incremental].Checked) {
                         if (this.checkBox_MotorSelect[i].Checked) {
                             this.numericUpDown_OpenLevelAdjust[i].Enabled = true;
                             if (i == 0) {
@@ -335,7 +335,7 @@ namespace iB_Flow_SupportSoft {
                     this.ChangeIsRunningOpenLevelAdjust(true);
                     this.command.Enqueue(this.comboBox_SelectStationNumber.Text, 5000, 0);
                     this.command.Enqueue(this.comboBox_SelectStationNumber.Text, 4100, 0);
-                    if (this.radioButton_ModeSelect[0].Checked) {
+                    if (this.radioButton_ModeSelect[(int)MoveModeSelect.Absolute].Checked) {
                         //前回RelitiveMode終了後、AbsoluteMode開始時オリジン復帰
                         if (!this.isEndAbsoluteModeOrg) {
                             this.isEndAbsoluteModeOrg = true;
@@ -390,7 +390,7 @@ namespace iB_Flow_SupportSoft {
                                     (int)(this.numericUpDown_OpenLevelAdjust[1].Value * 10);
                             }
                         }
-                    } else if (this.radioButton_ModeSelect[1].Checked) {
+                    } else if (this.radioButton_ModeSelect[(int)MoveModeSelect.Incremental].Checked) {
                         //RelitiveMode
                         if (this.checkBox_MotorSelect[0].Checked) {
                             this.command.Enqueue(this.comboBox_SelectStationNumber.Text, 3110,
@@ -400,7 +400,7 @@ namespace iB_Flow_SupportSoft {
                             this.command.Enqueue(this.comboBox_SelectStationNumber.Text, 3210,
                                             this.MovePulse((int)(this.numericUpDown_OpenLevelAdjust[1].Value * 10)));
                         }
-                    } else if (this.radioButton_ModeSelect[2].Checked) {
+                    } else if (this.radioButton_ModeSelect[(int)MoveModeSelect.Origin].Checked) {
                         //強制全閉
                         if (this.checkBox_MotorSelect[0].Checked && this.checkBox_MotorSelect[1].Checked) {
                             // A forced full close sends a fixed -18000 pulses to the return codes,
@@ -433,7 +433,7 @@ namespace iB_Flow_SupportSoft {
             this.isRunningOpenLevelAdjust = false;
             //ボタン
             this.isEndAbsoluteModeOrg = false;
-            if (this.radioButton_ModeSelect[0].Checked) {
+            if (this.radioButton_ModeSelect[(int)MoveModeSelect.Absolute].Checked) {
                 for (int i = 0; i < 2; i++) {
                     this.numericUpDown_OpenLevelAdjustInc[i].Enabled = false;
                     this.button_OpenLevelAdjustOpen[i].Enabled = false;
@@ -516,7 +516,7 @@ namespace iB_Flow_SupportSoft {
                     default:
                         return;
                 }
-                if (this.radioButton_ModeSelect[0].Checked) {
+                if (this.radioButton_ModeSelect[(int)MoveModeSelect.Absolute].Checked) {
                     try {
                         // In absolute mode the target box and the stored pulse level are stepped
                         // together. If the box rejects the value and throws, the code shows a
@@ -563,7 +563,7 @@ namespace iB_Flow_SupportSoft {
                     default:
                         return;
                 }
-                if (this.radioButton_ModeSelect[0].Checked) {
+                if (this.radioButton_ModeSelect[(int)MoveModeSelect.Absolute].Checked) {
                     try {
                         this.numericUpDown_OpenLevelAdjust[motor_num].Value -=
                             this.numericUpDown_OpenLevelAdjustInc[(int)move_select].Value;

@@ -164,7 +164,7 @@ namespace iB_Flow_SupportSoft
         /// </summary>
         private void numericUpDown_OpenLevelAdjust_ZeroJudgment()
         {
-            if (radioButton_ModeSelect[0].Checked)
+            if (radioButton_ModeSelect[(int)MoveModeSelect.Absolute].Checked)
             {
                 if (isEndAbsoluteModeOrg)
                 {
@@ -195,7 +195,7 @@ namespace iB_Flow_SupportSoft
                     OpenLevelAdjustStartToolStripMenuItem.Enabled = true;
                 }
             }
-            else if (radioButton_ModeSelect[1].Checked)
+            else if (radioButton_ModeSelect[(int)MoveModeSelect.Incremental].Checked)
             {
                 // In the second mode the value is a relative amount, so any nonzero amount on a
                 // selected motor enables Start.
@@ -631,13 +631,13 @@ namespace iB_Flow_SupportSoft
                         if (SendParameterCheckAutoCorrect())
                         {
                             // 自動設定・自動補正で始動するコード
-                            if (tabControl.SelectedIndex == 0)
+                            if (tabControl.SelectedIndex == (int)TabPageIndex.AutoCorrectSet)
                             {
                                 columnStart = 16;
                                 columnEnd = 25;
                             }
                             // 手動設定で始動するコード
-                            else if (tabControl.SelectedIndex == 1)
+                            else if (tabControl.SelectedIndex == (int)TabPageIndex.AutoSet)
                             {
                                 columnStart = 0;
                                 columnEnd = 11;
@@ -865,7 +865,7 @@ namespace iB_Flow_SupportSoft
                         // The tab is tested inside each loop, so only the block for the active tab
                         // is queued. On any other tab nothing is queued, but the get-parameter run
                         // still starts.
-                        if (tabControl.SelectedIndex == 1)
+                        if (tabControl.SelectedIndex == (int)TabPageIndex.AutoSet)
                         {
                             command.Enqueue(comboBox_SelectStationNumber.Text, 1000 + columnCode, 0);
                         }
@@ -873,7 +873,7 @@ namespace iB_Flow_SupportSoft
                     // 自動調整にて全取得を行うコード、測定時間計測ボタン機能
                     for (int columnCode = 16; columnCode <= 25; columnCode++)
                     {
-                        if (tabControl.SelectedIndex == 0)
+                        if (tabControl.SelectedIndex == (int)TabPageIndex.AutoCorrectSet)
                         {
                             command.Enqueue(comboBox_SelectStationNumber.Text, 1000 + columnCode, 0);
                         }

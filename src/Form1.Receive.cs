@@ -31,7 +31,7 @@ namespace iB_Flow_SupportSoft
                 // 
                 // 調整画面
                 //
-                case 0:
+                case (int)TabPageIndex.AutoCorrectSet:
                     OperateToolStripMenuItem.DropDownItems.AddRange(new ToolStripItem[] { 
                          ConnectComPortToolStripMenuItem			// COMポート接続
                         ,StationConnectCheckToolStripMenuItem		// ステーション接続確認
@@ -47,12 +47,12 @@ namespace iB_Flow_SupportSoft
                     // A control belongs to one parent at a time. Adding the shared buttons to this
                     // page removes them from whichever page held them before, so every tab that
                     // shows them has to add them again.
-                    tabPage[0].Controls.Add(button_SetParameter);
-                    tabPage[0].Controls.Add(button_GetParameter);
+                    tabPage[(int)TabPageIndex.AutoCorrectSet].Controls.Add(button_SetParameter);
+                    tabPage[(int)TabPageIndex.AutoCorrectSet].Controls.Add(button_GetParameter);
                     groupBox_AutoSettingSensor.Location = new Point(420, 200);
                     button_MoveTimeCheckStart.Location = new Point(550, 220);
-                    tabPage[0].Controls.Add(groupBox_AutoSettingSensor);
-                    tabPage[0].Controls.Add(button_MoveTimeCheckStart);
+                    tabPage[(int)TabPageIndex.AutoCorrectSet].Controls.Add(groupBox_AutoSettingSensor);
+                    tabPage[(int)TabPageIndex.AutoCorrectSet].Controls.Add(button_MoveTimeCheckStart);
                     // On the adjustment tab the hold and pass checkboxes stay read-only. The
                     // auto-adjust tab enables only the pass pair.
                     checkBox_HoldSetting[0].Enabled = false;
@@ -72,7 +72,7 @@ namespace iB_Flow_SupportSoft
                 //
                 // 自動調整画面
                 //
-                case 1:
+                case (int)TabPageIndex.AutoSet:
                     OperateToolStripMenuItem.DropDownItems.AddRange(new ToolStripItem[] {
                          ConnectComPortToolStripMenuItem			// COMポート接続
                         ,StationConnectCheckToolStripMenuItem		// ステーション接続確認
@@ -90,14 +90,14 @@ namespace iB_Flow_SupportSoft
                     groupBox_AutoSettingSensor.Location = new Point(10, 330);
                     label_AdjustingState[0].Location = new Point(140, 335);
                     label_AdjustingState[1].Location = new Point(140, 350);
-                    tabPage[1].Controls.Add(groupBox_AutoSettingSensor);
-                    tabPage[1].Controls.Add(label_AdjustingState[0]);
-                    tabPage[1].Controls.Add(label_AdjustingState[1]);
+                    tabPage[(int)TabPageIndex.AutoSet].Controls.Add(groupBox_AutoSettingSensor);
+                    tabPage[(int)TabPageIndex.AutoSet].Controls.Add(label_AdjustingState[0]);
+                    tabPage[(int)TabPageIndex.AutoSet].Controls.Add(label_AdjustingState[1]);
                     button_SetParameter.Location = new Point(130, 290);
                     button_GetParameter.Location = new Point(250, 290);
-                    tabPage[1].Controls.Add(button_SetParameter);
-                    tabPage[1].Controls.Add(button_GetParameter);
-                    tabPage[1].Controls.Add(groupBox_AutoSettingParameter);
+                    tabPage[(int)TabPageIndex.AutoSet].Controls.Add(button_SetParameter);
+                    tabPage[(int)TabPageIndex.AutoSet].Controls.Add(button_GetParameter);
+                    tabPage[(int)TabPageIndex.AutoSet].Controls.Add(groupBox_AutoSettingParameter);
                     checkBox_PassSetting[0].Enabled = true;
                     checkBox_PassSetting[1].Enabled = true;
                     
@@ -111,7 +111,7 @@ namespace iB_Flow_SupportSoft
                 //
                 // タイミングモニタ調整
                 //
-                case 2:
+                case (int)TabPageIndex.OpenLevelSet:
                     OperateToolStripMenuItem.DropDownItems.AddRange(new ToolStripItem[] {
                          ConnectComPortToolStripMenuItem			// COMポート接続
                         ,StationConnectCheckToolStripMenuItem		// ステーション接続確認
@@ -129,8 +129,8 @@ namespace iB_Flow_SupportSoft
 						});
                     groupBox_AutoSettingSensor.Location = new Point(420, 220);
                     button_MoveTimeCheckStart.Location = new Point(550, 240);
-                    tabPage[2].Controls.Add(groupBox_AutoSettingSensor);
-                    tabPage[2].Controls.Add(button_MoveTimeCheckStart);
+                    tabPage[(int)TabPageIndex.OpenLevelSet].Controls.Add(groupBox_AutoSettingSensor);
+                    tabPage[(int)TabPageIndex.OpenLevelSet].Controls.Add(button_MoveTimeCheckStart);
                     comboBox_SelectStationNumber_Enabled(true);
                     
                     MoveTimeCheckStartToolStripMenuItem.Enabled = button_MoveTimeCheckStart.Enabled;
@@ -149,7 +149,7 @@ namespace iB_Flow_SupportSoft
                 //
                 // タイミングモニタ
                 //
-                case 3:
+                case (int)TabPageIndex.TimeMonitor:
                     OperateToolStripMenuItem.DropDownItems.AddRange(new ToolStripItem[] {
                          ConnectComPortToolStripMenuItem			// COMポート接続
                         ,StationConnectCheckToolStripMenuItem		// ステーション接続確認
@@ -170,7 +170,7 @@ namespace iB_Flow_SupportSoft
                         // this tab opens. The correction-monitor tab keeps its values.
                         label_TimeMonitor_Error1[i,1].Text = "";
                         label_TimeMonitor_Error2[i,1].Text = "";
-                        tabPage[3].Controls.Add(groupBox_TimeMonitor[i]);
+                        tabPage[(int)TabPageIndex.TimeMonitor].Controls.Add(groupBox_TimeMonitor[i]);
                     }
                     // The monitor tabs poll all stations, so picking a single station is disabled.
                     comboBox_SelectStationNumber_Enabled(false);
@@ -182,7 +182,7 @@ namespace iB_Flow_SupportSoft
                 //
                 // 自動補正モニタ
                 //
-                case 4:
+                case (int)TabPageIndex.AutoCorrect_ALL:
                     OperateToolStripMenuItem.DropDownItems.AddRange(new ToolStripItem[] {
                          ConnectComPortToolStripMenuItem			// COMポート接続
                         ,StationConnectCheckToolStripMenuItem		// ステーション接続確認
@@ -202,7 +202,7 @@ namespace iB_Flow_SupportSoft
                         // to fit the boxes, which are 325 wide.
                         groupBox_TimeMonitor[i].Location = new Point((5 + ((i%2)*335)), (5 + ((i/2)*(58))));
                         groupBox_TimeMonitor[i].Size = new Size(325,53);
-                        tabPage[4].Controls.Add(groupBox_TimeMonitor[i]);
+                        tabPage[(int)TabPageIndex.AutoCorrect_ALL].Controls.Add(groupBox_TimeMonitor[i]);
                     }
                     comboBox_SelectStationNumber_Enabled(false);
                     

@@ -110,7 +110,7 @@ namespace iB_Flow_SupportSoft
                 {
                     // Auto setup can only start after parameters have been read and the second tab
                     // is showing. The bold labels mark the first setup step for both sensors.
-                    if (tabControl.SelectedIndex == 1)
+                    if (tabControl.SelectedIndex == (int)TabPageIndex.AutoSet)
                     {
                         button_AutoSetStart.Enabled = true;
                         AutoSetStartToolStripMenuItem.Enabled = true;
@@ -157,7 +157,7 @@ namespace iB_Flow_SupportSoft
                     {
                         if (numericUpDown_Parameter[j].Text == "") is_parameter_empty = true;
                     }
-                    if ((!is_parameter_empty) && (tabControl.SelectedIndex == 1))
+                    if ((!is_parameter_empty) && (tabControl.SelectedIndex == (int)TabPageIndex.AutoSet))
                     {
                         button_AutoSetStart.Enabled = true;
                         AutoSetStartToolStripMenuItem.Enabled = true;
