@@ -143,8 +143,8 @@ namespace iB_Flow_SupportSoft
             this.move_level = 0;
 
             //範囲初期値設定
-            bisection_ra = Convert.ToInt32((double)min_level * 0.9);	//Min値 × 90%
-            bisection_rb = Convert.ToInt32((double)max_level * 1.1);	//Max値 × 110%
+            bisection_ra = Convert.ToInt32(min_level * 0.9);	//Min値 × 90%
+            bisection_rb = Convert.ToInt32(max_level * 1.1);	//Max値 × 110%
             bisection_rm = init_level;	//中央値 初期値
 
             calc_count = 0;

@@ -126,22 +126,22 @@ namespace iB_Flow_SupportSoft
 			Width = 765;
 			Height = 485;
 			FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedSingle;
-			Text = TextLabelLang[(int)TextLabel.BatchParameterSetting,(int)language_setting]; 
+			Text = TextLabelLang[(int)TextLabel.BatchParameterSetting,language_setting]; 
 			MaximizeBox = false;
 			
-			FileToolStripMenuItem.Text = TextLabelLang[(int)TextLabel.File,(int)language_setting] + "(&F)";
-			OperateToolStripMenuItem.Text = TextLabelLang[(int)TextLabel.Operate,(int)language_setting] + "(&O)";
-			OpenToolStripMenuItem.Text = TextLabelLang[(int)TextLabel.Open,(int)language_setting];
-			SaveToolStripMenuItem.Text = TextLabelLang[(int)TextLabel.Save,(int)language_setting];
-			SendToolStripMenuItem.Text = TextLabelLang[(int)TextLabel.Send,(int)language_setting];
-			CloseToolStripMenuItem.Text = TextLabelLang[(int)TextLabel.Close,(int)language_setting];
-			CopyToolStripMenuItem.Text = TextLabelLang[(int)TextLabel.Copy,(int)language_setting];
-			PasteToolStripMenuItem.Text = TextLabelLang[(int)TextLabel.Paste,(int)language_setting];
-			CutToolStripMenuItem.Text = TextLabelLang[(int)TextLabel.Cut,(int)language_setting];
-			DelToolStripMenuItem.Text = TextLabelLang[(int)TextLabel.Delete,(int)language_setting];
-			RedoToolStripMenuItem.Text = TextLabelLang[(int)TextLabel.Redo,(int)language_setting];
-			UndoToolStripMenuItem.Text = TextLabelLang[(int)TextLabel.Undo,(int)language_setting];
-			button_Send.Text = TextLabelLang[(int)TextLabel.Send,(int)language_setting];
+			FileToolStripMenuItem.Text = TextLabelLang[(int)TextLabel.File,language_setting] + "(&F)";
+			OperateToolStripMenuItem.Text = TextLabelLang[(int)TextLabel.Operate,language_setting] + "(&O)";
+			OpenToolStripMenuItem.Text = TextLabelLang[(int)TextLabel.Open,language_setting];
+			SaveToolStripMenuItem.Text = TextLabelLang[(int)TextLabel.Save,language_setting];
+			SendToolStripMenuItem.Text = TextLabelLang[(int)TextLabel.Send,language_setting];
+			CloseToolStripMenuItem.Text = TextLabelLang[(int)TextLabel.Close,language_setting];
+			CopyToolStripMenuItem.Text = TextLabelLang[(int)TextLabel.Copy,language_setting];
+			PasteToolStripMenuItem.Text = TextLabelLang[(int)TextLabel.Paste,language_setting];
+			CutToolStripMenuItem.Text = TextLabelLang[(int)TextLabel.Cut,language_setting];
+			DelToolStripMenuItem.Text = TextLabelLang[(int)TextLabel.Delete,language_setting];
+			RedoToolStripMenuItem.Text = TextLabelLang[(int)TextLabel.Redo,language_setting];
+			UndoToolStripMenuItem.Text = TextLabelLang[(int)TextLabel.Undo,language_setting];
+			button_Send.Text = TextLabelLang[(int)TextLabel.Send,language_setting];
 
 			send_button_click = false;
 
@@ -202,7 +202,7 @@ namespace iB_Flow_SupportSoft
 				if (language_setting == (int)Language.Japanese)
 				{
 					nud_col[i].ToolTipText
-						= TextLabelLang[(int)TextLabel.ParameterNo,(int)language_setting] + i.ToString() + "\r\n"
+						= TextLabelLang[(int)TextLabel.ParameterNo,language_setting] + i.ToString() + "\r\n"
 						+ p.infomation[i].toolTipText_Jp + " " + p.infomation[i].units;
 					
 					// The form font and the UI culture are set on every pass through the loop,
@@ -213,7 +213,7 @@ namespace iB_Flow_SupportSoft
 				else
 				{
 					nud_col[i].ToolTipText
-						= TextLabelLang[(int)TextLabel.ParameterNo,(int)language_setting] + i.ToString() + "\r\n"
+						= TextLabelLang[(int)TextLabel.ParameterNo,language_setting] + i.ToString() + "\r\n"
 						+ p.infomation[i].toolTipText_Eng + " " + p.infomation[i].units;
 					
 					this.Font = new Font(TextLabelLangFontName[(int)Language.English], 9, FontStyle.Regular);
@@ -459,11 +459,11 @@ namespace iB_Flow_SupportSoft
 			//はじめに表示されるフォルダを指定する
 			sfd.InitialDirectory = Application.StartupPath;
 			//[ファイルの種類]に表示される選択肢を指定する
-			sfd.Filter = TextLabelLang[(int)TextLabel.SaveFileDialog_Filter,(int)language_setting];
+			sfd.Filter = TextLabelLang[(int)TextLabel.SaveFileDialog_Filter,language_setting];
 			//[ファイルの種類]ではじめに選択されるものを指定する
 			sfd.FilterIndex = 1;
 			//タイトルを設定する
-			sfd.Title = TextLabelLang[(int)TextLabel.SaveFileDialog_Tilte,(int)language_setting];
+			sfd.Title = TextLabelLang[(int)TextLabel.SaveFileDialog_Tilte,language_setting];
 			//ダイアログボックスを閉じる前に現在のディレクトリを復元するようにする
 			sfd.RestoreDirectory = true;
 			//既に存在するファイル名を指定したとき警告する
@@ -494,7 +494,7 @@ namespace iB_Flow_SupportSoft
 				    }
 				    sw.Write("\r\n");
 				
-				    for (int sta = 0; sta < 16; sta++)
+				    for (int sta = 0; sta < Station_Num; sta++)
 				    {
 					    sw.Write("stn.");
 					    sw.Write(sta.ToString("X"));
@@ -526,11 +526,11 @@ namespace iB_Flow_SupportSoft
 			//はじめに表示されるフォルダを指定する
 			ofd.InitialDirectory = Application.StartupPath;
 			//[ファイルの種類]に表示される選択肢を指定する
-			ofd.Filter = TextLabelLang[(int)TextLabel.OpenFileDialog_Filter,(int)language_setting];
+			ofd.Filter = TextLabelLang[(int)TextLabel.OpenFileDialog_Filter,language_setting];
 			//[ファイルの種類]で最初に選択されるものを指定する
 			ofd.FilterIndex = 1;
 			//タイトルを設定する
-			ofd.Title = TextLabelLang[(int)TextLabel.OpenFileDialog_Tilte,(int)language_setting];
+			ofd.Title = TextLabelLang[(int)TextLabel.OpenFileDialog_Tilte,language_setting];
 			//ダイアログボックスを閉じる前に現在のディレクトリを復元するようにする
 			ofd.RestoreDirectory = true;
 			//存在しないパスが指定されたとき警告する
@@ -551,7 +551,7 @@ namespace iB_Flow_SupportSoft
 					{
 						// The stored values are cleared only once a file with a valid header is
 						// read; a cancelled dialog or a refused file keeps them.
-						for (int clear_sta = 0; clear_sta < 16; clear_sta++)
+						for (int clear_sta = 0; clear_sta < Station_Num; clear_sta++)
 						{
 							for (int par = 0; par < 32; par++)
 							{
@@ -582,7 +582,7 @@ namespace iB_Flow_SupportSoft
 					}
 					else
 					{
-						MessageBox.Show(TextLabelLang[(int)TextLabel.FileError_Message,(int)language_setting]);
+						MessageBox.Show(TextLabelLang[(int)TextLabel.FileError_Message,language_setting]);
 					}
 
 					parser.Close();
@@ -852,8 +852,8 @@ namespace iB_Flow_SupportSoft
 		private void send_dialog()
 		{
 			DialogResult result = MessageBox.Show(
-				TextLabelLang[(int)TextLabel.SendDialog1_Message,(int)language_setting],
-				TextLabelLang[(int)TextLabel.SendDialog1_Tilte,(int)language_setting],
+				TextLabelLang[(int)TextLabel.SendDialog1_Message,language_setting],
+				TextLabelLang[(int)TextLabel.SendDialog1_Tilte,language_setting],
 				MessageBoxButtons.YesNo,
 				MessageBoxIcon.Question
 				);
@@ -865,15 +865,15 @@ namespace iB_Flow_SupportSoft
 			}
 
 			result = MessageBox.Show(
-				TextLabelLang[(int)TextLabel.SendDialog2_Message,(int)language_setting],
-				TextLabelLang[(int)TextLabel.SendDialog2_Tilte,(int)language_setting],
+				TextLabelLang[(int)TextLabel.SendDialog2_Message,language_setting],
+				TextLabelLang[(int)TextLabel.SendDialog2_Tilte,language_setting],
 				MessageBoxButtons.OKCancel,
 				MessageBoxIcon.Question
 				);
 
 			if (result == DialogResult.OK)
 			{
-				for (int sta = 0; sta < 16; sta++)
+				for (int sta = 0; sta < Station_Num; sta++)
 				{
 					for (int par = 0; par < 32; par++)
 					{
