@@ -86,9 +86,9 @@ namespace iB_Flow_SupportSoft {
                         // Every sequence in this file begins with 5000 followed by 4100 for the
                         // selected station. The 5000 argument is 0 here, and the later sequences
                         // pick 0 or 1 depending on the tab or the feature.
-                        this.command.Enqueue(this.comboBox_SelectStationNumber.Text, 5000, 0);
-                        this.command.Enqueue(this.comboBox_SelectStationNumber.Text, 4100, 0);
-                        this.command.Enqueue(this.comboBox_SelectStationNumber.Text, 6000, 0);
+                        this.command.Enqueue(this.comboBox_SelectStationNumber.Text, (int)Command.ID.CorrectEnable, 0);
+                        this.command.Enqueue(this.comboBox_SelectStationNumber.Text, (int)Command.ID.CountStart, 0);
+                        this.command.Enqueue(this.comboBox_SelectStationNumber.Text, (int)Command.ID.GetSlaveState, 0);
 
 						#region 原位置復帰
                         // The two hold boxes are packed into a two-bit number: hold for axis 0
@@ -184,8 +184,8 @@ namespace iB_Flow_SupportSoft {
                         // The preparation pair is queued for every listed station, not just the
                         // one currently selected.
                         for (int i = 0; i < this.comboBox_SelectStationNumber.Items.Count; i++) {
-                            this.command.Enqueue(this.comboBox_SelectStationNumber.Items[i], 5000, 0);
-                            this.command.Enqueue(this.comboBox_SelectStationNumber.Items[i], 4100, 0);
+                            this.command.Enqueue(this.comboBox_SelectStationNumber.Items[i], (int)Command.ID.CorrectEnable, 0);
+                            this.command.Enqueue(this.comboBox_SelectStationNumber.Items[i], (int)Command.ID.CountStart, 0);
                         }
                         this.isRunningTimeMonitor = true;
                         this.SendStartPreparation();
@@ -224,8 +224,8 @@ namespace iB_Flow_SupportSoft {
                         for (int i = 0; i < this.comboBox_SelectStationNumber.Items.Count; i++) {
                             // This differs from time monitoring only in the argument 1 passed to
                             // 5000.
-                            this.command.Enqueue(this.comboBox_SelectStationNumber.Items[i], 5000, 1);
-                            this.command.Enqueue(this.comboBox_SelectStationNumber.Items[i], 4100, 0);
+                            this.command.Enqueue(this.comboBox_SelectStationNumber.Items[i], (int)Command.ID.CorrectEnable, 1);
+                            this.command.Enqueue(this.comboBox_SelectStationNumber.Items[i], (int)Command.ID.CountStart, 0);
                         }
                         // This shares the isRunningTimeMonitor flag with time monitoring, so the
                         // shown code cannot tell the two modes apart by that flag.
@@ -237,7 +237,7 @@ namespace iB_Flow_SupportSoft {
                             for (int i = 0; i < this.comboBox_SelectStationNumber.Items.Count; i++) {
                                 // On stop, code 2100 with value 1 is queued for every listed
                                 // station.
-                                this.command.Enqueue(this.comboBox_SelectStationNumber.Items[i], 2100, 1);
+                                this.command.Enqueue(this.comboBox_SelectStationNumber.Items[i], (int)Command.ID.WriteFlash, 1);
                             }
                         }
                         this.isRunningTimeMonitor = false;
@@ -333,8 +333,8 @@ namespace iB_Flow_SupportSoft {
             if (this.isComConnecting) {
                 if (this.comboBox_SelectStationNumber.Text != "") {
                     this.ChangeIsRunningOpenLevelAdjust(true);
-                    this.command.Enqueue(this.comboBox_SelectStationNumber.Text, 5000, 0);
-                    this.command.Enqueue(this.comboBox_SelectStationNumber.Text, 4100, 0);
+                    this.command.Enqueue(this.comboBox_SelectStationNumber.Text, (int)Command.ID.CorrectEnable, 0);
+                    this.command.Enqueue(this.comboBox_SelectStationNumber.Text, (int)Command.ID.CountStart, 0);
                     if (this.radioButton_ModeSelect[(int)MoveModeSelect.Absolute].Checked) {
                         //前回RelitiveMode終了後、AbsoluteMode開始時オリジン復帰
                         if (!this.isEndAbsoluteModeOrg) {
@@ -470,13 +470,13 @@ namespace iB_Flow_SupportSoft {
                         // and 6000.
                         if (this.tabControl.SelectedIndex == (int)TabPageIndex.AutoCorrectSet) {
                             //メーカ設定EEPROM
-                            this.command.Enqueue(this.comboBox_SelectStationNumber.Text, 5000, 1);
+                            this.command.Enqueue(this.comboBox_SelectStationNumber.Text, (int)Command.ID.CorrectEnable, 1);
                         } else if (this.tabControl.SelectedIndex == (int)TabPageIndex.OpenLevelSet) {
                             //EEPROM
-                            this.command.Enqueue(this.comboBox_SelectStationNumber.Text, 5000, 0);
+                            this.command.Enqueue(this.comboBox_SelectStationNumber.Text, (int)Command.ID.CorrectEnable, 0);
                         }
-                        this.command.Enqueue(this.comboBox_SelectStationNumber.Text, 4100, 0);
-                        this.command.Enqueue(this.comboBox_SelectStationNumber.Text, 6000, 0);
+                        this.command.Enqueue(this.comboBox_SelectStationNumber.Text, (int)Command.ID.CountStart, 0);
+                        this.command.Enqueue(this.comboBox_SelectStationNumber.Text, (int)Command.ID.GetSlaveState, 0);
 
                         this.toolStripProgressBar.Style = ProgressBarStyle.Marquee;
                         this.toolStripStatusLabel1.Text = TextLabelLang[(int)TextLabel.Communicating, language_setting];
@@ -534,8 +534,8 @@ namespace iB_Flow_SupportSoft {
                 } else {
                     this.ChangeIsRunningOpenLevelAdjust(true);
                 }
-                this.command.Enqueue(this.comboBox_SelectStationNumber.Text, 5000, 0);
-                this.command.Enqueue(this.comboBox_SelectStationNumber.Text, 4100, 0);
+                this.command.Enqueue(this.comboBox_SelectStationNumber.Text, (int)Command.ID.CorrectEnable, 0);
+                this.command.Enqueue(this.comboBox_SelectStationNumber.Text, (int)Command.ID.CountStart, 0);
                 // The command code is the motor base plus MotorFrquency1000.
                 this.command.Enqueue(this.comboBox_SelectStationNumber.Text, motor_addr + MotorFrquency1000,
                                 this.MovePulse((int)(this.numericUpDown_OpenLevelAdjustInc[(int)move_select].Value * 10)));
@@ -578,8 +578,8 @@ namespace iB_Flow_SupportSoft {
                 } else {
                     this.ChangeIsRunningOpenLevelAdjust(true);
                 }
-                this.command.Enqueue(this.comboBox_SelectStationNumber.Text, 5000, 0);
-                this.command.Enqueue(this.comboBox_SelectStationNumber.Text, 4100, 0);
+                this.command.Enqueue(this.comboBox_SelectStationNumber.Text, (int)Command.ID.CorrectEnable, 0);
+                this.command.Enqueue(this.comboBox_SelectStationNumber.Text, (int)Command.ID.CountStart, 0);
                 // Close sends the same pulse count as open, with its sign inverted.
                 this.command.Enqueue(this.comboBox_SelectStationNumber.Text, motor_addr + MotorFrquency1000,
                                 -(this.MovePulse((int)(this.numericUpDown_OpenLevelAdjustInc[(int)move_select].Value * 10))));
@@ -594,8 +594,8 @@ namespace iB_Flow_SupportSoft {
         /// </summary>
         private void ExecutionOpenLevelAdjustTimeSend(MoveSelect move_select) {
             if (this.comboBox_SelectStationNumber.Text != "") {
-                this.command.Enqueue(this.comboBox_SelectStationNumber.Text, 5000, 0);
-                this.command.Enqueue(this.comboBox_SelectStationNumber.Text, 4100, 0);
+                this.command.Enqueue(this.comboBox_SelectStationNumber.Text, (int)Command.ID.CorrectEnable, 0);
+                this.command.Enqueue(this.comboBox_SelectStationNumber.Text, (int)Command.ID.CountStart, 0);
                 // The move time is converted as parameter 16, and the command code is 2016 plus
                 // the move index, giving 2016 or 2017.
                 String move_time = this.parameter.ConvertToSendText(this.label_OpenLevelAdjustMoveTime[1, (int)move_select].Text, 16);

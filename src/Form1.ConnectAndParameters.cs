@@ -307,7 +307,7 @@ namespace iB_Flow_SupportSoft
                     {
                         // A version query, code 9000, is queued for each listed station. The
                         // version text is cleared so the replies can fill it.
-                        command.Enqueue(comboBox_SelectStationNumber.Items[i], 9000, 0);
+                        command.Enqueue(comboBox_SelectStationNumber.Items[i], (int)Command.ID.GetFirmwareVersion, 0);
                     }
                     firmwareVersion = "";
                 }
@@ -516,7 +516,7 @@ namespace iB_Flow_SupportSoft
             {
                 // Each of the 16 station addresses, 0 to 15, gets a code 0 query. The stations
                 // that answer are the ones that later appear in the station list.
-                command.Enqueue(i, 0, 0);
+                command.Enqueue(i, (int)Command.ID.ConnectCheck, 0);
                 groupBox_TimeMonitor[i].Enabled = false;
                 // All eight state flags and both move times of every station are reset, so results
                 // from an earlier check cannot show for a station that no longer answers.
@@ -659,7 +659,7 @@ namespace iB_Flow_SupportSoft
                                                 // A write command is 2000 plus the parameter index,
                                                 // so parameter 18 is sent as code 2018. Reads use
                                                 // 1000 plus the index in the same way.
-                                                command.Enqueue(comboBox_SelectStationNumber.Text, 2000 + i, Convert.ToInt32(cmdValue));
+                                                command.Enqueue(comboBox_SelectStationNumber.Text, (int)Command.ID.SetParameter + i, Convert.ToInt32(cmdValue));
                                             }
                                         }
                                         else
@@ -671,7 +671,7 @@ namespace iB_Flow_SupportSoft
                                 }
                                 // Code 2100 follows each batch of writes for a station. It is
                                 // queued even when some values were out of range.
-                                command.Enqueue(comboBox_SelectStationNumber.Text, 2100, 0);
+                                command.Enqueue(comboBox_SelectStationNumber.Text, (int)Command.ID.WriteFlash, 0);
 
                                 if (outOfRange)
                                 {
@@ -737,13 +737,13 @@ namespace iB_Flow_SupportSoft
                     // 手動設定やMOTORモード、MOTOR、BACKPRESSUREモードで動作するコード
                     for (int parameterCode = 0; parameterCode <= 11; parameterCode++)
                     {
-                        command.Enqueue(comboBox_SelectStationNumber.Items[stationNum], 1000 + parameterCode, 0);
+                        command.Enqueue(comboBox_SelectStationNumber.Items[stationNum], (int)Command.ID.GetParameter + parameterCode, 0);
                     }
 
                     // 自動設定・自動補正で動作するコード
                     for (int parameterCode = 16; parameterCode <= 25; parameterCode++)
                     {
-                        command.Enqueue(comboBox_SelectStationNumber.Items[stationNum], 1000 + parameterCode, 0);
+                        command.Enqueue(comboBox_SelectStationNumber.Items[stationNum], (int)Command.ID.GetParameter + parameterCode, 0);
                     }
                 }
 
@@ -778,14 +778,14 @@ namespace iB_Flow_SupportSoft
                                     string cmdValue = parameter.ConvertToSendText(parameterData[Convert.ToInt32(comboBox_SelectStationNumber.Items[stationNum].ToString(), 16), parameterCode], parameterCode);
                                     if (cmdValue != null)
                                     {
-                                        command.Enqueue(comboBox_SelectStationNumber.Items[stationNum], 2000 + parameterCode, Convert.ToInt32(cmdValue));
+                                        command.Enqueue(comboBox_SelectStationNumber.Items[stationNum], (int)Command.ID.SetParameter + parameterCode, Convert.ToInt32(cmdValue));
                                     }
                                 }
                             }
                         }
                         // Each station's batch ends with its own 2100, so there is one per
                         // station, not one for the whole run.
-                        command.Enqueue(comboBox_SelectStationNumber.Items[stationNum], 2100, 0);
+                        command.Enqueue(comboBox_SelectStationNumber.Items[stationNum], (int)Command.ID.WriteFlash, 0);
                     }
                     isRunningSetParameterBundle = true;
                     SendStartPreparation();
@@ -823,7 +823,7 @@ namespace iB_Flow_SupportSoft
                                 {
                                     // Only the correction codes 22 to 25 are cleared. A zero that
                                     // fails conversion is left out without any message.
-                                    command.Enqueue(comboBox_SelectStationNumber.Text, 2000 + i, Convert.ToInt32(cmdValue));
+                                    command.Enqueue(comboBox_SelectStationNumber.Text, (int)Command.ID.SetParameter + i, Convert.ToInt32(cmdValue));
                                 }
                                 else
                                 {
@@ -831,7 +831,7 @@ namespace iB_Flow_SupportSoft
                                 }
                             }
                         }
-                        command.Enqueue(comboBox_SelectStationNumber.Text, 2100, 0);
+                        command.Enqueue(comboBox_SelectStationNumber.Text, (int)Command.ID.WriteFlash, 0);
                         UpdateMoveTimeRangeData();
                         isRunningSetParameter = true;
                         SendStartPreparation();
@@ -867,7 +867,7 @@ namespace iB_Flow_SupportSoft
                         // still starts.
                         if (tabControl.SelectedIndex == (int)TabPageIndex.AutoSet)
                         {
-                            command.Enqueue(comboBox_SelectStationNumber.Text, 1000 + columnCode, 0);
+                            command.Enqueue(comboBox_SelectStationNumber.Text, (int)Command.ID.GetParameter + columnCode, 0);
                         }
                     }
                     // 自動調整にて全取得を行うコード、測定時間計測ボタン機能
@@ -875,7 +875,7 @@ namespace iB_Flow_SupportSoft
                     {
                         if (tabControl.SelectedIndex == (int)TabPageIndex.AutoCorrectSet)
                         {
-                            command.Enqueue(comboBox_SelectStationNumber.Text, 1000 + columnCode, 0);
+                            command.Enqueue(comboBox_SelectStationNumber.Text, (int)Command.ID.GetParameter + columnCode, 0);
                         }
                     }
                     isRunningGetParameter = true;

@@ -302,19 +302,19 @@ namespace iB_Flow_SupportSoft
                 {
                     // Get-parameter command IDs are 1000 + index and set-parameter IDs are 2000 +
                     // index. The index selects both the parameter slot and its display conversion.
-                    parameterData[queue_data.station,queue_data.command - 1000] 
-                        = parameter.ConvertToDisplayText(recive_data,queue_data.command - 1000);
+                    parameterData[queue_data.station,queue_data.command - (int)Command.ID.GetParameter] 
+                        = parameter.ConvertToDisplayText(recive_data,queue_data.command - (int)Command.ID.GetParameter);
                 }
                 else	// パラメータ個別取得中
                 {
                     // Value is set first so the range check runs, then Text is set. An
                     // out-of-range value throws here and ends up in the error dialog below.
-                    numericUpDown_Parameter[queue_data.command - 1000].Value 
-                        = Convert.ToDecimal(parameter.ConvertToDisplayText(recive_data,queue_data.command - 1000));
-					numericUpDown_Parameter[queue_data.command - 1000].Text 
-                        = parameter.ConvertToDisplayText(recive_data,queue_data.command - 1000);
-                    numericUpDown_Parameter_FontBold(queue_data.command - 1000,false);
-                    numericUpDown_Parameter[queue_data.command - 1000].BorderStyle = System.Windows.Forms.BorderStyle.Fixed3D;
+                    numericUpDown_Parameter[queue_data.command - (int)Command.ID.GetParameter].Value 
+                        = Convert.ToDecimal(parameter.ConvertToDisplayText(recive_data,queue_data.command - (int)Command.ID.GetParameter));
+					numericUpDown_Parameter[queue_data.command - (int)Command.ID.GetParameter].Text 
+                        = parameter.ConvertToDisplayText(recive_data,queue_data.command - (int)Command.ID.GetParameter);
+                    numericUpDown_Parameter_FontBold(queue_data.command - (int)Command.ID.GetParameter,false);
+                    numericUpDown_Parameter[queue_data.command - (int)Command.ID.GetParameter].BorderStyle = System.Windows.Forms.BorderStyle.Fixed3D;
                 }
             }
             catch (System.Exception)
@@ -343,19 +343,19 @@ namespace iB_Flow_SupportSoft
             {
                 if(isRunningSetParameterBundle)	// パラメータ一括設定中
                 {
-                    parameterData[queue_data.station,queue_data.command - 2000] 
-                        = parameter.ConvertToDisplayText(recive_data,queue_data.command - 2000);
+                    parameterData[queue_data.station,queue_data.command - (int)Command.ID.SetParameter] 
+                        = parameter.ConvertToDisplayText(recive_data,queue_data.command - (int)Command.ID.SetParameter);
                 }
                 else	// パラメータ個別設定中
                 {
                     // A single set shows the value that was sent (queue_data.data), not the
                     // station's reply. A bundle set stores the reply instead.
-                    numericUpDown_Parameter[queue_data.command - 2000].Value 
-                        = Convert.ToDecimal(parameter.ConvertToDisplayText(Convert.ToString(queue_data.data),queue_data.command - 2000));
-					numericUpDown_Parameter[queue_data.command - 2000].Text 
-                        = parameter.ConvertToDisplayText(Convert.ToString(queue_data.data),queue_data.command - 2000);
-                    numericUpDown_Parameter_FontBold(queue_data.command - 2000,false);
-                    numericUpDown_Parameter[queue_data.command - 2000].BorderStyle = System.Windows.Forms.BorderStyle.Fixed3D;
+                    numericUpDown_Parameter[queue_data.command - (int)Command.ID.SetParameter].Value 
+                        = Convert.ToDecimal(parameter.ConvertToDisplayText(Convert.ToString(queue_data.data),queue_data.command - (int)Command.ID.SetParameter));
+					numericUpDown_Parameter[queue_data.command - (int)Command.ID.SetParameter].Text 
+                        = parameter.ConvertToDisplayText(Convert.ToString(queue_data.data),queue_data.command - (int)Command.ID.SetParameter);
+                    numericUpDown_Parameter_FontBold(queue_data.command - (int)Command.ID.SetParameter,false);
+                    numericUpDown_Parameter[queue_data.command - (int)Command.ID.SetParameter].BorderStyle = System.Windows.Forms.BorderStyle.Fixed3D;
                 }
             }
             catch (System.Exception)
@@ -369,25 +369,25 @@ namespace iB_Flow_SupportSoft
             // IDs 5011 and 5012 are judge counts and 5021 and 5022 are execute counts. The last
             // digit picks the direction: 1 means forward (Move1) and 2 means return (Move2). The
             // error1/error2 labels are overwritten by whichever count was last requested.
-            if (queue_data.command == 5011)	// 補正制御判定回数（進行方向）
+            if (queue_data.command == (int)Command.ID.CorrectCmp1)	// 補正制御判定回数（進行方向）
             {
                 label_TimeMonitor_Error1[queue_data.station,1].Text = recive_data;
                 label_AC_CorrectCmp[1,(int)MoveSelect.Move1].Text = parameter.ConvertToDisplayText(recive_data,22);
                 return;
             }
-            if (queue_data.command == 5012)	// 補正制御判定回数（復帰方向）
+            if (queue_data.command == (int)Command.ID.CorrectCmp2)	// 補正制御判定回数（復帰方向）
             {
                 label_TimeMonitor_Error2[queue_data.station,1].Text = recive_data;
                 label_AC_CorrectCmp[1,(int)MoveSelect.Move2].Text = parameter.ConvertToDisplayText(recive_data,23);
                 return;
             }
-            if (queue_data.command == 5021)	// 補正実行制御回数（進行方向）
+            if (queue_data.command == (int)Command.ID.CorrectExe1)	// 補正実行制御回数（進行方向）
             {
                 label_TimeMonitor_Error1[queue_data.station,1].Text = recive_data;
                 label_AC_CorrectExe[1,(int)MoveSelect.Move1].Text = parameter.ConvertToDisplayText(recive_data,24);
                 return;
             }
-            if (queue_data.command == 5022)	// 補正実行制御回数（復帰方向）
+            if (queue_data.command == (int)Command.ID.CorrectExe2)	// 補正実行制御回数（復帰方向）
             {
                 label_TimeMonitor_Error2[queue_data.station,1].Text = recive_data;
                 label_AC_CorrectExe[1,(int)MoveSelect.Move2].Text = parameter.ConvertToDisplayText(recive_data,25);
@@ -422,26 +422,26 @@ namespace iB_Flow_SupportSoft
 					    // On an input edge, the matching travel time (4011 or 4012) is queued
 					    // together with the correction count chosen by correct_display_setting, so
 					    // that count's reply matches what the labels show.
-					    command.Enqueue(queue_data.station,4011,0);
+					    command.Enqueue(queue_data.station,(int)Command.ID.GetTime1,0);
 					    if(correct_display_setting == 0)
 					    {
-						    command.Enqueue(queue_data.station,5011,0);
+						    command.Enqueue(queue_data.station,(int)Command.ID.CorrectCmp1,0);
 					    }
 					    else
 					    {
-						    command.Enqueue(queue_data.station,5021,0);
+						    command.Enqueue(queue_data.station,(int)Command.ID.CorrectExe1,0);
 					    }
 				    }
 				    if(slaveState[queue_data.station, (int)SlaveStateSelect.IsRenewal2] == true)	// インプットOFF
 				    {
-					    command.Enqueue(queue_data.station,4012,0);
+					    command.Enqueue(queue_data.station,(int)Command.ID.GetTime2,0);
 					    if(correct_display_setting == 0)
 					    {
-						    command.Enqueue(queue_data.station,5012,0);
+						    command.Enqueue(queue_data.station,(int)Command.ID.CorrectCmp2,0);
 					    }
 					    else
 					    {
-						    command.Enqueue(queue_data.station,5022,0);
+						    command.Enqueue(queue_data.station,(int)Command.ID.CorrectExe2,0);
 					    }
 				    }
 			    }
@@ -456,12 +456,12 @@ namespace iB_Flow_SupportSoft
                         // ちゃんと計算できるようにしておく。
                         if (slaveState[queue_data.station, (int)SlaveStateSelect.IsRenewal1] == true)
                         {
-                            command.Enqueue(queue_data.station, 4011, 0);
+                            command.Enqueue(queue_data.station, (int)Command.ID.GetTime1, 0);
                             UpdateAutoSettingSensorColor(queue_data.station);
                         }
                         if (slaveState[queue_data.station, (int)SlaveStateSelect.IsRenewal2] == true)
                         {
-                            command.Enqueue(queue_data.station, 4012, 0);
+                            command.Enqueue(queue_data.station, (int)Command.ID.GetTime2, 0);
                             UpdateAutoSettingSensorColor(queue_data.station);
                         }
                         // When neither sensor bit is set the cylinder is between its ends, and the
@@ -483,16 +483,16 @@ namespace iB_Flow_SupportSoft
 				    {
                         // Station monitor mode asks for both judge and execute counts on each
                         // edge, because it shows both sets of labels.
-                        command.Enqueue(queue_data.station, 4011, 0);
-                        command.Enqueue(queue_data.station, 5011, 0);
-                        command.Enqueue(queue_data.station, 5021, 0);
+                        command.Enqueue(queue_data.station, (int)Command.ID.GetTime1, 0);
+                        command.Enqueue(queue_data.station, (int)Command.ID.CorrectCmp1, 0);
+                        command.Enqueue(queue_data.station, (int)Command.ID.CorrectExe1, 0);
                         UpdateAutoSettingSensorColor(queue_data.station);
 				    }
 				    if(slaveState[queue_data.station, (int)SlaveStateSelect.IsRenewal2] == true)// インプットOFF
 				    {
-                        command.Enqueue(queue_data.station, 4012, 0);
-                        command.Enqueue(queue_data.station, 5012, 0);
-					    command.Enqueue(queue_data.station,5022,0);
+                        command.Enqueue(queue_data.station, (int)Command.ID.GetTime2, 0);
+                        command.Enqueue(queue_data.station, (int)Command.ID.CorrectCmp2, 0);
+					    command.Enqueue(queue_data.station,(int)Command.ID.CorrectExe2,0);
                        UpdateAutoSettingSensorColor(queue_data.station);
 				    }
                 }
@@ -600,7 +600,7 @@ namespace iB_Flow_SupportSoft
                 int select_command = 0;
 			    // Only 4011 and 4012 reach this handler. Anything other than 4011 is taken as the
 			    // return direction.
-			    if(queue_data.command == 4011)	// 移動時間（進行方向）
+			    if(queue_data.command == (int)Command.ID.GetTime1)	// 移動時間（進行方向）
 			    {
 				    move_select = MoveSelect.Move1;
 				    // Forward times pair with base 3200 and return times with 3100.

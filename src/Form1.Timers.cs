@@ -64,7 +64,7 @@ namespace iB_Flow_SupportSoft
                             // Command 0 going unanswered only marks that station as not connected,
                             // which lets a station scan go on. Any other command counts as a
                             // communication outage and the user is told.
-                            if (timeout_data.command == 0)
+                            if (timeout_data.command == (int)Command.ID.ConnectCheck)
                             {
                                 isConnectStation[timeout_data.station] = false;
                                 comboBox_SelectStationNumber.Refresh();
@@ -102,7 +102,7 @@ namespace iB_Flow_SupportSoft
                     {
                         for (int i = 0; i < comboBox_SelectStationNumber.Items.Count; i++)
                         {
-                            command.Enqueue(comboBox_SelectStationNumber.Items[i], 6000, 0);
+                            command.Enqueue(comboBox_SelectStationNumber.Items[i], (int)Command.ID.GetSlaveState, 0);
                         }
                     }
                 }
@@ -172,7 +172,7 @@ namespace iB_Flow_SupportSoft
                 {
                     // Motion-time checking polls only the selected station, with the same 6000
                     // command.
-                    command.Enqueue(comboBox_SelectStationNumber.Text, 6000, 0);
+                    command.Enqueue(comboBox_SelectStationNumber.Text, (int)Command.ID.GetSlaveState, 0);
                 }
                 else if (isRunningAutoSeting)
                 {
@@ -246,14 +246,14 @@ namespace iB_Flow_SupportSoft
                     {
                         // While waiting in MoveTimeAdjust, the selected station is polled with
                         // 6000 on each empty-queue tick.
-                        command.Enqueue(comboBox_SelectStationNumber.Text, 6000, 0);
+                        command.Enqueue(comboBox_SelectStationNumber.Text, (int)Command.ID.GetSlaveState, 0);
                     }
                     else if (tagAutoSettingStep == AutoSettingStep.MoveSettingPoint)
                     {
                         label_AdjustingState[(int)LabelSelect.Data].Text = TextLabelLang[(int)TextLabel.CylinderMoveWait, language_setting];
                         // Command 4100 is queued for the setting point, then the machine returns
                         // to MoveTimeAdjust, so further moves need the user to press Start again.
-                        command.Enqueue(comboBox_SelectStationNumber.Text, 4100, 0);
+                        command.Enqueue(comboBox_SelectStationNumber.Text, (int)Command.ID.CountStart, 0);
                         tagAutoSettingStep = AutoSettingStep.MoveTimeAdjust;
                         button_AutoSetStart.Enabled = true;
                         AutoSetStartToolStripMenuItem.Enabled = true;
