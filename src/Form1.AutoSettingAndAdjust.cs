@@ -372,20 +372,18 @@ namespace iB_Flow_SupportSoft {
                             //目標OLからのOL(現在)の差分のパルス数を送る
                             if (this.checkBox_MotorSelect[0].Checked) {
                                 // Later absolute moves send only the difference. For example,
-                                // going from a stored 2000 pulses to a target of 3000 sends +1000,
-                                // and the stored level then becomes 3000.
-                                int movePulse00 = (int)(this.numericUpDown_OpenLevelAdjust[0].Value *
-                                    10) - this.absoluteCurrentOpenLevel[0];
+                                // going from a stored level of 200 to a target of 300 sends +100 levels,
+                                // and the stored level then becomes 300.
+                                int moveLevelA = (int)(this.numericUpDown_OpenLevelAdjust[0].Value * 10) - this.absoluteCurrentOpenLevel[0];
                                 this.command.Enqueue(this.comboBox_SelectStationNumber.Text, 3110,
-                                            this.MovePulse(movePulse00));
+                                            this.MovePulse(moveLevelA));
                                 this.absoluteCurrentOpenLevel[0] =
                                     (int)(this.numericUpDown_OpenLevelAdjust[0].Value * 10);
                             }
                             if (this.checkBox_MotorSelect[1].Checked) {
-                                int movePulse01 = (int)(this.numericUpDown_OpenLevelAdjust[1].Value *
-                                    10) - this.absoluteCurrentOpenLevel[1];
+                                int moveLevelB = (int)(this.numericUpDown_OpenLevelAdjust[1].Value * 10) - this.absoluteCurrentOpenLevel[1];
                                 this.command.Enqueue(this.comboBox_SelectStationNumber.Text, 3210,
-                                            this.MovePulse(movePulse01));
+                                            this.MovePulse(moveLevelB));
                                 this.absoluteCurrentOpenLevel[1] =
                                     (int)(this.numericUpDown_OpenLevelAdjust[1].Value * 10);
                             }

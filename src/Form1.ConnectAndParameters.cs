@@ -346,7 +346,7 @@ namespace iB_Flow_SupportSoft
             // 接続処理
             if (!isComConnecting)
             {
-                ExecutionCpmPortEnabled();
+                ExecutionComPortEnabled();
             }
             // 切断処理
             else
@@ -367,7 +367,7 @@ namespace iB_Flow_SupportSoft
         /// <summary>
         /// COM接続処理
         /// </summary>
-        private void ExecutionCpmPortEnabled()
+        private void ExecutionComPortEnabled()
         {
             // シリアルポートを開く
             try

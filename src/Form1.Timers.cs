@@ -403,15 +403,15 @@ namespace iB_Flow_SupportSoft
                     // walked from its end, so a removal does not skip the entry after it.
                     for (int i = comboBox_ComPortName.Items.Count - 1; i >= 1; i--)
                     {
-                        bool compare_boolian = false;
+                        bool is_found_port = false;
                         for (int j = 0; j < found_comports.Length; j++)
                         {
                             if (found_comports[j].ToString() == comboBox_ComPortName.Items[i].ToString())
                             {
-                                compare_boolian = true;
+                                is_found_port = true;
                             }
                         }
-                        if (!compare_boolian)
+                        if (!is_found_port)
                         {
                             comboBox_ComPortName.Items.Remove(comboBox_ComPortName.Items[i]);
                         }
