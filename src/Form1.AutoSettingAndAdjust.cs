@@ -154,7 +154,7 @@ namespace iB_Flow_SupportSoft {
                         //画面
                         this.groupBox_AutoSettingParameter.Enabled = false;
                         this.groupBox_AutoSettingSensor.Enabled = true;
-                        this.button_AutoSetStart.Text = this.button_AutoSetStart.Text = TextLabelLang[(int)TextLabel.AutoSettingStop, language_setting];
+                        this.button_AutoSetStart.Text = TextLabelLang[(int)TextLabel.AutoSettingStop, language_setting];
                         this.AutoSetStartToolStripMenuItem.Text = TextLabelLang[(int)TextLabel.AutoSettingStop, language_setting];
                         this.isRunningAutoSeting = true;
                         // The run flag and the UI lock are set before sending starts, so the first

@@ -31,7 +31,7 @@ namespace iB_Flow_SupportSoft
             }
             button_AutoSetStart.Enabled = false;
             AutoSetStartToolStripMenuItem.Enabled = false;
-            for (int i = 0; i < 5; i++)
+            for (int i = 0; i < (int)AutoSettingStep.Num; i++)
             {
                 // The step labels go back to regular weight in the current language's font, which
                 // clears the progress shown by a previous auto-set.
@@ -61,7 +61,7 @@ namespace iB_Flow_SupportSoft
             UpdateMoveTimeRangeData();
             label_MoveTimeRange[1, 0].Refresh();
             label_MoveTimeRange[1, 1].Refresh();
-            for (int i = 0; i < 5; i++)
+            for (int i = 0; i < (int)AutoSettingStep.Num; i++)
             {
                 label_AutoSettingStep[i, 0].Font = new Font(TextLabelLangFontName[language_setting], 9, FontStyle.Regular);
                 label_AutoSettingStep[i, 1].Font = new Font(TextLabelLangFontName[language_setting], 9, FontStyle.Regular);
@@ -356,7 +356,7 @@ namespace iB_Flow_SupportSoft
 
             // The step labels are reset after both connect and disconnect, including a connect
             // that fails.
-            for (int i = 0; i < 5; i++)
+            for (int i = 0; i < (int)AutoSettingStep.Num; i++)
             {
                 label_AutoSettingStep[i, 0].Font = new Font(TextLabelLangFontName[language_setting], 9, FontStyle.Regular);
                 label_AutoSettingStep[i, 1].Font = new Font(TextLabelLangFontName[language_setting], 9, FontStyle.Regular);

@@ -842,7 +842,7 @@ namespace iB_Flow_SupportSoft
                 this.label_ErrorMessage[1, i].TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
                 this.groupBox_AutoSettingState[i].Controls.Add(this.label_ErrorMessage[1, i]);
 
-                for (int j = 0; j < 5; j++)
+                for (int j = 0; j < (int)AutoSettingStep.Num; j++)
                 {
                     this.label_AutoSettingStep[j, i].AutoSize = false;
                     this.label_AutoSettingStep[j, i].Name = "checkBox_AutoSettingStep";

@@ -496,7 +496,7 @@ namespace iB_Flow_SupportSoft
             try
             {
                 // Rows 1 to 4 are reset, and row 0 keeps its font.
-                for (int i = 1; i < 5; i++)
+                for (int i = 1; i < (int)AutoSettingStep.Num; i++)
                 {
                     this.label_AutoSettingStep[i, 0].Font = new System.Drawing.Font(
                         TextLabelLangFontName[language_setting],
@@ -508,7 +508,7 @@ namespace iB_Flow_SupportSoft
                         System.Drawing.FontStyle.Regular);
                 }
 
-                this.button_AutoSetStart.Text = this.button_AutoSetStart.Text = TextLabelLang[(int)TextLabel.AutoSettingStart, language_setting];
+                this.button_AutoSetStart.Text = TextLabelLang[(int)TextLabel.AutoSettingStart, language_setting];
                 AutoSetStartToolStripMenuItem.Text = TextLabelLang[(int)TextLabel.AutoSettingStart, language_setting];
 
                 comboBox_ComPortName.Enabled = true;

@@ -642,9 +642,8 @@ namespace iB_Flow_SupportSoft
 			this.label_OpenLevel = new System.Windows.Forms.Label[2, 2];
 			this.label_OpenLevelUnits = new System.Windows.Forms.Label[2];
 			this.label_ErrorMessage = new System.Windows.Forms.Label[2, 2];
-			// label_AutoSettingStep is indexed [step, range_no]. The first bound of 5 must match
-			// the step loop below.
-			this.label_AutoSettingStep = new System.Windows.Forms.Label[5, 2];
+			// label_AutoSettingStep is indexed [step, range_no], one row per AutoSettingStep.
+			this.label_AutoSettingStep = new System.Windows.Forms.Label[(int)AutoSettingStep.Num, 2];
 			this.checkBox_PassSetting = new System.Windows.Forms.CheckBox[2];
 			this.checkBox_HoldSetting = new System.Windows.Forms.CheckBox[2];
 			this.groupBox_AutoSettingState = new GroupBox[2];
@@ -668,9 +667,7 @@ namespace iB_Flow_SupportSoft
 					this.label_OpenLevel[ms_no, range_no] = new System.Windows.Forms.Label();
 					this.label_ErrorMessage[ms_no, range_no] = new System.Windows.Forms.Label();
 				}
-				// The bound 5 must stay equal to the first dimension of label_AutoSettingStep, or
-				// the assignment throws IndexOutOfRangeException.
-				for (i = 0; i < 5; i++)
+				for (i = 0; i < (int)AutoSettingStep.Num; i++)
 				{
 					this.label_AutoSettingStep[i, range_no] = new System.Windows.Forms.Label();
 				}
