@@ -698,8 +698,7 @@ namespace iB_Flow_SupportSoft {
                 if (dr == DialogResult.OK) {
 					//パラメータデータクリア
 					for (int station = 0; station < Station_Num; station++) {
-						// All 32 entries are cleared, for all
-						// 16 stations, before the bundle is loaded again.
+						// All 32 entries of all 16 stations are cleared before the bundle is loaded again.
 						for (int index = 0; index < 32; index++) {
 							this.parameterData[station, index] = null;
 						}
