@@ -3,7 +3,8 @@
 // variable STATION_STANDIN_ADDRESSES (default "1,2,a"; empty: no station) and answer the
 // requests of the wire protocol from their own state: 32 parameters, two motor valves and a
 // cylinder that cycles by itself. STATION_STANDIN_TIME_SCALE (default 1) scales the wall-clock
-// time of every travel and move, e.g. 0.05 runs them twenty times faster.
+// time of every travel and move, e.g. 0.05 runs them twenty times faster; the cylinder's pause
+// at each end stays 0.5 s on the wall clock, so its sensor shows as on a real line.
 using System.Collections.Generic;
 using System.Diagnostics;
 using System.Threading;
@@ -16,7 +17,8 @@ namespace System.IO.Ports
         private static readonly Dictionary<int, Station> stations = new Dictionary<int, Station>();
         private static readonly List<KeyValuePair<double, string>> replies = new List<KeyValuePair<double, string>>();
         private static readonly Stopwatch clock = Stopwatch.StartNew();
-        private static double scale = 1, wallBase, modelBase;
+        internal static double scale = 1;
+        private static double wallBase, modelBase;
         private static SerialPort port;
         private static Thread thread;
 
@@ -142,7 +144,7 @@ namespace System.IO.Ports
     {
         private const int FullPulse = 9000;         // 全開のパルス（1000レベル × 9）
         private const int MaxTime = 3000;           // 動作時間の上限 [1/100 s]
-        private const double EndPause = 0.5;        // 各端での停止時間 [s]
+        private const double EndPause = 0.5;        // 各端での停止時間 [s、実時間]
         private const int SensorA = 1, SensorB = 2, Ready1 = 4, Ready2 = 8, Error1 = 16, Error2 = 32, Correcting = 128;
 
         private readonly int address;
@@ -166,7 +168,7 @@ namespace System.IO.Ports
             {
                 parameter[i] = table.infomation[i].initial_value;
             }
-            phaseEnd = now + EndPause;
+            phaseEnd = now + EndPause / StationLine.scale;
             state = SensorA;
         }
 
@@ -194,7 +196,7 @@ namespace System.IO.Ports
                 {
                     Finish(phase == 2 ? 0 : 1);
                     state |= phase == 2 ? SensorB : SensorA;
-                    phaseEnd += EndPause;
+                    phaseEnd += EndPause / StationLine.scale;
                 }
             }
         }
